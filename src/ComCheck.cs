@@ -424,7 +424,7 @@ namespace MISAFEN {
                         opK10 = _task.DataRead[Common.GetDicKey(172, 0, 0)];
                     }
 
-                    if(_task.RDFStat == ERDFs._DefaultSettingValue) {//初期化値設定データアリの時、
+                    if(_task.RDFStat == ERDFs._NoneFile) {//初期化値設定データアリの時、
                         opK1 = _task.DataDefaut[Common.GetDicKey(171, 0, 0)];
                         opK10 = _task.DataDefaut[Common.GetDicKey(172, 0, 0)];
                     }

@@ -150,6 +150,10 @@ namespace MISAFEN
         _KeyStat = 5,
         _NonRespon = 6,
         _chksum = 7,
+        /// <summary>
+        /// 通信エラーとみなす下限（_NonCmd 以上のエラーコード）
+        /// </summary>
+        _CommError = 1,
     }
 
     /// <summary>
@@ -280,5 +284,50 @@ namespace MISAFEN
         _SVLimitUp = 44,
         _SVLimitDown = 45,
         _INTRD = 46,
+    }
+
+    /// <summary>
+    /// 機器状態フラグ
+    /// </summary>
+    public static class CStateFlag
+    {
+        /// <summary>
+        /// 機器状態監視（項目168）のビット
+        /// </summary>
+        public enum E_StateFlag3
+        {
+            Mode_selection = 2,     // マニュアル
+            Run_status = 4,         // AT実行中
+            Monitor_start = 8,      // RUN
+        }
+    }
+
+    /// <summary>
+    /// 状態フラグの値
+    /// </summary>
+    public enum State
+    {
+        _NoData = 0,            // データなし
+    }
+
+    /// <summary>
+    /// 通信テーブルNo（設定画面で参照する項目）
+    /// </summary>
+    public static class EItem
+    {
+        public const ushort A100ErrorCode = 167;        // 機器異常
+        public const ushort TS1Select = 58;             // TS1選択
+        public const ushort TS2Select = 59;             // TS2選択
+        public const ushort TS3Select = 60;             // TS3選択
+        public const ushort TS4Select = 61;             // TS4選択
+        public const ushort TS5Select = 62;             // TS5選択
+        public const ushort ControlType = 72;           // 入力仕様
+        public const ushort A100LoopbackSelect = 75;    // A1動作
+        public const ushort A200LoopbackSelect = 76;    // A2動作
+        public const ushort A300LoopbackSelect = 15;    // A3動作
+        public const ushort A400LoopbackSelect = 16;    // A4動作
+        public const ushort OverOutValSelect = 82;      // オーバーシュート抑制
+        public const ushort A100Pat1Select = 171;       // オプション1
+        public const ushort A200Pat3Select = 172;       // オプション2
     }
 }

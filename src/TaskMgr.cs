@@ -3137,7 +3137,7 @@ namespace MISAFEN
                             for (int i = 0; i < lstBlkItem.Length; i++)
                             {
                                 MakeItem.nCom = lstBlkItem[i];
-                                MakeItem.DataNo = lstBlkNum[i];
+                                MakeItem.DataNo = (short)lstBlkNum[i];
                                 iLst.Add(MakeItem);
                             }
                         }
@@ -3235,8 +3235,8 @@ namespace MISAFEN
                             for (int i = 0; i < lstBlkItem.Length; i++)
                             {
                                 MakeItem.nCom = lstBlkItem[i];
-                                MakeItem.DataNo = lstBlkNum[i];
-                                MakeItem.TimeOut = lstBlkTime[i];
+                                MakeItem.DataNo = (short)lstBlkNum[i];
+                                MakeItem.TimeOut = (short)lstBlkTime[i];
                                 iLst.Add(MakeItem);
                             }
                         }

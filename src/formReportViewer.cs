@@ -299,7 +299,7 @@ namespace MISAFEN
                             {
                                 _task.DataTemporary[s] = _task.DataRead[s];
                             }
-                            if(_task.RDFStat == ERDFs._FormatInit)
+                            if(_task.RDFStat == ERDFs._NoneFile)
                             {
                                 _task.DataTemporary[s] = _task.DataDefaut[s];
                             }
@@ -410,7 +410,7 @@ namespace MISAFEN
                         {
                             _task.DataTemporary[s] = _task.DataRead[s];
                         }
-                        if(_task.RDFStat == ERDFs._FormatInit)
+                        if(_task.RDFStat == ERDFs._NoneFile)
                         {
                             _task.DataTemporary[s] = _task.DataDefaut[s];
                         }
@@ -514,7 +514,7 @@ namespace MISAFEN
                     {
                         _task.DataTemporary[s] = _task.DataRead[s];
                     }
-                    if(_task.RDFStat == ERDFs._FormatInit)
+                    if(_task.RDFStat == ERDFs._NoneFile)
                     {
                         _task.DataTemporary[s] = _task.DataDefaut[s];
                     }

@@ -347,7 +347,7 @@ namespace MISAFEN
                     {
                         _task.DataScreenSetting[keyEnd] = _task.DataRead[keyEnd];
                     }
-                    if (_task.RDFStat == ERDFs._DefaultValue)
+                    if (_task.RDFStat == ERDFs._NoneFile)
                     {
                         _task.DataScreenSetting[keyEnd] = _task.DataDefaut[keyEnd];
                     }
@@ -454,7 +454,7 @@ namespace MISAFEN
             {
                 // Cleared here so the next write does not start with a stale error.
                 _task.ComunicationError = false;
-                if (_task.OnlineStat == EOnlineStat._Online)
+                if (_task.OnlineStat == OnlineStatus._Online)
                 {
                     // Only when online, the pending PTBLK read is cancelled and regular reading is
                     // restarted.

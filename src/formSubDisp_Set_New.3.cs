@@ -1,11 +1,9 @@
 using System.Windows.Forms;
 
 using ShinkoComm_V202;
-using ShinkoTechChart103;
 
 using System.Xml.Serialization;
 using System.Diagnostics;		// Process起動等に利用
-using MsgBox;
 
 namespace MISAFEN
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using ComTypes;
 using MISAFEN.Properties;
 
 namespace MISAFEN
@@ -86,7 +85,7 @@ namespace MISAFEN
                 // Waits on the UI thread while the read thread runs. DoEvents keeps the form
                 // painting and lets the refresh timer tick, but other UI events can also run
                 // during this wait.
-                while (_task.ThreadReadState == EThreadState.Stop)
+                while (_task.ThreadReadState == EThreadState.Processing)
                 {
                     Thread.Sleep(100);
                     Application.DoEvents();

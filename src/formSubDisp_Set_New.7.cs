@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ShinkoComm_V202;
-using ShinkoTechChart103;
 using System.IO;
 
 namespace MISAFEN
@@ -22,28 +21,6 @@ namespace MISAFEN
     {
 
         #region "メンバ変数"
-        /// <summary>
-        /// TaskMgr型変数
-        /// </summary>
-        private TaskMgr _task;     //TaskMgr型変数
-
-        private List<DataGridView> lstDataGridViews;
-        private List<ComboBox> lstComboBoxs; //画面上のコンボボックスオブジェクトのリスト
-        private List<Label> lstLables;      //画面上のラベルを格納したList
-        private List<Label> lstLablesName;      //画面上のラベル（ファイル出力時使用）を格納したList
-
-        private List<ControlPositionType> _frmF0; //フォームの最上位レベルのコントロールデータ
-        private List<ControlPositionType> _frmF1; //フォームの1→2レベルのコントロールデータ
-        private List<ControlPositionType> _frmF2; //フォームの2→3レベルのコントロールデータ
-        private List<ControlPositionType> _frmF3; //フォームの3→4レベルのコントロールデータ
-        private List<ControlPositionType> _frmF4; //フォームの4→5レベルのコントロールデータ
-        private List<ControlPositionType> _frmF5; //フォームの5→6レベルのコントロールデータ
-
-        private float _frmWidth;
-        private float _frmHeight;
-
-        private System.Data.DataSet dataSet;
-
         private float[] lstDataGridViewsOldHeight;
         private float[] lstDataGridViewsOldWidth;
         private float[] lstDataGridViewsOldFontSize;

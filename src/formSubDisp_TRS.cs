@@ -148,7 +148,7 @@ namespace MISAFEN {
                     {
                         _task.DataRD[strKey] = _task.DataRead[strKey];
                     }
-                    if (_task.RDFStat == ERDFs._DefaultFile)
+                    if (_task.RDFStat == ERDFs._NoneFile)
                     {
                         _task.DataRD[strKey] = _task.DataDefaut[strKey];
                     }

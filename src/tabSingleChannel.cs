@@ -1988,7 +1988,7 @@ namespace MISAFEN {
                     _task.ThreadReadStart( nNo, _task.GetItemList( EListType._OnlineRD, 0 ), true );
                     // Waits in 100 ms steps while pumping messages so the screen keeps responding.
                     // Event handlers, this one included, can run again inside the loop.
-                    while ( _task.ThreadReadState == EThreadState.None ) {
+                    while ( _task.ThreadReadState == EThreadState.Processing ) {
                         Thread.Sleep( 100 );
                         Application.DoEvents();
                     }
@@ -2120,7 +2120,7 @@ namespace MISAFEN {
                 // Item 0x000C is the same item 12 that StatusShow reads back into numMV, so the
                 // written value is what the entry box later mirrors.
                 Ecst knowanser = _task.Sendcomm.OneItemWrite( _task.OCK.ConnectNo, 0x000C, 0x0000, 0, 0, sData, true );
-                if ( knowanser == Ecst.OK ) {
+                if ( knowanser == Ecst._OK ) {
                     if ( connectNot != _task.setChange ) {
                         System.Console.WriteLine( "Error::::::::::" + _task.setChange );
                         System.Console.WriteLine( "Error::::::::::" + _task.setChange );
