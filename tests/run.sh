@@ -1,6 +1,10 @@
 #!/usr/bin/env bash
 # Builds everything and runs the tests (README: "Build and test").
+# The runner is copied beside the tests: the program keeps System.xml and AlarmHistory.xml in the
+# folder of the running exe.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build MISAFEN.slnx -nologo -v q
-xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -parallel none
+rm -rf tests/bin/runner
+cp -r "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48" tests/bin/runner
+xvfb-run -a mono tests/bin/runner/xunit.console.exe tests/bin/Debug/net48/Tests.dll -parallel none "$@"
