@@ -1,0 +1,104 @@
+using System.IO.Ports;
+using ShinkoComm_V202;
+using Xunit;
+
+namespace MISAFEN.Tests
+{
+    /// <summary>
+    /// ComCheck と TaskMgr をプログラムと同じ順で組み、socat の擬似端末越しに機器の代役と通信する
+    /// </summary>
+    [Collection("CurrentDirectory")]
+    public class CommTests
+    {
+        static readonly string[] s_lstProtocolNames = { "RELAY COMMAND", "", "MODBUS ASCII", "MODBUS RTU" };
+
+        /// <summary>
+        /// Three units configured; the stand-in serves the first ones.
+        /// </summary>
+        static TaskMgr Start(DeviceStandIn device, short sProtocol)
+        {
+            TaskMgr task = new TaskMgr();
+            task.SystemXML.Paramater.CommPort = device.PortPath;
+            task.SystemXML.Paramater.CommProtocol = s_lstProtocolNames[sProtocol];
+            task.SystemXML.Paramater.MaxConnect = 3;
+            task.SystemXML.Paramater.CommNo = 0;
+            // The steps of formMain.ComStart, until it is on main
+            task.OCK.Com.Protocol = sProtocol;
+            task.OCK.Com.Port = device.PortPath;
+            task.OCK.Com.Speed = "9600";
+            task.OCK.Com.Databit = "7";
+            task.OCK.Com.Parity = Parity.Even;
+            task.OCK.Com.Stopbit = StopBits.One;
+            task.OCK.Com.TimeOut = 500;
+            task.OCK.Com.Sendwait = 10;
+            task.OCK.ConnectCnt = 3;
+            task.OCK.ConnectNo = 1;
+            task.Protocol_Update();
+            task.CreateDictionary();
+            task.PCA1Com = new STDComm();
+            task.LoadComSet(task.OCK.Com.Protocol, task.OCK.Com.Port, task.OCK.Com.Speed, task.OCK.Com.Parity,
+                task.OCK.Com.Databit, task.OCK.Com.Stopbit, task.OCK.Com.TimeOut, task.OCK.Com.Sendwait);
+            task.Live = true;
+            return task;
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(2)]
+        [InlineData(3)]
+        public void ConnectChkFindsTheUnitsAndReadsFillDataRDWithTheirValues(short sProtocol)
+        {
+            using (DeviceStandIn device = new DeviceStandIn(2))
+            {
+                TaskMgr task = Start(device, sProtocol);
+
+                Assert.Equal(2, task.Sendcomm.ConnectChk());
+                Assert.Equal(new short[] { 1, 2 }, task.RunItemArr);
+                Assert.Equal(2, task.Sendcomm.ConnectChk(2));
+
+                string szKey = Common.GetDicKey(27, 0, 0);
+                task.DataRD[szKey] = -1;
+                Assert.Equal(Ecst._OK, task.Sendcomm.OneItemRead(2, 27, 0, 0, 0));
+                Assert.Equal(30, task.DataRD[szKey]);
+
+                // Block read of pattern 1, step 2: items 127..140
+                for (ushort n = 127; n <= 140; n++)
+                {
+                    task.DataRD[Common.GetDicKey(n, 1, 2)] = -1;
+                }
+                Assert.Equal(Ecst._OK, task.Sendcomm.OneItemRead(1, 127, 1, 2, 13));
+                for (ushort n = 127; n <= 140; n++)
+                {
+                    Assert.Equal(task.Com_Skc[n], task.DataRD[Common.GetDicKey(n, 1, 2)]);
+                }
+
+                Assert.Equal(Ecst._NonRespon, task.Sendcomm.OneItemRead(3, 27, 0, 0, 0));
+            }
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(2)]
+        [InlineData(3)]
+        public void OneItemWriteChangesTheUnitsValueAndAValueOutOfRangeIsRefused(short sProtocol)
+        {
+            using (DeviceStandIn device = new DeviceStandIn(1))
+            {
+                TaskMgr task = Start(device, sProtocol);
+                string szKey = Common.GetDicKey(27, 0, 0);
+
+                Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 27, 0, 0, 0, "003C"));
+                Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 28, 0, 0, 1, "03840032"));
+                task.DataRD[szKey] = -1;
+                Assert.Equal(Ecst._OK, task.Sendcomm.OneItemRead(1, 27, 0, 0, 2));
+                Assert.Equal(60, task.DataRD[szKey]);
+                Assert.Equal(900, task.DataRD[Common.GetDicKey(28, 0, 0)]);
+                Assert.Equal(50, task.DataRD[Common.GetDicKey(29, 0, 0)]);
+
+                Assert.Equal(Ecst._OutRange, task.Sendcomm.OneItemWrite(1, 27, 0, 0, 0, "00C8"));
+                Assert.Equal(Ecst._OK, task.Sendcomm.OneItemRead(1, 27, 0, 0, 0));
+                Assert.Equal(60, task.DataRD[szKey]);
+            }
+        }
+    }
+}
