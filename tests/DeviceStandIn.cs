@@ -61,6 +61,10 @@ namespace MISAFEN.Tests
                     process.WaitForExit();
                 }
             }
+            if (!PortPath.StartsWith(Folder))
+            {
+                File.Delete(PortPath);   // a killed socat leaves its link behind
+            }
             Environment.CurrentDirectory = _szOldDir;
             Directory.Delete(Folder, true);
         }
