@@ -1,5 +1,3 @@
-using System.IO.Ports;
-using ShinkoComm_V202;
 using Xunit;
 
 namespace MISAFEN.Tests
@@ -13,7 +11,8 @@ namespace MISAFEN.Tests
         static readonly string[] s_lstProtocolNames = { "RELAY COMMAND", "", "MODBUS ASCII", "MODBUS RTU" };
 
         /// <summary>
-        /// Three units configured; the stand-in serves the first ones.
+        /// The program's start-up of the communication for three units; the stand-in serves the
+        /// first ones.
         /// </summary>
         static TaskMgr Start(DeviceStandIn device, short sProtocol)
         {
@@ -22,23 +21,7 @@ namespace MISAFEN.Tests
             task.SystemXML.Paramater.CommProtocol = s_lstProtocolNames[sProtocol];
             task.SystemXML.Paramater.MaxConnect = 3;
             task.SystemXML.Paramater.CommNo = 0;
-            // The steps of formMain.ComStart, until it is on main
-            task.OCK.Com.Protocol = sProtocol;
-            task.OCK.Com.Port = device.PortPath;
-            task.OCK.Com.Speed = "9600";
-            task.OCK.Com.Databit = "7";
-            task.OCK.Com.Parity = Parity.Even;
-            task.OCK.Com.Stopbit = StopBits.One;
-            task.OCK.Com.TimeOut = 500;
-            task.OCK.Com.Sendwait = 10;
-            task.OCK.ConnectCnt = 3;
-            task.OCK.ConnectNo = 1;
-            task.Protocol_Update();
-            task.CreateDictionary();
-            task.PCA1Com = new STDComm();
-            task.LoadComSet(task.OCK.Com.Protocol, task.OCK.Com.Port, task.OCK.Com.Speed, task.OCK.Com.Parity,
-                task.OCK.Com.Databit, task.OCK.Com.Stopbit, task.OCK.Com.TimeOut, task.OCK.Com.Sendwait);
-            task.Live = true;
+            formMain.ComStart(task);
             return task;
         }
 
