@@ -81,6 +81,8 @@ namespace MISAFEN
             aReportPageSettings.Margins = margins;
 
             //安定稼動用
+            // With no printer installed .NET lists no paper sizes, but Mono throws: skip the choice then.
+            if (aReportPageSettings.PrinterSettings.IsValid)
             foreach (PaperSize aPaperSize in aReportPageSettings.PrinterSettings.PaperSizes)
             {
                 if (aPaperSize.Kind == PaperKind.A4 )
