@@ -76,6 +76,7 @@ namespace Microsoft.Reporting.WinForms
             try
             {
                 _txtReport.Text = Render();
+                _txtReport.Select(0, 0);
             }
             catch (Exception ex)
             {
