@@ -60,10 +60,10 @@ namespace MISAFEN
             _sDigit = (bBlock || tensDigit == 0) ? _task.GetDigit(EqNo, nCom) : (short)tensDigit;
 
             string szUnit = _task.MakeUnit(nCom);
-            lblCurrent.Text = MakeValueText(CurrentValue) + " " + szUnit;
+            lblCurrent.Text = (MakeValueText(CurrentValue) + " " + szUnit).TrimEnd();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(formSettingDisp));
-            lblRange.Text = string.Format(resources.GetString("RangeFormat"),
-                MakeValueText((short)_range.Lower), MakeValueText((short)_range.Upper)) + " " + szUnit;
+            lblRange.Text = (string.Format(resources.GetString("RangeFormat"),
+                MakeValueText((short)_range.Lower), MakeValueText((short)_range.Upper)) + " " + szUnit).TrimEnd();
 
             bool bTime = (DispMode == EDispMode.TIME);
             txtValue.Visible = !bTime;
@@ -145,8 +145,14 @@ namespace MISAFEN
             if (DispMode == EDispMode.TIME)
             {
                 // 時・分は符号なしの整数、分は 0～59。例：1:05 → 65
+                // Both boxes empty is "----" (-1), as a negative time is shown and filled in.
                 int nHour, nMinute;
-                if (!int.TryParse(txtHour.Text, NumberStyles.None, CultureInfo.CurrentCulture, out nHour) ||
+                if (txtHour.Text.Length == 0 && txtMinute.Text.Length == 0)
+                {
+                    nHour = 0;
+                    nMinute = -1;
+                }
+                else if (!int.TryParse(txtHour.Text, NumberStyles.None, CultureInfo.CurrentCulture, out nHour) ||
                     !int.TryParse(txtMinute.Text, NumberStyles.None, CultureInfo.CurrentCulture, out nMinute) ||
                     nMinute > 59)
                 {
