@@ -3,7 +3,8 @@
 // It does not lay out pages: RefreshReport loads the local report definition (LocalReport.ReportPath,
 // an .rdlc file) and shows, for each data set of the report in the report's order, the rows of the
 // ReportDataSource of that name as a text table titled by the data set name, one column per field
-// of the data set. Page settings, display and zoom modes change nothing.
+// of the data set. Page settings, display and zoom modes change nothing; ReportEmbeddedResource is
+// kept but not read (the form sets ReportPath before every RefreshReport).
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
