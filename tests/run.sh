@@ -4,6 +4,7 @@
 # folder of the running exe.
 set -euo pipefail
 cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
 dotnet build MISAFEN.slnx -nologo -v q
 rm -rf tests/bin/runner
 cp -r "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48" tests/bin/runner
