@@ -108,7 +108,7 @@ namespace MISAFEN
             task.OCK.Com.Parity = (Parity)Enum.Parse(typeof(Parity), lstDatabitParity[1], true);
             task.OCK.Com.Stopbit = param.CommStopbit == "2" ? StopBits.Two : StopBits.One;
             task.OCK.Com.TimeOut = 500;     // mSec
-            task.OCK.Com.Sendwait = 10;     // mSec
+            task.OCK.Com.Sendwait = 0;      // mSec
             task.OCK.ConnectCnt = param.MaxConnect;
             task.OCK.ConnectNo = param.CommNo + 1;
             task.OCK.MainSelectEqNo = task.OCK.ConnectNo;
