@@ -88,7 +88,7 @@ namespace MISAFEN.Tests
                 {
                     dlg.FileSaveProc(szFile);
 
-                    Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 27, 0, 0, 0, "003C"));
+                    Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 27, 0, 0, 0, "003C", false));
                     Assert.Equal(Ecst._OK, task.Sendcomm.OneItemRead(1, 27, 0, 0, 0));
                     Assert.NotEqual(nSaved, task.DataRD[szKey]);
 
@@ -124,6 +124,51 @@ namespace MISAFEN.Tests
                 }
                 Assert.Equal(ERDFs._NoneFile, task.RDFStat);
                 Assert.Equal(task.DataDefaut, task.DataRead);
+            }
+        }
+
+        [Fact]
+        public void UnitToUnitCopyPutsUnit1sSettingsIntoUnit2()
+        {
+            using (DeviceStandIn device = new DeviceStandIn(2, true))
+            {
+                TaskMgr task = Start(device, 2);
+                // Unit 1 differs from unit 2 in a plain item and in a pattern step (item 127,
+                // pattern 1, step 2).
+                Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 27, 0, 0, 0, "003C", false));
+                Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 127, 1, 2, 0, "0123", false));
+                formSubDisp_Copy dlg = new formSubDisp_Copy(task);
+                try
+                {
+                    dlg.LoadProc();
+                    dlg.Show();
+                    Assert.Equal(2, dlg.clbEnd.Items.Count);
+                    dlg.cmbCopy.SelectedIndex = 0;
+                    dlg.clbEnd.SetItemChecked(1, true);
+
+                    using (MessageBoxCloser closer = new MessageBoxCloser())
+                    {
+                        dlg.btnCopy.PerformClick();
+                        // Done when the completion message has been shown.
+                        for (int i = 0; i < 1200 && closer.Count == 0; i++)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(50);
+                        }
+                        Assert.Equal(1, closer.Count);
+                    }
+
+                    Assert.Equal(Ecst._OK, task.Sendcomm.OneItemRead(2, 27, 0, 0, 0));
+                    Assert.Equal(60, task.DataRD[Common.GetDicKey(27, 0, 0)]);
+                    Assert.Equal(Ecst._OK, task.Sendcomm.OneItemRead(2, 127, 1, 2, 0));
+                    Assert.Equal(0x123, task.DataRD[Common.GetDicKey(127, 1, 2)]);
+                }
+                finally
+                {
+                    dlg.EndFlag = true;
+                    dlg.Close();
+                    task.PCA1Com.PortClose();
+                }
             }
         }
     }
