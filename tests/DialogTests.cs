@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -166,6 +165,42 @@ namespace MISAFEN.Tests
                 finally
                 {
                     dlg.EndFlag = true;
+                    dlg.Close();
+                    task.PCA1Com.PortClose();
+                }
+            }
+        }
+
+        [Fact]
+        public void AModelChangeChangesTheOptionsOfTheShownDataSoTheUnitNoLongerMatches()
+        {
+            using (DeviceStandIn device = new DeviceStandIn(1, true))
+            {
+                TaskMgr task = Start(device, 1);
+                string szKey = Common.GetDicKey(EItem.A100Pat1Select, 0, 0);
+                Assert.Equal(2, task.Sendcomm.OptionChk(1));
+                formOptionSet dlg = new formOptionSet(task);
+                try
+                {
+                    // The unit has the time signal option (option 1, bit 11); it is taken off.
+                    dlg.Show();
+                    Assert.True(dlg.clbOption1.GetItemChecked(11));
+                    dlg.clbOption1.SetItemChecked(11, false);
+                    task.SubDispUpdateReq = false;
+                    dlg.btnOK.PerformClick();
+
+                    Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                    // The screen redraws from the offline data with the new option word: its
+                    // A1Flag, and so its items, follow item 171.
+                    Assert.True(task.SubDispUpdateReq);
+                    Assert.Equal(ERDFs._ScreenSettingValue, task.RDFStat);
+                    Assert.Equal(task.DataRD[szKey] & ~2048, task.DataScreenSetting[szKey]);
+                    Assert.Equal(task.DataRD[Common.GetDicKey(27, 0, 0)], task.DataScreenSetting[Common.GetDicKey(27, 0, 0)]);
+                    // A download of these settings is refused as for another model.
+                    Assert.Equal(1, task.Sendcomm.OptionChk(1));
+                }
+                finally
+                {
                     dlg.Close();
                     task.PCA1Com.PortClose();
                 }
