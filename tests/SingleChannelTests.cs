@@ -1,13 +1,15 @@
 using System;
 using System.Drawing;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 namespace MISAFEN.Tests
 {
     /// <summary>
-    /// 単一号機モニタ画面：formMain と同じ順で組み、ボタンは画面自身のハンドラで押して機器の代役の状態を確かめる
+    /// 単一号機モニタ画面：formMain と同じ順で組み、ボタンは画面自身のハンドラで押して機器の代役の状態を確かめる。
+    /// テストのスレッドが UI スレッドを務める（受信スレッドの完了はここへ戻り、DoEvents で処理される）
     /// </summary>
     [Collection("CurrentDirectory")]
     public class SingleChannelTests : IDisposable
@@ -17,10 +19,14 @@ namespace MISAFEN.Tests
 
         readonly DeviceStandIn _device = new DeviceStandIn(1, true);
         readonly TaskMgr _task = new TaskMgr();
-        readonly tabSingleChannel _tab = new tabSingleChannel();
+        readonly Form _main = new Form { Name = "formMain" };
+        readonly tabSingleChannel _tab;
 
         public SingleChannelTests()
         {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            _tab = new tabSingleChannel();
+            _main.Controls.Add(_tab);
             _task.SystemXML.Paramater.CommPort = _device.PortPath;
             _task.SystemXML.Paramater.CommProtocol = "RELAY COMMAND";
             _task.SystemXML.Paramater.MaxConnect = 1;
@@ -30,6 +36,7 @@ namespace MISAFEN.Tests
             Assert.Equal(OnlineStatus._OfflineToOnlineDuring, _task.OnlineStat);
             _tab.InitializeProc(_task);
             _tab.LoadProc();
+            _main.Show();
             _tab.RefreshScreen();       // starts the regular reading: online
             Assert.Equal(OnlineStatus._Online, _task.OnlineStat);
         }
@@ -41,7 +48,7 @@ namespace MISAFEN.Tests
             _tab._trsDlg.EndFlag = true;
             _tab._trsDlg.Close();
             _tab.EndProc();
-            _tab.Dispose();
+            _main.Dispose();
             _device.Dispose();
         }
 
@@ -49,6 +56,19 @@ namespace MISAFEN.Tests
         {
             typeof(tabSingleChannel).GetMethod(szHandler, BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(_tab, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// A write of AUTO/MAN starts a read of its item list, whose end is posted to this thread:
+        /// pumps until it has run, as formMain's message loop would.
+        /// </summary>
+        void PumpWhileReading()
+        {
+            while (_task.ThreadReadState == EThreadState.Processing)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
         }
 
         /// <summary>Item 168 read afresh from the unit, as the button procedures do.</summary>
@@ -102,6 +122,7 @@ namespace MISAFEN.Tests
             Assert.False(UnitState(AT));
 
             Press("btnAUTO_Click");
+            PumpWhileReading();
             Assert.True(UnitState(MANUAL));
             _tab.RefreshScreen();
             Assert.True(_tab.numMV.Visible);
@@ -111,6 +132,7 @@ namespace MISAFEN.Tests
             Assert.Equal(425, _task.DataRD[Common.GetDicKey(12, 0, 0)]);
 
             Press("btnAUTO_Click");
+            PumpWhileReading();
             Assert.False(UnitState(MANUAL));
         }
 
@@ -118,7 +140,7 @@ namespace MISAFEN.Tests
         public void PatternLabelOpensTheValueDialogForThePatternItem()
         {
             formSettingDisp dlg = null;
-            Timer timer = new Timer { Interval = 100 };
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms)
@@ -154,7 +176,7 @@ namespace MISAFEN.Tests
             for (int i = 0; i < 100 && _task.OnlineStat != OnlineStatus._OfflineToOnlineDuring; i++)
             {
                 Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
+                Thread.Sleep(50);
             }
             _tab.RefreshScreen();
             Assert.Equal(OnlineStatus._Online, _task.OnlineStat);
