@@ -58,6 +58,41 @@ namespace MISAFEN.Tests
         }
 
         [Fact]
+        public void ClickingAValueOpensTheEditDialogAndTheNewValueReachesTheUnit()
+        {
+            using (DeviceStandIn device = new DeviceStandIn(1, true))
+            {
+                formSubDisp_Set_New form = Open(device);
+                TaskMgr task = Task(form);
+                Assert.Equal("30", form.AT_O1CYS.Text);
+
+                // answers the dialog the click opens: 60 and OK
+                ushort nEdited = 0;
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += delegate
+                    {
+                        formSettingDisp dlg = Application.OpenForms.OfType<formSettingDisp>().FirstOrDefault();
+                        if (dlg != null && dlg.Visible && dlg.txtValue.Text != "60")
+                        {
+                            nEdited = dlg.nCom;
+                            dlg.txtValue.Text = "60";
+                            dlg.BeginInvoke((Action)dlg.btnOK.PerformClick);
+                        }
+                    };
+                    timer.Start();
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form.AT_O1CYS, new object[] { EventArgs.Empty });
+                }
+
+                Assert.Equal(27, nEdited);
+                Assert.Equal(60, ReadUnit(task, 27));
+                form.EndFlag = true;
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void AComboBoxChoiceIsWrittenToTheUnit()
         {
             using (DeviceStandIn device = new DeviceStandIn(1, true))
