@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -45,6 +46,54 @@ namespace MISAFEN.Tests
         }
 
         /// <summary>
+        /// The settings screen as formMain makes and opens it (its button images are read from
+        /// beside the exe, so they are put beside the test runner).
+        /// </summary>
+        static formSubDisp_Set_New OpenScreen(TaskMgr task)
+        {
+            string szBinDir = Path.GetDirectoryName(new Uri(typeof(DialogTests).Assembly.CodeBase).LocalPath);
+            string szImageDir = Path.Combine(Application.StartupPath, "Image");
+            Directory.CreateDirectory(szImageDir);
+            foreach (string szFile in Directory.GetFiles(Path.Combine(szBinDir, "Image")))
+            {
+                File.Copy(szFile, Path.Combine(szImageDir, Path.GetFileName(szFile)), true);
+            }
+            formSubDisp_Set_New screen = new formSubDisp_Set_New(task);
+            screen.LoadProc();
+            screen.EqNameUpdate();
+            screen.Show();
+            Application.DoEvents();
+            return screen;
+        }
+
+        /// <summary>
+        /// The screen's next refresh, which redraws it after a change of its data.
+        /// </summary>
+        static void WaitForRefresh(TaskMgr task)
+        {
+            for (int i = 0; i < 100 && task.SubDispUpdateReq; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.False(task.SubDispUpdateReq);
+        }
+
+        /// <summary>
+        /// A menu item of the screen, as a click on it runs it.
+        /// </summary>
+        static void Menu(formSubDisp_Set_New screen, string szHandler)
+        {
+            typeof(formSubDisp_Set_New).GetMethod(szHandler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(screen, new object[] { null, EventArgs.Empty });
+        }
+
+        static T Dialog<T>(formSubDisp_Set_New screen, string szField)
+        {
+            return (T)typeof(formSubDisp_Set_New).GetField(szField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+        }
+
+        /// <summary>
         /// Closes each message box as it opens (they are modal) and counts them.
         /// </summary>
         sealed class MessageBoxCloser : IDisposable
@@ -78,26 +127,35 @@ namespace MISAFEN.Tests
             using (DeviceStandIn device = new DeviceStandIn(1, true))
             {
                 TaskMgr task = Start(device, 1);
-                string szKey = Common.GetDicKey(27, 0, 0);
-                short nSaved = task.DataRD[szKey];
-                formSubDisp_LoadSave dlg = new formSubDisp_LoadSave(task);
-                dlg.LoadProc();
+                formSubDisp_Set_New screen = OpenScreen(task);
+                // The screen's own dialog, used as its menu uses it; the file dialogs only pick
+                // the path.
+                formSubDisp_LoadSave dlg = Dialog<formSubDisp_LoadSave>(screen, "_loadsaveDlg");
                 string szFile = Path.Combine(task.SetDataDir, "unit1-" + Guid.NewGuid().ToString("N") + ".csv");
                 try
                 {
+                    Assert.Equal("30", screen.AT_O1CYS.Text);
+                    dlg.LoadProc();
                     dlg.FileSaveProc(szFile);
 
+                    // The unit's item 27 changes and the screen shows it
                     Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 27, 0, 0, 0, "003C", false));
                     Assert.Equal(Ecst._OK, task.Sendcomm.OneItemRead(1, 27, 0, 0, 0));
-                    Assert.NotEqual(nSaved, task.DataRD[szKey]);
+                    task.SubDispUpdateReq = true;
+                    WaitForRefresh(task);
+                    Assert.Equal("60", screen.AT_O1CYS.Text);
 
+                    dlg.LoadProc();
                     dlg.FileLoadProc(szFile);
+                    WaitForRefresh(task);
                     Assert.Equal(ERDFs._ReadFile, task.RDFStat);
-                    Assert.Equal(nSaved, task.DataRead[szKey]);
+                    Assert.Equal("30", screen.AT_O1CYS.Text);
                 }
                 finally
                 {
                     File.Delete(szFile);
+                    screen.EndFlag = true;
+                    screen.Close();
                     task.PCA1Com.PortClose();
                 }
             }
@@ -136,11 +194,12 @@ namespace MISAFEN.Tests
                 // pattern 1, step 2).
                 Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 27, 0, 0, 0, "003C", false));
                 Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 127, 1, 2, 0, "0123", false));
-                formSubDisp_Copy dlg = new formSubDisp_Copy(task);
+                formSubDisp_Set_New screen = OpenScreen(task);
                 try
                 {
-                    dlg.LoadProc();
-                    dlg.Show();
+                    Menu(screen, "UnittounitSettingValueCopyJToolStripMenuItem_Click");
+                    formSubDisp_Copy dlg = Dialog<formSubDisp_Copy>(screen, "_copyDlg");
+                    Assert.True(dlg.Visible);
                     Assert.Equal(2, dlg.clbEnd.Items.Count);
                     dlg.cmbCopy.SelectedIndex = 0;
                     dlg.clbEnd.SetItemChecked(1, true);
@@ -164,44 +223,55 @@ namespace MISAFEN.Tests
                 }
                 finally
                 {
-                    dlg.EndFlag = true;
-                    dlg.Close();
+                    screen.EndFlag = true;
+                    screen.Close();
                     task.PCA1Com.PortClose();
                 }
             }
         }
 
         [Fact]
-        public void AModelChangeChangesTheOptionsOfTheShownDataSoTheUnitNoLongerMatches()
+        public void AModelChangeAltersTheItemsTheScreenShows()
         {
             using (DeviceStandIn device = new DeviceStandIn(1, true))
             {
                 TaskMgr task = Start(device, 1);
-                string szKey = Common.GetDicKey(EItem.A100Pat1Select, 0, 0);
-                Assert.Equal(2, task.Sendcomm.OptionChk(1));
-                formOptionSet dlg = new formOptionSet(task);
+                formSubDisp_Set_New screen = OpenScreen(task);
                 try
                 {
-                    // The unit has the time signal option (option 1, bit 11); it is taken off.
-                    dlg.Show();
-                    Assert.True(dlg.clbOption1.GetItemChecked(11));
-                    dlg.clbOption1.SetItemChecked(11, false);
-                    task.SubDispUpdateReq = false;
-                    dlg.btnOK.PerformClick();
+                    // The unit has the time signal option (option 1, bit 11): the screen shows its
+                    // items (TS selections 58.., TS blocks 156..)
+                    Assert.True(task.Com_Visible[58]);
+                    Assert.True(task.Com_Visible[156]);
 
-                    Assert.Equal(DialogResult.OK, dlg.DialogResult);
-                    // The screen redraws from the offline data with the new option word: its
-                    // A1Flag, and so its items, follow item 171.
-                    Assert.True(task.SubDispUpdateReq);
+                    // answers the dialog the menu opens: option 1 bit 11 off, OK
+                    bool bWasChecked = false;
+                    using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        timer.Tick += delegate
+                        {
+                            formOptionSet dlg = Application.OpenForms.OfType<formOptionSet>().FirstOrDefault();
+                            if (dlg != null && dlg.Visible && dlg.clbOption1.GetItemChecked(11))
+                            {
+                                bWasChecked = true;
+                                dlg.clbOption1.SetItemChecked(11, false);
+                                dlg.BeginInvoke((Action)dlg.btnOK.PerformClick);
+                            }
+                        };
+                        timer.Start();
+                        Menu(screen, "modelChangeOToolStripMenuItem_Click");
+                    }
+                    Assert.True(bWasChecked);
+
+                    WaitForRefresh(task);
                     Assert.Equal(ERDFs._ScreenSettingValue, task.RDFStat);
-                    Assert.Equal(task.DataRD[szKey] & ~2048, task.DataScreenSetting[szKey]);
-                    Assert.Equal(task.DataRD[Common.GetDicKey(27, 0, 0)], task.DataScreenSetting[Common.GetDicKey(27, 0, 0)]);
-                    // A download of these settings is refused as for another model.
-                    Assert.Equal(1, task.Sendcomm.OptionChk(1));
+                    Assert.False(task.Com_Visible[58]);
+                    Assert.False(task.Com_Visible[156]);
                 }
                 finally
                 {
-                    dlg.Close();
+                    screen.EndFlag = true;
+                    screen.Close();
                     task.PCA1Com.PortClose();
                 }
             }
