@@ -134,8 +134,7 @@ namespace MISAFEN
         internal static void Connect(TaskMgr task)
         {
             task.OnlineStat = OnlineStatus._Offline;
-            if (!task.ComHandleChk(task.OCK.Com.Port) || task.Sendcomm.ConnectChk() != 2
-                || !task.RunItemArr.Contains((short)task.OCK.ConnectNo))
+            if (!task.ComHandleChk(task.OCK.Com.Port) || task.Sendcomm.ConnectChk() != 2)
             {
                 return;
             }

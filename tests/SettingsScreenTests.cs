@@ -15,19 +15,11 @@ namespace MISAFEN.Tests
     {
         /// <summary>
         /// The program's start against the stand-in (formMain.ComStart, Connect), then the screen
-        /// as formMain makes and opens it. The button images live beside the exe, so they are put
-        /// beside the test runner too.
+        /// as formMain makes and opens it (tests/run.sh puts the button images beside the runner, as
+        /// they are beside the exe).
         /// </summary>
         static formSubDisp_Set_New Open(DeviceStandIn device)
         {
-            string szBinDir = Path.GetDirectoryName(new Uri(typeof(SettingsScreenTests).Assembly.CodeBase).LocalPath);
-            string szImageDir = Path.Combine(Application.StartupPath, "Image");
-            Directory.CreateDirectory(szImageDir);
-            foreach (string szFile in Directory.GetFiles(Path.Combine(szBinDir, "Image")))
-            {
-                File.Copy(szFile, Path.Combine(szImageDir, Path.GetFileName(szFile)), true);
-            }
-
             TaskMgr task = new TaskMgr();
             task.SystemXML.Paramater.CommPort = device.PortPath;
             task.SystemXML.Paramater.CommProtocol = "RELAY COMMAND";
