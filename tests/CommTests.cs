@@ -1,3 +1,6 @@
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MISAFEN.Tests
@@ -82,6 +85,26 @@ namespace MISAFEN.Tests
                 Assert.Equal(Ecst._OK, task.Sendcomm.OneItemRead(1, 27, 0, 0, 0));
                 Assert.Equal(60, task.DataRD[szKey]);
             }
+        }
+
+        [Fact]
+        public void RegularReadingRecordsHighInputOverRangeWhenThePvIsAboveTheScaleHighLimit()
+        {
+            using (DeviceStandIn device = new DeviceStandIn(1))
+            {
+                TaskMgr task = Start(device, 3);
+                task.AlarmHistory.Clear();
+                Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 44, 0, 0, 0, "0014"));   // PV 25 > 20
+
+                task.ThreadRegularReadingStart();
+                for (int i = 0; i < 100 && task.AlarmHistory[0] == null; i++)
+                {
+                    Thread.Sleep(50);
+                }
+                task.ThreadRegularReadingEnd();
+                Assert.Equal(Properties.Resources.msg083, task.AlarmHistory[0].Content);
+            }
+            File.Delete(Path.Combine(Application.StartupPath, "AlarmHistory.xml"));
         }
     }
 }

@@ -1,7 +1,9 @@
 // Stand-in for one program temperature controller (a unit on the serial line), which can't be had
 // here: it holds a value for every item address of DadrPCA1.dat (start values from the file, block
 // items for every block and point), takes writes within Min..Max, and runs a plain program
-// pattern so that the status word 168 and the monitor items 160-168 follow the command items.
+// pattern so that the status word 168 and the monitor items 160-168 follow the command items:
+// the MV as output 1 (161, heating) or 2 (162, cooling), and the PV outside the scale limits
+// (items 44, 45) as input over-range in the status words 166 and 167.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,6 +17,8 @@ namespace Device
 
         // Bits of the status word 168
         const short MANUAL = 2, AT = 4, RUN = 8, HOLD = 16, PEND = 64;
+        // Bits of the status words 166 (OUT1, OUT2, over-range up, down) and 167 (over-range high, low)
+        const short OUT1 = 1, OUT2 = 2, OVER_U = 128, OVER_D = 256, OVER_HIGH = 8, OVER_LOW = 16;
 
         static readonly string[] s_lstKmk = new string[174];
         static readonly short[] s_lstMin = new short[174];
@@ -119,9 +123,9 @@ namespace Device
             return (this[168] & nBits) != 0;
         }
 
-        void SetStatus(short nBits, bool bOn)
+        void SetStatus(short nBits, bool bOn, int nRow = 168)
         {
-            this[168] = (short)(bOn ? this[168] | nBits : this[168] & ~nBits);
+            this[nRow] = (short)(bOn ? this[nRow] | nBits : this[nRow] & ~nBits);
         }
 
         /// <summary>The command items: AUTO/MAN 11, AT 14, RUN/STOP 66, HOLD 67, ADV 68, BADV 69.</summary>
@@ -196,11 +200,29 @@ namespace Device
         }
 
         /// <summary>
+        /// Runs the pattern, then shows the MV as output 1 (161, above 0) or output 2 (162, minus
+        /// the MV below 0) with their bits 1 and 2 of 166, and a PV above the scale high limit
+        /// (item 44) or below the low limit (item 45) as over-range, run or not.
+        /// </summary>
+        public void Tick(double dSec)
+        {
+            Control(dSec);
+            this[161] = (short)Math.Max(0, (int)this[12]);
+            this[162] = (short)Math.Max(0, -this[12]);
+            SetStatus(OUT1, this[161] > 0, 166);
+            SetStatus(OUT2, this[162] > 0, 166);
+            SetStatus(OVER_U, this[160] > this[44], 166);
+            SetStatus(OVER_HIGH, this[160] > this[44], 167);
+            SetStatus(OVER_D, this[160] < this[45], 166);
+            SetStatus(OVER_LOW, this[160] < this[45], 167);
+        }
+
+        /// <summary>
         /// In RUN (and not HOLD) the step time counts and the step advances at its end; SV ramps
         /// from the step's start to its target (item 127), PV approaches SV, MV (in AUTO) follows
         /// the difference. Time 164 shows what is left of the step.
         /// </summary>
-        public void Tick(double dSec)
+        void Control(double dSec)
         {
             if (!Status(RUN))
             {
