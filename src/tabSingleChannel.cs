@@ -1977,14 +1977,26 @@ namespace MISAFEN {
             //新しく選択された号機をメイン画面に表示
             _task.OCK.MainSelectEqNo = nNo;
 
+            // 定時通信を止め、選択された号機を接続号機にする
+            bool bOnline = _task.OnlineStat == OnlineStatus._Online;
+            _task.ThreadRegularReadingEnd();
+            _task.OCK.ConnectNo = _task.OCK.MainSelectEqNo;
 
-            if ( _task.ReadStat == false ) {
+            if ( _task.ReadStat == false || bOnline ) {
 
-                // Only a unit for which ConnectChk returns 2 is read, and only while no data has
-                // been read yet.
-                if ( _task.Sendcomm.ConnectChk( nNo ) == 2 ) {
+                // Only a unit for which ConnectChk returns 2 is read, while online or while no
+                // data has been read yet. Online, a unit that does not answer is handled as an
+                // aborted read.
+                if ( _task.Sendcomm.ConnectChk( nNo ) != 2 ) {
+                    if ( bOnline ) {
+                        _task.ReadCancel( nNo, EListType._OnlineRD );
+                        _task.ReadStat = false;
+                        _task.RDFStat = ERDFs._NoneFile;
+                    }
+                }
+                else {
 
-                    //未読み込み時、読込み開始
+                    //選択号機の読込み開始
                     _task.ThreadReadStart( nNo, _task.GetItemList( EListType._OnlineRD, 0 ), true );
                     // Waits in 100 ms steps while pumping messages so the screen keeps responding.
                     // Event handlers, this one included, can run again inside the loop.
@@ -2006,6 +2018,10 @@ namespace MISAFEN {
                 }
             }
 
+            //定時通信再開
+            if ( _task.OnlineStat == OnlineStatus._Online ) {
+                _task.ThreadRegularReadingStart();
+            }
             return;
         }
 

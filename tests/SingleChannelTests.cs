@@ -17,7 +17,7 @@ namespace MISAFEN.Tests
         // Bits of item 168
         const int MANUAL = 2, AT = 4, RUN = 8, HOLD = 16;
 
-        readonly DeviceStandIn _device = new DeviceStandIn(1, true);
+        readonly DeviceStandIn _device = new DeviceStandIn(2, true);
         readonly TaskMgr _task = new TaskMgr();
         readonly Form _main = new Form { Name = "formMain" };
         readonly tabSingleChannel _tab;
@@ -29,7 +29,7 @@ namespace MISAFEN.Tests
             _main.Controls.Add(_tab);
             _task.SystemXML.Paramater.CommPort = _device.PortPath;
             _task.SystemXML.Paramater.CommProtocol = "RELAY COMMAND";
-            _task.SystemXML.Paramater.MaxConnect = 1;
+            _task.SystemXML.Paramater.MaxConnect = 2;
             _task.SystemXML.Paramater.CommNo = 0;
             formMain.ComStart(_task);
             formMain.Connect(_task);
@@ -72,9 +72,9 @@ namespace MISAFEN.Tests
         }
 
         /// <summary>Item 168 read afresh from the unit, as the button procedures do.</summary>
-        bool UnitState(int nBit)
+        bool UnitState(int nBit, int nEqNo = 1)
         {
-            _task.UpdateStateFlag(1);
+            _task.UpdateStateFlag(nEqNo);
             return _task.Mon3_StateFlag.BitONCheck((ushort)nBit);
         }
 
@@ -96,6 +96,18 @@ namespace MISAFEN.Tests
             _tab.RefreshScreen();
             Assert.Equal(Color.Transparent, _tab.btnRUN.BackColor);
             Assert.Equal("", _tab.lblSV.Text);
+        }
+
+        [Fact]
+        public void ChoosingAnotherUnitMakesTheRunButtonRunThatUnit()
+        {
+            _tab.EqNameUpdate();
+            _tab.cmbEqName.SelectedIndex = 1;
+            Assert.Equal(2, _task.OCK.ConnectNo);
+            Assert.Equal(OnlineStatus._Online, _task.OnlineStat);
+            Press("btnRUN_Click_1");
+            Assert.True(UnitState(RUN, 2));
+            Assert.False(UnitState(RUN, 1));
         }
 
         [Fact]
