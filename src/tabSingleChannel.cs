@@ -1985,16 +1985,9 @@ namespace MISAFEN {
             if ( _task.ReadStat == false || bOnline ) {
 
                 // Only a unit for which ConnectChk returns 2 is read, while online or while no
-                // data has been read yet. Online, a unit that does not answer is handled as an
-                // aborted read.
-                if ( _task.Sendcomm.ConnectChk( nNo ) != 2 ) {
-                    if ( bOnline ) {
-                        _task.ReadCancel( nNo, EListType._OnlineRD );
-                        _task.ReadStat = false;
-                        _task.RDFStat = ERDFs._NoneFile;
-                    }
-                }
-                else {
+                // data has been read yet.
+                bool bAnswer = _task.Sendcomm.ConnectChk( nNo ) == 2;
+                if ( bAnswer ) {
 
                     //選択号機の読込み開始
                     _task.ThreadReadStart( nNo, _task.GetItemList( EListType._OnlineRD, 0 ), true );
@@ -2004,17 +1997,18 @@ namespace MISAFEN {
                         Thread.Sleep( 100 );
                         Application.DoEvents();
                     }
-                    // An aborted read is cancelled and marked as having no data file. A finished
-                    // read marks the data as read from the controller.
-                    if ( _task.ThreadReadState == EThreadState.Abort ) {
-                        _task.ReadCancel( nNo, EListType._OnlineRD );
-                        _task.ReadStat = false;
-                        _task.RDFStat = ERDFs._NoneFile;
-                    }
-                    else {
-                        _task.ReadStat = true;
-                        _task.RDFStat = ERDFs._PCA1File;
-                    }
+                }
+                // An aborted read, or online a unit that does not answer, is cancelled and marked
+                // as having no data file. A finished read marks the data as read from the
+                // controller.
+                if ( ( bAnswer && _task.ThreadReadState == EThreadState.Abort ) || ( !bAnswer && bOnline ) ) {
+                    _task.ReadCancel( nNo, EListType._OnlineRD );
+                    _task.ReadStat = false;
+                    _task.RDFStat = ERDFs._NoneFile;
+                }
+                else if ( bAnswer ) {
+                    _task.ReadStat = true;
+                    _task.RDFStat = ERDFs._PCA1File;
                 }
             }
 
