@@ -299,16 +299,16 @@ namespace MISAFEN
 
         public static string DecToBin(Int64 szValue)
         {
-            string szReturn = "0";
+            Int64 nReturn = 0;
             long nValue = 1;
             for (Int64 i = szValue; i > 0; i = i / 2)
             {
-                szReturn = szReturn + ((szValue % 2) * nValue);
+                nReturn = nReturn + ((szValue % 2) * nValue);
                 nValue = nValue * 10;
                 szValue = szValue / 2;
             }
 
-            return szReturn;
+            return nReturn.ToString();
         }
 
         /// <summary>

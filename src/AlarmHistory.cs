@@ -74,14 +74,19 @@ namespace MISAFEN
         }
 
         /// <summary>
-        /// Iterates without taking _lock, so an Add on another thread during enumeration can shift
-        /// the items.
+        /// Iterates over a copy taken under _lock, so an Add or Clear on another thread does not
+        /// shift the items.
         /// </summary>
         public IEnumerator<AlarmRecord> GetEnumerator()
         {
-            for (int n = 0; n < _records.Count; n++)
+            AlarmRecord[] lstRecords;
+            lock (_lock)
             {
-                yield return _records[n];
+                lstRecords = _records.ToArray();
+            }
+            for (int n = 0; n < lstRecords.Length; n++)
+            {
+                yield return lstRecords[n];
             }
         }
 

@@ -281,8 +281,8 @@ namespace MISAFEN {
             Ecst prr = _task.ComErrMk(nEqNo, szRevData);
             if(prr == Ecst._OK) {
                 if(bReadChk) {//読み込み
-                    // This 2000 ms is not added to DeviceTimeout and is not reset after the
-                    // read-back.
+                    // This 2000 ms is not added to DeviceTimeout; the base timeout is restored
+                    // after the read-back.
                     if(sznCom == 89)
                         _task.PCA1Com.TimeOut = 2000; //フィードバック量　2000 2000msec
                     try {
@@ -290,6 +290,8 @@ namespace MISAFEN {
                     } catch(Exception ex) {
                         string f = ex.Message;
                         CommErrorShow();
+                    } finally {
+                        _task.PCA1Com.TimeOut = _task.OCK.Com.TimeOut + _task.DeviceTimeout;
                     }
                     Ecst prr2 = _task.ComErrMk(nEqNo, szRevData);
                     if(prr2 == Ecst._OK) {

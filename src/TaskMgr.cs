@@ -775,7 +775,7 @@ namespace MISAFEN
                     {
                         if (paperSize.Kind == PaperKind.A4)
                         {
-                            printDocument.PrinterSettings.DefaultPageSettings.PaperSize = paperSize;
+                            printDocument.DefaultPageSettings.PaperSize = paperSize;
                             break;
                         }
                     }
@@ -828,6 +828,7 @@ namespace MISAFEN
                     }
 
                     // 印刷のイベントに関連付け
+                    printDocument.BeginPrint += doc_BeginPrint;
                     printDocument.PrintPage += doc_PrintPage;
 
                     using (PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog())
@@ -841,6 +842,7 @@ namespace MISAFEN
                     }
 
                     // 印刷イベント解除
+                    printDocument.BeginPrint -= doc_BeginPrint;
                     printDocument.PrintPage -= doc_PrintPage;
                 }
             }
@@ -849,6 +851,14 @@ namespace MISAFEN
                 string szError = ex.Message;
                 MessageBox.Show(szError, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
+        }
+
+        /// <summary>
+        /// 印刷開始イベント（プレビュー・印刷のたびに1部目から数える）
+        /// </summary>
+        private void doc_BeginPrint(object sender, PrintEventArgs e)
+        {
+            _copyNumber = 1;
         }
 
         /// <summary>
@@ -894,8 +904,6 @@ namespace MISAFEN
             // 全部数印刷したあと次ページ印刷する（コピー枚数が書き出し回数）
             else
             {
-                // _copyNumber is never reset when a new print starts, so it carries over from any
-                // earlier print job.
                 if (_copyNumber < e.PageSettings.PrinterSettings.Copies)
                 {
                     e.HasMorePages = true;
@@ -2835,7 +2843,7 @@ namespace MISAFEN
             if (istep == Ecst._NonRespon)
             {
                 _nNonResCounter++;
-                if (_nNonResCounter <= 5)
+                if (_nNonResCounter > 5)
                 {
                     if (_alarmState.BitOFFCheck(1))
                     {
@@ -3015,7 +3023,7 @@ namespace MISAFEN
                         ComRW.nCom = 0x93;          //コード
                         ComRW.hundredsDigit = hnod;      //ブロック
                         ComRW.tensDigit = hnodp;           //パラ
-                        ComRW.DataNo = 0;               //データ数（0は１）
+                        ComRW.DataNo = 3;               //データ数（0は１）
                         ComRW.TimeOut = 400;                    //読出し時間より設定
                         break;
                     //DI相当（３ブロック）
@@ -4015,7 +4023,7 @@ namespace MISAFEN
                         DataScreenSetting[Common.GetDicKey(0x1a, 0, 0)] = Com_Skc[0x1a];
                         DataScreenSetting[Common.GetDicKey(0x27, 0, 0)] = (short)OCK.UDS.UpRate; //スケール上限値
                         DataScreenSetting[Common.GetDicKey(0x28, 0, 0)] = (short)OCK.UDS.DnRate; //スケール下限値
-                        if (DataScreenSetting[Common.GetDicKey(0x28, 0, 0)] != 2)
+                        if (DataScreenSetting[Common.GetDicKey(0x29, 0, 0)] != 2)
                         {
                             DataScreenSetting[Common.GetDicKey(0x2a, 0, 0)] = (short)OCK.UDS.UpRate; //PIDSP上限値
                             DataScreenSetting[Common.GetDicKey(0x2b, 0, 0)] = (short)OCK.UDS.DnRate; //PIDSP下限値

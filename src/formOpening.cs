@@ -214,12 +214,11 @@ namespace MISAFEN
         // [OKボタン]
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // Without the init flag, OK only hides the panel and saves nothing.
+            // Without the init flag, OK hides the panel, saves the settings and raises ForceEnd.
             if (_task._systemXML.bInitSystemFileFlag == false)
             {
                 pnlCommCondition.Visible = false;
                 btnportset.Visible = true;
-                return;
             }
             _task.SystemXML.Paramater.MaxConnect = (int)numMaxConnect.Value;
             _task.SystemXML.Paramater.CommPort = cmbCommPort.Text;

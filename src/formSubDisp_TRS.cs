@@ -241,6 +241,7 @@ namespace MISAFEN {
             //機器スレッドの停止
             if (_readThread != null) {
                 _readThread.OnComplete -= new System.EventHandler(this._readThread_OnComplete);
+                _readThread.OnComplete -= new System.EventHandler(this._intreadThread_OnComplete);
                 _readThread.ReadAbort();
                 _readThread = null;
             }
@@ -329,7 +330,7 @@ namespace MISAFEN {
                 _task.OnlineStat = OnlineStatus._OfflineToOnlineDuring;
 
             }
-            _readThread.OnComplete -= new System.EventHandler(this._readThread_OnComplete);
+            _readThread.OnComplete -= new System.EventHandler(this._intreadThread_OnComplete);
             _readThread = null;
 
         }
@@ -353,6 +354,7 @@ namespace MISAFEN {
             //リードスレッドのチェック
             if (_readThread != null) {
                 _readThread.OnComplete -= new System.EventHandler(this._readThread_OnComplete);
+                _readThread.OnComplete -= new System.EventHandler(this._intreadThread_OnComplete);
                 _readThread.ReadAbort();
                 _task.SubDispUpdateReq = true;
                 _readThread = null;

@@ -106,5 +106,32 @@ namespace MISAFEN.Tests
             }
             File.Delete(Path.Combine(Application.StartupPath, "AlarmHistory.xml"));
         }
+
+        [Fact]
+        public void KeyOperationRereadsTheWholeOutBlockThatTheUnitNames()
+        {
+            using (DeviceStandIn device = new DeviceStandIn(1))
+            {
+                TaskMgr task = Start(device, 3);
+                // OUT block 1 (items 147..150) was changed on the unit, and item 173 names it
+                Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 147, 1, 0, 3, "0001000200030004", false));
+                Assert.Equal(Ecst._OK, task.Sendcomm.OneItemWrite(1, 173, 0, 0, 0, "4100", false));
+                for (ushort n = 147; n <= 150; n++)
+                {
+                    task.DataRD[Common.GetDicKey(n, 1, 0)] = -1;
+                }
+
+                task.Mon1_StateFlag.IntData = 32768;    // bit 15: the unit's keys are in use
+                task.KeyOperationCheck(1);
+                for (int i = 0; i < 100 && task.ThreadReadState == EThreadState.Processing; i++)
+                {
+                    Thread.Sleep(50);
+                }
+                for (ushort n = 147; n <= 150; n++)
+                {
+                    Assert.Equal(n - 146, task.DataRD[Common.GetDicKey(n, 1, 0)]);
+                }
+            }
+        }
     }
 }

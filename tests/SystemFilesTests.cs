@@ -60,6 +60,25 @@ namespace MISAFEN.Tests
         }
 
         [Fact]
+        public void PortSettingsChangedOnTheOpeningScreenAfterTheFirstStartAreSaved()
+        {
+            new SystemXML().Write();
+            TaskMgr task = new TaskMgr();
+            Assert.False(task.SystemXML.bInitSystemFileFlag);
+            using (formOpening opening = new formOpening(task))
+            {
+                opening.Show();
+                ((System.Windows.Forms.Button)typeof(formOpening).GetField("btnportset",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(opening)).PerformClick();
+                opening.numMaxConnect.Value = 7;
+                opening.btnOK.PerformClick();
+
+                Assert.Equal(7, new SystemXML().Paramater.MaxConnect);
+                opening.EndFlag = true;
+            }
+        }
+
+        [Fact]
         public void AlarmHistoryKeepsNewestFirstAtMostHundredAndLogsEveryAlarm()
         {
             AlarmHistory history = new AlarmHistory();

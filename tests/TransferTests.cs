@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -128,6 +129,45 @@ namespace MISAFEN.Tests
                 Assert.Equal(ERDFs._ReadFile, task.RDFStat);
                 Assert.False(task.DownloadloadComunicationError);
                 Assert.Equal(30, ReadFromUnit(task, 27, 0, 0));
+                trs.EndFlag = true;
+            }
+        }
+
+        /// <summary>
+        /// The connect (INT signal) read that an upload replaces or STOP ends must not keep the
+        /// dialog's completion handler: it would run later against the next read.
+        /// </summary>
+        [Fact]
+        public void AConnectReadReplacedByAnUploadOrStoppedKeepsNoCompletionHandler()
+        {
+            FieldInfo readThread = typeof(formSubDisp_TRS).GetField("_readThread", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo onComplete = typeof(ThreadTransfer).GetField("OnComplete", BindingFlags.NonPublic | BindingFlags.Instance);
+            using (DeviceStandIn device = new DeviceStandIn(1))
+            using (Form main = new Form { Name = "formMain" })
+            using (TaskMgr task = Start(device, 0))
+            using (formSubDisp_TRS trs = new formSubDisp_TRS(task))
+            {
+                main.Show();
+                task.RDFStat = ERDFs._NoneFile;
+                for (int nCase = 0; nCase < 2; nCase++)
+                {
+                    trs.Show();
+                    trs.upload(false);
+                    object connectRead = readThread.GetValue(trs);
+                    if (nCase == 0)
+                    {
+                        trs.upload(true);
+                    }
+                    else
+                    {
+                        PumpUntil(() => trs.btnSTOP.Enabled);
+                        trs.btnSTOP.PerformClick();
+                    }
+                    object handler = onComplete.GetValue(connectRead);
+                    // the upload has ended / the stopped read has finished its last item
+                    PumpUntil(() => nCase == 0 ? task.RDFStat == ERDFs._PCA1File : !Application.UseWaitCursor);
+                    Assert.Null(handler);
+                }
                 trs.EndFlag = true;
             }
         }
