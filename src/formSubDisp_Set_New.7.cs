@@ -482,6 +482,7 @@ namespace MISAFEN
                     }
                 }
             }
+            this.ResumeLayout();
         }
 
 

@@ -102,6 +102,22 @@ namespace MISAFEN.Tests
         }
 
         [Fact]
+        public void AfterAResizeTheMenuBarStillSpansTheWindow()
+        {
+            using (DeviceStandIn device = new DeviceStandIn(1, true))
+            {
+                formSubDisp_Set_New form = Open(device);
+
+                form.Width += 200;
+                Application.DoEvents();
+
+                Assert.Equal(form.ClientSize.Width, form.MenuStrip1.Width);
+                form.EndFlag = true;
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ExportWritesTheShownValuesAndStepTablesToAReadOnlyCsv()
         {
             using (DeviceStandIn device = new DeviceStandIn(1, true))
