@@ -917,8 +917,7 @@ namespace MISAFEN
             //TR(Track and Hold) parameter
             if (_task.A1Flag.BitONCheck(512))
             {
-                // Com_Visible 41-43 take bView as left by the loop alarm check above, not this bit
-                // value 512.
+                bView = true;
                 btnTransDisplay.Enabled = true;
                 grbTrans.Visible = true;
                 _task.Com_Visible[41] = bView;
@@ -927,6 +926,7 @@ namespace MISAFEN
             }
             else
             {
+                bView = false;
                 btnTransDisplay.Enabled = false;
                 grbTrans.Visible = false;
                 _task.Com_Visible[41] = bView;

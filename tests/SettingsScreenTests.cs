@@ -134,6 +134,8 @@ namespace MISAFEN.Tests
                 Assert.Contains(form.AT_O1CYSName.Text + ",,30", lstLines);
                 Assert.Contains(form.AT_cmbDirectName.Text + "," + form.AT_cmbDirect.Text + ",", lstLines);
                 Assert.Contains(lstLines, szLine => szLine.StartsWith(form.PT_TempName.Text + ","));
+                // the unit has the track-and-hold option and no loop alarm: its items are listed
+                Assert.Contains(lstLines, szLine => szLine.StartsWith(form.AT_cmbTransferName.Text + ","));
                 Assert.True(File.GetAttributes(szFile).HasFlag(FileAttributes.ReadOnly));
                 File.SetAttributes(szFile, FileAttributes.Normal);
                 form.EndFlag = true;
