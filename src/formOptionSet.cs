@@ -93,8 +93,6 @@ namespace MISAFEN
             _task.DataScreenSetting[Common.GetDicKey(EItem.A100Pat1Select, 0, 0)] = GetBits(clbOption1);
             _task.DataScreenSetting[Common.GetDicKey(EItem.A200Pat3Select, 0, 0)] = GetBits(clbOption2);
 
-            // The caller redraws the screen on Cancel only, so the redraw for OK is asked here.
-            _task.SubDispUpdateReq = true;
             this.DialogResult = DialogResult.OK;
         }
         #endregion

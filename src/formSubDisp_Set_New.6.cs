@@ -1072,7 +1072,7 @@ namespace MISAFEN
         {
             formOptionSet model = new formOptionSet(_task);
             DialogResult res = model.ShowDialog(this);
-            if (res != DialogResult.Cancel)
+            if (res == DialogResult.Cancel)
             {
                 return;
             }
