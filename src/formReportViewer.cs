@@ -594,11 +594,10 @@ namespace MISAFEN
                DataSet1.DataTable2Row newRow1;
 
                formReportViewer dlg = this;
-               dlg.Owner = this;
                newRow1 = (DataSet1.DataTable2Row)myDataSet.DataTable2.NewRow();
               
                newRow1.BeginEdit();
-               newRow1.Address = "sfdgdfghdf";
+               newRow1.Address = _task.Msg_txt[0];
                newRow1.Tel = _task.Msg_txt[1];
                newRow1.Header = _task.Msg_txt[2];
                newRow1.SoName = _task.Msg_txt[3];
@@ -609,7 +608,8 @@ namespace MISAFEN
                CultureInfo aCI = CultureInfo.CurrentCulture;
                newRow1.Day = DateTime.Today.ToLongDateString();
 
-               // Existing DataTable2 rows are kept, so each call appends one more header row.
+               // The report shows the first header row, so the old one is cleared first.
+               dlg.DataSet1.DataTable2.Clear();
                dlg.DataSet1.DataTable2.AddDataTable2Row(newRow1.Address,
                                                newRow1.Tel,
                                                newRow1.Header,

@@ -51,6 +51,12 @@ namespace MISAFEN.Tests
                     Assert.Equal("250", ((DataSet1.DataTable3Row)report.DataTable3.Rows[nPattern2 + 1]).Step3);
                     // Blocks: the heading row, then item 141
                     Assert.Equal("77", ((DataSet1.DataTable4Row)report.DataTable4.Rows[1]).Block4);
+
+                    // Koshin puts a header changed since then into the shown report
+                    task.Msg_txt = new[] { "4-5-6 Minami", "078-111-1111", "Line B", "Ito" };
+                    ((formReportViewer)viewer.OwnedForms.Single()).Koshin();
+                    head = (DataSet1.DataTable2Row)report.DataTable2.Rows[0];
+                    Assert.Equal(task.Msg_txt, new[] { head.Address, head.Tel, head.Header, head.SoName });
                 }
             }
         }
