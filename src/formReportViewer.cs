@@ -87,7 +87,7 @@ namespace MISAFEN
             {
                 if (aPaperSize.Kind == PaperKind.A4 )
                 {
-                    aReportPageSettings.PrinterSettings.DefaultPageSettings.PaperSize = aPaperSize;
+                    aReportPageSettings.PaperSize = aPaperSize;
                     break;
                 }
             }
