@@ -740,9 +740,8 @@ namespace MISAFEN
                     _task.GetDataOffline(
                         _task.GetEListType(key), 0);
 
-                    // Taking a fresh snapshot after the offline recalculation means a later
-                    // rollback in any handler restores this edited state, not the state before the
-                    // edit.
+                    // DataRD goes back to the values it held before the swap; the edit and the
+                    // values recalculated from it stay in DataScreenSetting, which the redraw shows.
                     _task.DictionaryCopy(
                         _task.DataTemporary,
                         _task.DataRD,
