@@ -64,7 +64,7 @@ namespace MISAFEN
                         {
                             _frmF1.Add(Common.CreateControlPos(_control2));
 
-                            if (!(_control1 is UserControl))
+                            if (!(_control2 is UserControl))
                             {
                                 if (_control2.HasChildren)
                                 {
