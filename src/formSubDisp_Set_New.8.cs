@@ -288,8 +288,12 @@ namespace MISAFEN
             }
             catch (Exception ex)
             {
-                // Any exception ends report building here, and the viewer is not shown.
+                // Any exception ends report building here: DataRD gets back the values saved at the
+                // start, the viewer is not shown and the error is.
                 string _msg = ex.Message;
+                _task.DictionaryCopy(_task.DataTemporary1, _task.DataRD, _task.GetItemList(EListType._AllRD, 0));
+                _task.ParaCheck(true);
+                MessageBox.Show(_msg, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
     }
