@@ -120,6 +120,7 @@ namespace MISAFEN
         {
             formReportHeaderSet aDlg = new formReportHeaderSet(_task);
             DialogResult aResult = aDlg.ShowDialog(this);
+            aDlg.Dispose();
             if (aResult != DialogResult.OK)
             {
                 return;
@@ -141,8 +142,8 @@ namespace MISAFEN
 
         public void ReportMake()
         {
-            // If any lookup throws, the catch ends the build. Rows added up to that point stay in
-            // dlg.DataSet1, but dlg.Show is never reached.
+            // If any lookup throws, the catch ends the build and shows the error. Rows added up to
+            // that point stay in dlg.DataSet1, but dlg.Show is never reached.
             try
             {
             //1.DataSetに項目を追加
@@ -575,6 +576,7 @@ namespace MISAFEN
             catch (Exception ex)
             {
                 string strM = ex.Message;
+                MessageBox.Show(strM, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -629,6 +631,7 @@ namespace MISAFEN
            catch (Exception ex)
            {
                string strM = ex.Message;
+               MessageBox.Show(strM, System.Reflection.MethodBase.GetCurrentMethod().Name);
            }
            //RDLCのレポートを再レンダリングする
            reportViewer1.RefreshReport();
