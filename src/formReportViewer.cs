@@ -87,7 +87,7 @@ namespace MISAFEN
             {
                 if (aPaperSize.Kind == PaperKind.A4 )
                 {
-                    aReportPageSettings.PrinterSettings.DefaultPageSettings.PaperSize = aPaperSize;
+                    aReportPageSettings.PaperSize = aPaperSize;
                     break;
                 }
             }
@@ -120,6 +120,7 @@ namespace MISAFEN
         {
             formReportHeaderSet aDlg = new formReportHeaderSet(_task);
             DialogResult aResult = aDlg.ShowDialog(this);
+            aDlg.Dispose();
             if (aResult != DialogResult.OK)
             {
                 return;
@@ -141,8 +142,8 @@ namespace MISAFEN
 
         public void ReportMake()
         {
-            // If any lookup throws, the catch ends the build. Rows added up to that point stay in
-            // dlg.DataSet1, but dlg.Show is never reached.
+            // If any lookup throws, the catch ends the build and shows the error. Rows added up to
+            // that point stay in dlg.DataSet1, but dlg.Show is never reached.
             try
             {
             //1.DataSetに項目を追加
@@ -575,6 +576,7 @@ namespace MISAFEN
             catch (Exception ex)
             {
                 string strM = ex.Message;
+                MessageBox.Show(strM, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -594,11 +596,10 @@ namespace MISAFEN
                DataSet1.DataTable2Row newRow1;
 
                formReportViewer dlg = this;
-               dlg.Owner = this;
                newRow1 = (DataSet1.DataTable2Row)myDataSet.DataTable2.NewRow();
               
                newRow1.BeginEdit();
-               newRow1.Address = "sfdgdfghdf";
+               newRow1.Address = _task.Msg_txt[0];
                newRow1.Tel = _task.Msg_txt[1];
                newRow1.Header = _task.Msg_txt[2];
                newRow1.SoName = _task.Msg_txt[3];
@@ -609,7 +610,8 @@ namespace MISAFEN
                CultureInfo aCI = CultureInfo.CurrentCulture;
                newRow1.Day = DateTime.Today.ToLongDateString();
 
-               // Existing DataTable2 rows are kept, so each call appends one more header row.
+               // The report shows the first header row, so the old one is cleared first.
+               dlg.DataSet1.DataTable2.Clear();
                dlg.DataSet1.DataTable2.AddDataTable2Row(newRow1.Address,
                                                newRow1.Tel,
                                                newRow1.Header,
@@ -629,6 +631,7 @@ namespace MISAFEN
            catch (Exception ex)
            {
                string strM = ex.Message;
+               MessageBox.Show(strM, System.Reflection.MethodBase.GetCurrentMethod().Name);
            }
            //RDLCのレポートを再レンダリングする
            reportViewer1.RefreshReport();
