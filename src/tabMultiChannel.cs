@@ -635,9 +635,13 @@ namespace MISAFEN
             // 機器名称の表示
             EqNameUpdate();
 
+            // Each handler is detached before it is attached, so neither the designer's Resize
+            // handler nor an earlier LoadProc leaves a second one behind.
+            this.Resize -= new EventHandler(tabMultiChannel_Resize);
             this.Resize += new EventHandler(tabMultiChannel_Resize);
             // The grid's Resize handler is attached only here, after the baselines above exist, so
             // it never scales from unset values.
+            dataGridView1.Resize -= new EventHandler(dataGridView1_Resize);
             dataGridView1.Resize += new EventHandler(dataGridView1_Resize);
         }
         #endregion
