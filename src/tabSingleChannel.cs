@@ -363,7 +363,7 @@ namespace MISAFEN {
                     FontSize = (int) (_uctF0[nTmp].FontSize * Math.Min( ctrlWratio, ctrlHratio ) );
 
                     // The order of the caps matters. lblPV and lblSV stop at 25 first, then any
-                    // control designed under 16 pt stops at 16, and finally nothing goes below 9.
+                    // control designed under 17 pt stops at 16, and finally nothing goes below 9.
                     // A 10 pt label at ratio 2 gets 20, then 16.
                     if ( FontSize > 25 ) {
                         if ( ctrl0.Name == "lblPV" || ctrl0.Name == "lblSV" ) {
@@ -371,9 +371,8 @@ namespace MISAFEN {
                         }
                     }
 
-                    // At this level the 16 pt cap applies to design sizes under 16. The nested
-                    // levels test under 17, so only there is a 16 pt design held at 16.
-                    if ( _uctF0[nTmp].FontSize < 16 && FontSize > 16 ) {
+                    // As at the nested levels, a 16 pt design is held at 16 too.
+                    if ( _uctF0[nTmp].FontSize < 17 && FontSize > 16 ) {
                         FontSize = 16;
                     }
                     if ( FontSize < 9 ) { FontSize = 9; }
