@@ -86,6 +86,17 @@ namespace MISAFEN
             this._timerMain = new Timer();
             this._timerMain.Interval = 500;
             this._timerMain.Tick += new EventHandler(_timerMain_Tick);
+            // The timer goes with the control it paints, so a control disposed while blinking
+            // leaves no running timer behind.
+            if (target is Component)
+            {
+                ((Component)target).Disposed += new EventHandler(_target_Disposed);
+            }
+        }
+
+        private void _target_Disposed(object sender, EventArgs e)
+        {
+            _timerMain.Dispose();
         }
 
         public void Blink(bool bBlink)
