@@ -771,7 +771,7 @@ namespace MISAFEN {
                 step = 0x00;
             }
 
-            ushort nTmp = ushort.Parse( Convert.ToString( this._task.DataRD[Common.GetDicKey( 140, pattern, step )] ), NumberStyles.HexNumber );
+            ushort outNo = ushort.Parse( Convert.ToString( this._task.DataRD[Common.GetDicKey( 140, pattern, step )] ), NumberStyles.HexNumber );
 
             //MV２上限下限リミッタ有効/無効が有効であるか
             if ( _task.A1Flag.BitONCheck( 256 ) == true ) {
@@ -1909,27 +1909,27 @@ namespace MISAFEN {
                     if (_task.setChange == 0 && _task.MainDispEnable == true)
                     {
                             debugNo = 19;
-                            decimal mywei;
+                            decimal mvRead;
                             // Equality is tested before setChange becomes 3. Assigning a value
                             // equal to the current one raises no ValueChanged, so a 3 set for it
                             // would never be cleared.
-                            if (decimal.TryParse(_task.MakeText(connectNo, 12, 0, 0), out mywei) == true && mywei != numMV.Value && _task.setChange != 1)
+                            if (decimal.TryParse(_task.MakeText(connectNo, 12, 0, 0), out mvRead) == true && mvRead != numMV.Value && _task.setChange != 1)
                             {
                                 debugNo = 20;
                                 _task.setChange = 3;
                                 // Readings outside numMV's -105.0 to 105.0 are clamped, since
                                 // NumericUpDown rejects a Value outside Minimum..Maximum.
-                                if (mywei > numMV.Maximum)
+                                if (mvRead > numMV.Maximum)
                                 {
                                     numMV.Value = numMV.Maximum;
                                 }
-                                else if (mywei < numMV.Minimum)
+                                else if (mvRead < numMV.Minimum)
                                 {
                                     numMV.Value = numMV.Minimum;
                                 }
                                 else
                                 {
-                                    numMV.Value = mywei;
+                                    numMV.Value = mvRead;
                                 }
                                 debugNo = 21;
                             }
@@ -1970,7 +1970,7 @@ namespace MISAFEN {
             _task._bHOLDFlag = false;
 
 
-            if ( _task.OCK.ConnectNo == (int) nNo ) {
+            if ( _task.OCK.ConnectNo == nNo ) {
                 return;
             }
             //新しく選択された号機をメイン画面に表示
@@ -2115,22 +2115,22 @@ namespace MISAFEN {
                 Check = 1;
                 return;
             }
-            int connectNot = _task.setChange;
+            int setChangeBefore = _task.setChange;
             if ( _task.setChange == 1 ) {
-                connectNot = _task.setChange;
+                setChangeBefore = _task.setChange;
                 // Moving to 2 before the write lets the code below see whether setChange was
                 // changed during OneItemWrite. Only an untouched 2 advances to 5.
                 _task.setChange = 2;
-                decimal nwei = numMV.Value;
+                decimal mvEntered = numMV.Value;
                 // numMV has one decimal place, so the value is sent in tenths as four hex digits.
                 // 12.5 becomes 125, and hex text "7D" is padded by Right to "007D". The (short)
                 // cast drops any further decimals.
-                string sData = API.Right( "0000" + API.ConvShortToHex( (short) ( nwei * 10 ) ), 4 );
+                string sData = API.Right( "0000" + API.ConvShortToHex( (short) ( mvEntered * 10 ) ), 4 );
                 // Item 0x000C is the same item 12 that StatusShow reads back into numMV, so the
                 // written value is what the entry box later mirrors.
-                Ecst knowanser = _task.Sendcomm.OneItemWrite( _task.OCK.ConnectNo, 0x000C, 0x0000, 0, 0, sData, true );
-                if ( knowanser == Ecst._OK ) {
-                    if ( connectNot != _task.setChange ) {
+                Ecst writeResult = _task.Sendcomm.OneItemWrite( _task.OCK.ConnectNo, 0x000C, 0x0000, 0, 0, sData, true );
+                if ( writeResult == Ecst._OK ) {
+                    if ( setChangeBefore != _task.setChange ) {
                         System.Console.WriteLine( "Error::::::::::" + _task.setChange );
                         System.Console.WriteLine( "Error::::::::::" + _task.setChange );
                     }
@@ -2180,38 +2180,38 @@ namespace MISAFEN {
                     step = 0x00;
                 }
                 // 参照するOUT番号
-                ushort nTmp = ushort.Parse( Convert.ToString( this._task.DataRD[Common.GetDicKey( 140, pattern, step )] ), NumberStyles.HexNumber );
+                ushort outNo = ushort.Parse( Convert.ToString( this._task.DataRD[Common.GetDicKey( 140, pattern, step )] ), NumberStyles.HexNumber );
 
-                decimal viewDecimalpoint, viewDecimalpointNegative;
+                decimal upperLimit, lowerLimit;
 
                 // The upper limit always comes from item 0x0097 at that OUT number. The lower
                 // limit is the negated item 0x0099 when A1Flag bit 256 is on, and the negated item
                 // 0x0098 otherwise. numMV.Value is compared with these stored values as they are.
                 if ( _task.A1Flag.BitONCheck( 256 ) == true ) {
-                    viewDecimalpoint = _task.DataRD[Common.GetDicKey( 0x0097, nTmp, 0 )];
-                    viewDecimalpointNegative = -_task.DataRD[Common.GetDicKey( 0x0099, nTmp, 0 )];
+                    upperLimit = _task.DataRD[Common.GetDicKey( 0x0097, outNo, 0 )];
+                    lowerLimit = -_task.DataRD[Common.GetDicKey( 0x0099, outNo, 0 )];
                 }
                 else {
-                    viewDecimalpoint = _task.DataRD[Common.GetDicKey( 0x0097, nTmp, 0 )];
-                    viewDecimalpointNegative = -_task.DataRD[Common.GetDicKey( 0x0098, nTmp, 0 )];
+                    upperLimit = _task.DataRD[Common.GetDicKey( 0x0097, outNo, 0 )];
+                    lowerLimit = -_task.DataRD[Common.GetDicKey( 0x0098, outNo, 0 )];
                 }
 
                 // 上限を超えた場合
-                if ( numMV.Value > viewDecimalpoint ) {
+                if ( numMV.Value > upperLimit ) {
                     System.Console.WriteLine( "limit: " + numMV.Value );
                     // setChange 4 marks a clamp. Assigning numMV.Value below raises this handler
                     // again, and since 4 is not 3 the clamped value goes through the checks and is
                     // sent. Example: upper limit 80, entry 90 gives 80, then setChange 1 and the
                     // timer starts.
                     _task.setChange = 4;
-                    numMV.Value = viewDecimalpoint;
+                    numMV.Value = upperLimit;
                     return;
                 }
                 // 下限を下回った場合
-                if ( numMV.Value < viewDecimalpointNegative ) {
+                if ( numMV.Value < lowerLimit ) {
 
                     _task.setChange = 4;
-                    numMV.Value = viewDecimalpointNegative;
+                    numMV.Value = lowerLimit;
                     return;
                 }
                 // setChange 1 asks timer2s_Tick to write. The write happens on the next tick of
