@@ -21,7 +21,7 @@ namespace MISAFEN {
         /// <summary>
         /// Last branch taken by the MV write logic, shown in label2.
         /// </summary>
-        private int Check = 0;
+        private int mvBranchNo = 0;
         // 制御タスク
         TaskMgr _task;
 
@@ -1896,10 +1896,10 @@ namespace MISAFEN {
                 // MV入力欄の表示
                 debugNo = 17;
                 // The MV entry appears only while BUSY (Mon3 bit 2) and MainDispEnable are both
-                // set. label2 shows setChange/manualSetDuring/Check/debugNo for tracing.
+                // set. label2 shows setChange/manualSetDuring/mvBranchNo/debugNo for tracing.
                 if ( BUSYFLAG == true && _task.MainDispEnable == true ) {
                     debugNo = 18;
-                    this.label2.Text = _task.setChange + "/" + _task.manualSetDuring + "/" + Check + "/" + debugNo;
+                    this.label2.Text = _task.setChange + "/" + _task.manualSetDuring + "/" + mvBranchNo + "/" + debugNo;
                     this.numMV.Visible = true;
 
                     // Only setChange 0 (no edit pending or being written) lets the controller
@@ -2112,7 +2112,7 @@ namespace MISAFEN {
             // written and setChange keeps its value.
             if ( _task.Mon3_StateFlag.BitOFFCheck( 2 ) == true ) {
                 this.timer2s.Stop();
-                Check = 1;
+                mvBranchNo = 1;
                 return;
             }
             int setChangeBefore = _task.setChange;
@@ -2139,13 +2139,13 @@ namespace MISAFEN {
                     // so 5 keeps the screen from replacing the value just written.
                     if ( _task.setChange == 2 ) {
                         _task.setChange = 5;
-                        Check = 2;
+                        mvBranchNo = 2;
                     }
                 }
             }
-            // Check is shown in label2 next to setChange to trace which branch of the MV write
-            // logic ran last.
-            Check = 3;
+            // mvBranchNo is shown in label2 next to setChange to trace which branch of the MV
+            // write logic ran last.
+            mvBranchNo = 3;
         }
         private void numMV_ValueChanged_1(object sender, EventArgs e) {
             System.Console.WriteLine("_task.setChange; " + _task.setChange);
@@ -2155,7 +2155,7 @@ namespace MISAFEN {
             // acknowledged by returning to 0, and nothing is written.
             if (_task.setChange == 3){
                 _task.setChange = 0;
-                Check = 4;
+                mvBranchNo = 4;
                 return;
             }
 
@@ -2218,7 +2218,7 @@ namespace MISAFEN {
                 // the 2000 ms timer, using numMV.Value as it is at that moment.
                 _task.setChange = 1;
                 this.timer2s.Start();
-                Check = 4;
+                mvBranchNo = 4;
             }
         }
 
