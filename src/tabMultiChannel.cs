@@ -976,15 +976,15 @@ namespace MISAFEN
                     if (_task.Mon3_StateFlag.BitONCheck(8))
                     {
                         cmd1 = Common.GetDicKey(165, 0, 0);
-                        // DataRD packs two fields into one value: the low nibble is STEP and the
-                        // next nibble is PTN. Example: 0x35 gives STEP 5 and PTN 3 (0x30 moved
+                        // DataRD packs two fields into one value: the low nibble is PTN and the
+                        // next nibble is STEP. Example: 0x35 gives PTN 5 and STEP 3 (0x30 moved
                         // down by 4). Bits above the second nibble are discarded.
                         int DataRD = _task.DataRD[cmd1];            //パターン番号、ステップ番号
-                        int STEP = DataRD & 0x000f;                 //下位n桁チェック
-                        int PTN = DataRD & 0x00f0;                  //上位n桁チェック
-                        PTN = (int)_task.RollRight(PTN, 4);
-                        dataGridView1[2, i].Value = STEP;           //STEP No.（%表記）//PTN_USE
-                        dataGridView1[3, i].Value = PTN;           //パターン No.（%表記）
+                        int PTN = DataRD & 0x000f;                  //下位n桁チェック
+                        int STEP = DataRD & 0x00f0;                 //上位n桁チェック
+                        STEP = (int)_task.RollRight(STEP, 4);
+                        dataGridView1[2, i].Value = PTN;            //パターン No.（%表記）//PTN_USE
+                        dataGridView1[3, i].Value = STEP;           //STEP No.（%表記）
                     }
                     else
                     {
