@@ -550,7 +550,6 @@ namespace MISAFEN
             dataGridView1.Columns.Add(newColumn15);
 
             DataGridViewButtonColumn newColumn16 = new DataGridViewButtonColumn();
-            DataGridViewButtonCell button1 = new DataGridViewButtonCell();
             newColumn16.FlatStyle = FlatStyle.Popup;
             newColumn16.HeaderText = "AT";                              // Header Text
             newColumn16.Name = "column" + 15.ToString();                // Header Name
@@ -561,7 +560,6 @@ namespace MISAFEN
             dataGridView1.Columns.Add(newColumn16);
 
             DataGridViewButtonColumn newColumn17 = new DataGridViewButtonColumn();
-            DataGridViewButtonCell button2 = new DataGridViewButtonCell();
             newColumn17.FlatStyle = FlatStyle.Popup;
             newColumn17.HeaderText = "RUN";                             // Header Text
             newColumn17.Name = "column" + 16.ToString();                // Header Name
@@ -571,7 +569,6 @@ namespace MISAFEN
             dataGridView1.Columns.Add(newColumn17);
 
             DataGridViewButtonColumn newColumn18 = new DataGridViewButtonColumn();
-            DataGridViewButtonCell button3 = new DataGridViewButtonCell();
             newColumn18.FlatStyle = FlatStyle.Popup;
             newColumn18.HeaderText = "STOP";                            // Header Text
             newColumn18.Name = "column" + 17.ToString();                // Header Name
