@@ -87,7 +87,6 @@ namespace MISAFEN {
         private String SendDT(String szAddr, String szSub, String szCmd, String szItem, String szData = "",
                               short sRtry = 1, String szDtnum = "", String szBnum = "") {
 
-            object mLockObject = _lock;
             String szRcv = String.Empty;
             // Addresses, items and data are upper-cased so hex digits are sent in one case
             // whatever the caller passed.
@@ -99,7 +98,7 @@ namespace MISAFEN {
 
             try {
                 // 排他制御
-                Monitor.Enter(mLockObject);
+                Monitor.Enter(_lock);
 
                 // Returning here still runs the finally, so the lock is released on every exit
                 // path.
@@ -111,8 +110,8 @@ namespace MISAFEN {
                 // returns empty without sending.
                 if(!_task.ComPortOpen) {
                     _task.PCA1Com.PortClose();
-                    bool bw = _task.PCA1Com.PortOpen();
-                    if(bw) {
+                    bool bOpened = _task.PCA1Com.PortOpen();
+                    if(bOpened) {
                         _task.ComPortOpen = true;
                     } else {
                         _task.ComPortOpen = false;
@@ -129,16 +128,15 @@ namespace MISAFEN {
                 try {
                     szRcv = _task.PCA1Com.RWcomm(szAddr, szSub, szCmd, szItem, szData, sRtry, szDtnum, szBnum);
 
-                } catch(Exception err) {
+                } catch(Exception) {
                     // The exception is dropped; an empty reply is what callers treat as failure
                     // through ComErrMk.
-                    err.ToString();
                     CommErrorShow();
                     return String.Empty;
                 }
                 return szRcv;
             } finally {
-                Monitor.Exit(mLockObject);
+                Monitor.Exit(_lock);
             }
         }
 
@@ -180,14 +178,13 @@ namespace MISAFEN {
             // the single-item read.
             szNum = string.Format("{0:x4}", szDataNo + 1);
             try {
-                recv = _task.Sendcomm.ReadDT(szAddr, szService, szNum, (short)3);
-            } catch(Exception ex) {
-                string f = ex.Message;
+                recv = _task.Sendcomm.ReadDT(szAddr, szService, szNum, 3);
+            } catch(Exception) {
                 CommErrorShow();
             }
 
-            Ecst prr = _task.ComErrMk(nEqNo, recv);
-            if(prr == Ecst._OK) {
+            Ecst eResult = _task.ComErrMk(nEqNo, recv);
+            if(eResult == Ecst._OK) {
                 // Reply data N goes into DataRD under item sznCom+N-1, so a block read fills
                 // consecutive item keys.
                 for(ushort i = 0; i <= szDataNo; i++) {
@@ -196,11 +193,11 @@ namespace MISAFEN {
                     szKey = Common.GetDicKey(uKmk, szhundredsDigit, sztensDigit);
                     _task.DataRD[szKey] = tmp;
                 }
-            } else if(prr >= Ecst._CommError) {
+            } else if(eResult >= Ecst._CommError) {
                 _task.ComunicationError = true;
                 _task.ReadError = true;
             }
-            return prr;
+            return eResult;
         }
 
         #endregion
@@ -227,7 +224,7 @@ namespace MISAFEN {
 #region 機能別　Timeout/タイムアウト割り当て
             // タイムアウト/Time out target allocation by function
 
-            if(sznCom == UInt16.Parse("0072")) { //初期化のみ２秒
+            if(sznCom == Common.Com_0072) { //初期化のみ２秒
                 // The base timeout is restored in the finally after the send, so these longer
                 // values apply to this write only.
                 _task.PCA1Com.TimeOut = 2000 + _task.DeviceTimeout;
@@ -237,12 +234,12 @@ namespace MISAFEN {
              *  モード 500 500msec
              */
             if(
-             sznCom == UInt16.Parse("0044") || sznCom == UInt16.Parse("0045") ||
-             sznCom == UInt16.Parse("0039") || sznCom == UInt16.Parse("0040") ||
-             sznCom == UInt16.Parse("0075") || sznCom == UInt16.Parse("0076") ||
-             sznCom == UInt16.Parse("0015") || sznCom == UInt16.Parse("0016") ||
-              sznCom == UInt16.Parse("0011") ||
-             sznCom == UInt16.Parse("0041") || sznCom == UInt16.Parse("0012")) {
+             sznCom == Common.Com_0044 || sznCom == Common.Com_0045 ||
+             sznCom == Common.Com_0039 || sznCom == Common.Com_0040 ||
+             sznCom == Common.Com_0075 || sznCom == Common.Com_0076 ||
+             sznCom == Common.Com_0015 || sznCom == Common.Com_0016 ||
+              sznCom == Common.Com_0011 ||
+             sznCom == Common.Com_0041 || sznCom == Common.Com_0012) {
                 _task.PCA1Com.TimeOut = 500 + _task.DeviceTimeout;
             }
 #endregion
@@ -272,14 +269,13 @@ namespace MISAFEN {
                 szData = szData.ToUpper();
                 szRevData = _task.Sendcomm.WriteDT(szAddr, szItem, szData, szNum, szBNum);
                 //***データ送信----------end------------------
-            } catch(Exception ex) {
-                string f = ex.Message;
+            } catch(Exception) {
                 CommErrorShow();
             } finally{
                 _task.PCA1Com.TimeOut = _task.OCK.Com.TimeOut + _task.DeviceTimeout;
             }
-            Ecst prr = _task.ComErrMk(nEqNo, szRevData);
-            if(prr == Ecst._OK) {
+            Ecst eResult = _task.ComErrMk(nEqNo, szRevData);
+            if(eResult == Ecst._OK) {
                 if(bReadChk) {//読み込み
                     // This 2000 ms is not added to DeviceTimeout; the base timeout is restored
                     // after the read-back.
@@ -287,14 +283,13 @@ namespace MISAFEN {
                         _task.PCA1Com.TimeOut = 2000; //フィードバック量　2000 2000msec
                     try {
                         szRevData = _task.Sendcomm.ReadDT(szAddr, szItem, szNum);
-                    } catch(Exception ex) {
-                        string f = ex.Message;
+                    } catch(Exception) {
                         CommErrorShow();
                     } finally {
                         _task.PCA1Com.TimeOut = _task.OCK.Com.TimeOut + _task.DeviceTimeout;
                     }
-                    Ecst prr2 = _task.ComErrMk(nEqNo, szRevData);
-                    if(prr2 == Ecst._OK) {
+                    Ecst eReadResult = _task.ComErrMk(nEqNo, szRevData);
+                    if(eReadResult == Ecst._OK) {
                         for(ushort i = 0; i <= szDataNo; i++) {
                             short tmp = (short)API.ConvHexToInt(_task.PCA1Com.GetNData(null, (ushort)(i + 1)));
                             UInt16 uKmk = (ushort)(sznCom + i);
@@ -307,7 +302,7 @@ namespace MISAFEN {
                         if(_task.GetEListType(sznCom) != EListType._OneKmk) {
                             _task.ThreadReadStart(nEqNo, _task.GetItemList(_task.GetEListType(sznCom), 0), true);
                         }
-                    } else if(prr2 >= Ecst._CommError) {
+                    } else if(eReadResult >= Ecst._CommError) {
                         _task.ReadError = true;
                     }
                 }
@@ -318,7 +313,7 @@ namespace MISAFEN {
             if(sznCom == 68 || sznCom == 69 || sznCom == 11) {
                 _task.MainDispEnable = true;
                 _task.SubDispEnable = true;
-            } else if(prr >= Ecst._CommError && prr != Ecst._KeyStat) {
+            } else if(eResult >= Ecst._CommError && eResult != Ecst._KeyStat) {
 
                 _task.ComunicationError = true;
                 _task.WriteError = true;
@@ -330,7 +325,7 @@ namespace MISAFEN {
                     _task.setChange = 0;
                 }
             }
-            return prr;
+            return eResult;
         }
 
         /// <summary>
@@ -348,7 +343,7 @@ namespace MISAFEN {
                 case 14: {
 					if(_task.Mon3_StateFlag.BitONCheck((int)CStateFlag.E_StateFlag3.Monitor_start)) {
                         // Only "0001" means run; any other text is taken as stop.
-                        bool newStatus = (szData == "0001") ? true : false;
+                        bool newStatus = (szData == "0001");
                         // Writing the state the controller already reports is skipped, and the
                         // write is blocked entirely until monitoring has started.
                         if(newStatus == _task.Mon3_StateFlag.BitONCheck((int)CStateFlag.E_StateFlag3.Run_status)) {
@@ -366,7 +361,7 @@ namespace MISAFEN {
 					 * 運転中はモード変更を禁ずる
 					 */
                     if(_task.Mon3_StateFlag.BitOFFCheck((int)CStateFlag.E_StateFlag3.Run_status)) {
-                        bool newStatus = (szData == "0001") ? true : false;
+                        bool newStatus = (szData == "0001");
                         if(newStatus == _task.Mon3_StateFlag.BitONCheck((int)CStateFlag.E_StateFlag3.Mode_selection)) {
                             //すでにMODEの場合、又はSETING？MODEの場合は処理をしない
                             return false;
@@ -470,22 +465,22 @@ namespace MISAFEN {
         internal short DeviceTimeout(int nEqNo = 999) {
             // 100 is returned only if an exception occurs before the read finishes; a failed read
             // gives 0.
-            short szDevTimeout = 100;//tentative value
+            short sDevTimeout = 100;//tentative value
 
             try {
                 _task.Sendcomm.OneItemRead(nEqNo, 89, 0, 0, 0);
 
                 if(_task.ComunicationError == false) {
-                    szDevTimeout = _task.DataRD[Common.GetDicKey(89, 0, 0)];
+                    sDevTimeout = _task.DataRD[Common.GetDicKey(89, 0, 0)];
                 } else {
-                    szDevTimeout = 0;
+                    sDevTimeout = 0;
                     _task.ComunicationError = false;
                 }
             } catch(Exception ex) {
                 String szMessage = ex.Message;
                 MessageBox.Show(szMessage, MethodBase.GetCurrentMethod().Name);
             }
-            return szDevTimeout;
+            return sDevTimeout;
         }
 
         /// <summary>
@@ -500,7 +495,7 @@ namespace MISAFEN {
                 , szItem                  // 項目
                 , szdt = null               // デヴァリュウ
                 ;
-            Ecst kRr;
+            Ecst eResult;
             int ii, k;
             string szKey;
 
@@ -517,14 +512,13 @@ namespace MISAFEN {
                     szAddr = szAddr.ToUpper();
                     szKey = Common.GetDicKey(nKeyIndex, 0, 0);
                     try {
-                        szdt = _task.Sendcomm.ReadDT(szAddr, szItem, (short)3);
-                    } catch(Exception ex) {
-                        string f = ex.Message;
+                        szdt = _task.Sendcomm.ReadDT(szAddr, szItem, 3);
+                    } catch(Exception) {
                         CommErrorShow();
                         return eAvailable;
                     }
-                    kRr = _task.ComErrMk(nEqNo, szdt);
-                    if(kRr == Ecst._OK) {
+                    eResult = _task.ComErrMk(nEqNo, szdt);
+                    if(eResult == Ecst._OK) {
                         _task.DataRD[szKey] = (short)API.ConvHexToInt(_task.PCA1Com.GetNData(null, 1));
                         // A single controller counts as matching (2) only when item 0 equals
                         // Com_Skc[0]; any answer that differs gives 1.
@@ -552,14 +546,13 @@ namespace MISAFEN {
                         szAddr = _task.GetEqAddr(k);
                         szKey = Common.GetDicKey(nKeyIndex, 0, 0);
                         try {
-                            szdt = _task.Sendcomm.ReadDT(szAddr, szItem, (short)2);
-                        } catch(Exception ex) {
-                            string f = ex.Message;
+                            szdt = _task.Sendcomm.ReadDT(szAddr, szItem, 2);
+                        } catch(Exception) {
                             CommErrorShow();
                             return eAvailable;
                         }
-                        kRr = _task.ComErrMk(k, szdt);
-                        if(kRr == Ecst._OK) {
+                        eResult = _task.ComErrMk(k, szdt);
+                        if(eResult == Ecst._OK) {
                             // Any one answering controller makes the result 2, but DataConnect
                             // reflects only the last controller tried.
                             eAvailable = 2;
