@@ -404,43 +404,43 @@ namespace MISAFEN {
 
                 // Items 171 and 172 are read into DataRD and then compared with the same items
                 // from the current source set.
-                _task.Sendcomm.OneItemRead(nEqNo, 171, 0, 0, 0);
-                _task.Sendcomm.OneItemRead(nEqNo, 172, 0, 0, 0);
+                _task.Sendcomm.OneItemRead(nEqNo, EItem.Option1, 0, 0, 0);
+                _task.Sendcomm.OneItemRead(nEqNo, EItem.Option2, 0, 0, 0);
 
                 if(_task.ComunicationError == false) {
 
                     // RDFStat chooses which data set gives the expected values; with no match both
                     // stay 0.
                     if(_task.RDFStat == ERDFs._CopyData) {//COMデータアリの時、
-                        opK1 = _task.DataCopy[Common.GetDicKey(171, 0, 0)];
-                        opK10 = _task.DataCopy[Common.GetDicKey(172, 0, 0)];
+                        opK1 = _task.DataCopy[Common.GetDicKey(EItem.Option1, 0, 0)];
+                        opK10 = _task.DataCopy[Common.GetDicKey(EItem.Option2, 0, 0)];
                     }
 
                     if(_task.RDFStat == ERDFs._ReadFile) {//COMデータアリの時、
-                        opK1 = _task.DataRead[Common.GetDicKey(171, 0, 0)];
-                        opK10 = _task.DataRead[Common.GetDicKey(172, 0, 0)];
+                        opK1 = _task.DataRead[Common.GetDicKey(EItem.Option1, 0, 0)];
+                        opK10 = _task.DataRead[Common.GetDicKey(EItem.Option2, 0, 0)];
                     }
 
                     if(_task.RDFStat == ERDFs._NoneFile) {//初期化値設定データアリの時、
-                        opK1 = _task.DataDefaut[Common.GetDicKey(171, 0, 0)];
-                        opK10 = _task.DataDefaut[Common.GetDicKey(172, 0, 0)];
+                        opK1 = _task.DataDefaut[Common.GetDicKey(EItem.Option1, 0, 0)];
+                        opK10 = _task.DataDefaut[Common.GetDicKey(EItem.Option2, 0, 0)];
                     }
 
                     if(_task.RDFStat == ERDFs._PCA1File) {//PCAのデータアリの時、
-                        opK1 = _task.DataRD[Common.GetDicKey(171, 0, 0)];
-                        opK10 = _task.DataRD[Common.GetDicKey(172, 0, 0)];
+                        opK1 = _task.DataRD[Common.GetDicKey(EItem.Option1, 0, 0)];
+                        opK10 = _task.DataRD[Common.GetDicKey(EItem.Option2, 0, 0)];
                     }
 
                     if(_task.RDFStat == ERDFs._ScreenSettingValue) {//画面の初期化データアリの時、
-                        opK1 = _task.DataScreenSetting[Common.GetDicKey(171, 0, 0)];
-                        opK10 = _task.DataScreenSetting[Common.GetDicKey(172, 0, 0)];
+                        opK1 = _task.DataScreenSetting[Common.GetDicKey(EItem.Option1, 0, 0)];
+                        opK10 = _task.DataScreenSetting[Common.GetDicKey(EItem.Option2, 0, 0)];
                     }
 
 
                     // 2 means both option items match the controller, 1 means they differ, and 0
                     // means the read failed.
-                    if(opK1 == _task.DataRD[Common.GetDicKey(171, 0, 0)]
-                        && opK10 == _task.DataRD[Common.GetDicKey(172, 0, 0)]) {
+                    if(opK1 == _task.DataRD[Common.GetDicKey(EItem.Option1, 0, 0)]
+                        && opK10 == _task.DataRD[Common.GetDicKey(EItem.Option2, 0, 0)]) {
                         eAvailable = 2; //ComOkを指示
                     } else {
                         eAvailable = 1; //ComUの指示

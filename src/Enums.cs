@@ -327,7 +327,7 @@ namespace MISAFEN
         public const ushort A300LoopbackSelect = 15;    // A3動作
         public const ushort A400LoopbackSelect = 16;    // A4動作
         public const ushort OverOutValSelect = 82;      // オーバーシュート抑制
-        public const ushort A100Pat1Select = 171;       // オプション1
-        public const ushort A200Pat3Select = 172;       // オプション2
+        public const ushort Option1 = 171;              // オプション1
+        public const ushort Option2 = 172;              // オプション2
     }
 }

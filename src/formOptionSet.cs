@@ -30,8 +30,8 @@ namespace MISAFEN
         {
             // The boxes start from the option words of the data the screen shows.
             Dictionary<string, short> dicShown = ShownData();
-            SetBits(clbOption1, dicShown[Common.GetDicKey(EItem.A100Pat1Select, 0, 0)]);
-            SetBits(clbOption2, dicShown[Common.GetDicKey(EItem.A200Pat3Select, 0, 0)]);
+            SetBits(clbOption1, dicShown[Common.GetDicKey(EItem.Option1, 0, 0)]);
+            SetBits(clbOption2, dicShown[Common.GetDicKey(EItem.Option2, 0, 0)]);
         }
         #endregion
 
@@ -90,8 +90,8 @@ namespace MISAFEN
                 _task.DictionaryCopy(ShownData(), _task.DataScreenSetting, _task.GetItemList(EListType._AllRD, 0));
                 _task.RDFStat = ERDFs._ScreenSettingValue;
             }
-            _task.DataScreenSetting[Common.GetDicKey(EItem.A100Pat1Select, 0, 0)] = GetBits(clbOption1);
-            _task.DataScreenSetting[Common.GetDicKey(EItem.A200Pat3Select, 0, 0)] = GetBits(clbOption2);
+            _task.DataScreenSetting[Common.GetDicKey(EItem.Option1, 0, 0)] = GetBits(clbOption1);
+            _task.DataScreenSetting[Common.GetDicKey(EItem.Option2, 0, 0)] = GetBits(clbOption2);
 
             this.DialogResult = DialogResult.OK;
         }

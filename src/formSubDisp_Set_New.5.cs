@@ -163,8 +163,8 @@ namespace MISAFEN
                     }
                     // A1Flag and A2Flag hold the option bits that MoziShow tests. They must be
                     // loaded from the swapped-in data before ParaCheck and the Show methods run.
-                    _task.A1Flag.IntData = _task.DataRD[Common.GetDicKey(EItem.A100Pat1Select, 0, 0)];
-                    _task.A2Flag.IntData = _task.DataRD[Common.GetDicKey(EItem.A200Pat3Select, 0, 0)];
+                    _task.A1Flag.IntData = _task.DataRD[Common.GetDicKey(EItem.Option1, 0, 0)];
+                    _task.A2Flag.IntData = _task.DataRD[Common.GetDicKey(EItem.Option2, 0, 0)];
                     _task.ParaCheck(true);
 
                     PatNo = PT_cmbPTN.SelectedIndex;
@@ -190,8 +190,8 @@ namespace MISAFEN
                     }
                     // The flags are reloaded from the restored DataRD so later checks see the live
                     // unit's options again, not those of the displayed source.
-                    _task.A1Flag.IntData = _task.DataRD[Common.GetDicKey(EItem.A100Pat1Select, 0, 0)];
-                    _task.A2Flag.IntData = _task.DataRD[Common.GetDicKey(EItem.A200Pat3Select, 0, 0)];
+                    _task.A1Flag.IntData = _task.DataRD[Common.GetDicKey(EItem.Option1, 0, 0)];
+                    _task.A2Flag.IntData = _task.DataRD[Common.GetDicKey(EItem.Option2, 0, 0)];
                 }
 
             }
