@@ -131,7 +131,7 @@ namespace MISAFEN
         public static string GetPrivateProfileStringEx(string szApp, string szKey, string szDefault, string szFile)
         {
             StringBuilder strTempValue = new StringBuilder(256);
-            GetPrivateProfileString(szApp, szKey, szDefault, strTempValue, (uint)256, szFile);
+            GetPrivateProfileString(szApp, szKey, szDefault, strTempValue, 256, szFile);
 
             return strTempValue.ToString().Trim();
         }
@@ -163,10 +163,8 @@ namespace MISAFEN
 
         public static string ConvByteToString(byte bytData)
         {
-            byte[] bytDatas;
-            byte[] temp = new byte[1];
-            temp[0] = bytData;
-            bytDatas = temp;
+            byte[] bytDatas = new byte[1];
+            bytDatas[0] = bytData;
 
             return ConvByteToString(bytDatas);
         }
@@ -297,15 +295,15 @@ namespace MISAFEN
 
         #region 각종 변환
 
-        public static string DecToBin(Int64 szValue)
+        public static string DecToBin(Int64 nDecimal)
         {
             Int64 nReturn = 0;
             long nValue = 1;
-            for (Int64 i = szValue; i > 0; i = i / 2)
+            for (Int64 i = nDecimal; i > 0; i = i / 2)
             {
-                nReturn = nReturn + ((szValue % 2) * nValue);
+                nReturn = nReturn + ((nDecimal % 2) * nValue);
                 nValue = nValue * 10;
-                szValue = szValue / 2;
+                nDecimal = nDecimal / 2;
             }
 
             return nReturn.ToString();
@@ -318,21 +316,21 @@ namespace MISAFEN
         public static Int64 BinToDec(string szValue)
         {
             Int64 nReturn = 0;
-            int nLen, n2 = 1, n3 = 1;
+            int nBinary, nWeight = 1, nDigitNo = 1;
 
-            nLen = Convert.ToInt32(szValue);
+            nBinary = Convert.ToInt32(szValue);
 
-            for (int i = nLen; i > 0; i = i / 10)
+            for (int i = nBinary; i > 0; i = i / 10)
             {
-                int n10 = i % 10;
+                int nDigit = i % 10;
 
-                if (n3 != 1)
+                if (nDigitNo != 1)
                 {
-                    n2 = n2 * 2;
+                    nWeight = nWeight * 2;
                 }
 
-                nReturn = nReturn + (n10 * n2);
-                n3++;
+                nReturn = nReturn + (nDigit * nWeight);
+                nDigitNo++;
             }
 
             return nReturn;
