@@ -107,8 +107,7 @@ namespace MISAFEN
         {
             lock (_lock)
             {
-                AlarmRecord rec = record;
-                _records.Insert(0, rec);
+                _records.Insert(0, record);
                 if (_records.Count > 100)
                 {
                     _records.RemoveAt(100);

@@ -418,13 +418,11 @@ namespace MISAFEN {
 		/// <remarks></remarks>
 		public static double ConvertToDoubleFromDateTime(DateTime dtDateTime) {
 			try {
-				DateTime dt = Convert.ToDateTime(dtDateTime);
 				// OLE Automation date: whole days since 1899-12-30 plus the day fraction, e.g.
 				// 14:34:27 adds about 0.6076.
-				return dt.ToOADate();
+				return dtDateTime.ToOADate();
 			}
-			catch(Exception ex) {
-				string szMessage = ex.Message;
+			catch(Exception) {
 			}
 			// Reached only if conversion throws, so 0 doubles as the failure value.
 			return 0;

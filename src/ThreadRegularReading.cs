@@ -47,11 +47,11 @@ namespace MISAFEN
             // indexes 0 and 1.
             if (_task.OCK.Com.Protocol == 0)
             {
-                _nMaxReadIndex = (Int16)25;
+                _nMaxReadIndex = 25;
             }
             else
             {
-                _nMaxReadIndex = (Int16)1;
+                _nMaxReadIndex = 1;
             }
 
             // A Thread can be started only once, so ProcStart must not be called twice on the same
@@ -140,10 +140,8 @@ namespace MISAFEN
                     {
                         szData = _task.Sendcomm.ReadDT(szAddr, szKmk, szDataCnt, 1);
                     }
-                    catch (Exception err)
+                    catch (Exception)
                     {
-                        string szErrMsg = err.Message;
-
                         _task.Sendcomm.CommErrorShow();
 
                         // A send failure skips status handling, so DataConnect and DataEmpty keep
@@ -161,15 +159,15 @@ namespace MISAFEN
                         //データ登録
                         for (int i = 0; i <= nDataNo; i++)
                         {
-                            short nDataType;
+                            short nData;
                             ushort nComAddr;
 
                             // GetNData is indexed from 1, so element i is fetched as i + 1. Each
                             // word is stored under the key for address nCom + i.
-                            nDataType = (short)API.ConvHexToInt(_task.PCA1Com.GetNData(null, (ushort)(i + 1)));
+                            nData = (short)API.ConvHexToInt(_task.PCA1Com.GetNData(null, (ushort)(i + 1)));
                             nComAddr = (ushort)(nCom + i);
                             key = Common.GetDicKey(nComAddr, 0, 0);
-                            _task.DataRD[key] = nDataType;
+                            _task.DataRD[key] = nData;
                             _task.DataEmpty[key] = false;
                         }
 
