@@ -135,11 +135,11 @@ namespace MISAFEN {
             /// Leaves Password and SyncRunStart at their field defaults; only the communication
             /// fields and ValueRead come from the arguments.
             /// </summary>
-            public SystemParamater(int nMaxConnections,string szCommPort, string szCommProtocol, int szCommNo, string szCommSpeed,string szCommDatabitParity,string szCommStopbit,int nSettingValueReading) {
+            public SystemParamater(int nMaxConnections,string szCommPort, string szCommProtocol, int nCommNo, string szCommSpeed,string szCommDatabitParity,string szCommStopbit,int nSettingValueReading) {
                 this.MaxConnect = nMaxConnections;
                 this.CommPort = szCommPort;
                 this.CommProtocol = szCommProtocol;
-                this.CommNo = szCommNo;
+                this.CommNo = nCommNo;
                 this.CommSpeed = szCommSpeed;
                 this.CommDatabitParity = szCommDatabitParity;
                 this.CommStopbit = szCommStopbit;

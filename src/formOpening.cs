@@ -28,9 +28,9 @@ namespace MISAFEN
                 // 指定%を格納
                 double inputtedValue = value * 10.0;
                 // 整数型に変換
-                int minto = (int)inputtedValue;
+                int nBarValue = (int)inputtedValue;
 
-                progressBar1.Value = minto;
+                progressBar1.Value = nBarValue;
                 // Repaint now rather than waiting for the message loop, so progress shows while
                 // loading keeps the UI thread busy.
                 progressBar1.Refresh();

@@ -367,7 +367,7 @@ namespace MISAFEN {
         /// null, the screens are unlocked, the timer stops, and the dialog hides behind formMain.
         /// </summary>
         private void tmRefresh_Tick(object sender, EventArgs e) {
-            bool bTemp = false;
+            bool bFinished = false;
             bool bEnable = true;
 
             if (_writeThread != null) {
@@ -379,7 +379,7 @@ namespace MISAFEN {
                     _task.MainDispEnable = true;
                     _task.SubDispEnable = true;
 
-                    bTemp = true;
+                    bFinished = true;
                 }
             }
 
@@ -390,7 +390,7 @@ namespace MISAFEN {
             btnEND.Enabled = bEnable;
             btnSTOP.Enabled = !bEnable;
 
-            if (bTemp == true) {
+            if (bFinished == true) {
                 tmRefresh.Stop();
                 this.Hide();
                 // This expects a form named formMain to be open.
