@@ -159,15 +159,15 @@ namespace MISAFEN {
         public Ecst OneItemRead(int nEqNo, UInt16 sznCom, int szhundredsDigit, int sztensDigit, int szDataNo) {
             string szAddr = _task.GetEqAddr(nEqNo);
             string recv = String.Empty;
-            string szService, gr, dt;
+            string szService, szLast, szFirst;
 
             // Items 127 to 159 build their service code from table characters 0 and 3 around one
             // hex digit each for hundreds and tens, e.g. digits 2 and 10 give "?2A?" with the
             // table's characters; these entries need at least four characters.
             if(sznCom >= 127 && sznCom < 160) {
-                gr = _task.Com_Kmk[sznCom].Substring(3, 1);
-                dt = _task.Com_Kmk[sznCom].Substring(0, 1);
-                szService = dt + string.Format("{0:x1}", szhundredsDigit) + string.Format("{0:x1}", sztensDigit) + gr;
+                szLast = _task.Com_Kmk[sznCom].Substring(3, 1);
+                szFirst = _task.Com_Kmk[sznCom].Substring(0, 1);
+                szService = szFirst + string.Format("{0:x1}", szhundredsDigit) + string.Format("{0:x1}", sztensDigit) + szLast;
                 szService = szService.ToUpper();
             } else {
                 szService = _task.Com_Kmk[sznCom];
@@ -188,10 +188,10 @@ namespace MISAFEN {
                 // Reply data N goes into DataRD under item sznCom+N-1, so a block read fills
                 // consecutive item keys.
                 for(ushort i = 0; i <= szDataNo; i++) {
-                    short tmp = (short)API.ConvHexToInt(_task.PCA1Com.GetNData(null, (ushort)(i + 1)));
+                    short nData = (short)API.ConvHexToInt(_task.PCA1Com.GetNData(null, (ushort)(i + 1)));
                     UInt16 uKmk = (ushort)(sznCom + i);
                     szKey = Common.GetDicKey(uKmk, szhundredsDigit, sztensDigit);
-                    _task.DataRD[szKey] = tmp;
+                    _task.DataRD[szKey] = nData;
                 }
             } else if(eResult >= Ecst._CommError) {
                 _task.ComunicationError = true;
@@ -247,16 +247,16 @@ namespace MISAFEN {
             //配列の添え字用・送りたいアイテムデータのあるアドレスを取得
             string szAddr = _task.GetEqAddr(nEqNo);
             var szRevData = string.Empty;
-            string szItem, gr, dt, szKey;
+            string szItem, szLast, szFirst, szKey;
 
             szKey = Common.GetDicKey(sznCom, szhundredsDigit, szTensDigit);
             //***_Com_Kmk(成分位置) ----------------start---
             if(sznCom < 127 || sznCom >= 160) {
                 szItem = _task.Com_Kmk[sznCom];
             } else {
-                gr = _task.Com_Kmk[sznCom].Substring(3, 1);
-                dt = _task.Com_Kmk[sznCom].Substring(0, 1);
-                szItem = dt + string.Format("{0:x1}", szhundredsDigit) + string.Format("{0:x1}", szTensDigit) + gr;
+                szLast = _task.Com_Kmk[sznCom].Substring(3, 1);
+                szFirst = _task.Com_Kmk[sznCom].Substring(0, 1);
+                szItem = szFirst + string.Format("{0:x1}", szhundredsDigit) + string.Format("{0:x1}", szTensDigit) + szLast;
 
             }
             //***_Com_Kmk(成分位置) ----------------end-----
@@ -291,10 +291,10 @@ namespace MISAFEN {
                     Ecst eReadResult = _task.ComErrMk(nEqNo, szRevData);
                     if(eReadResult == Ecst._OK) {
                         for(ushort i = 0; i <= szDataNo; i++) {
-                            short tmp = (short)API.ConvHexToInt(_task.PCA1Com.GetNData(null, (ushort)(i + 1)));
+                            short nData = (short)API.ConvHexToInt(_task.PCA1Com.GetNData(null, (ushort)(i + 1)));
                             UInt16 uKmk = (ushort)(sznCom + i);
                             szKey = Common.GetDicKey(uKmk, szhundredsDigit, szTensDigit);
-                            _task.DataRD[szKey] = tmp;
+                            _task.DataRD[szKey] = nData;
                         }
 
                         // Items that belong to a list start a read of the whole list so dependent
