@@ -332,8 +332,7 @@ namespace MISAFEN
             }
             catch (System.Exception ex)
             {
-                string szError = ex.Message;
-                MessageBox.Show(szError, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
         /// <description>
@@ -375,7 +374,6 @@ namespace MISAFEN
             }
 
             ItemCommon = new Dictionary<string, ItemCommonInfo>();
-            ItemCommon.Clear();
 
             ushort j = 0;
             // Exactly 174 rows are required. Fewer rows leave a null Com_Kmk entry, and
@@ -444,9 +442,8 @@ namespace MISAFEN
                 PCA1Com.PortClose();
                 ComPortHandle = true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string HeaderText = ex.Message;
                 // Only VB error 8012 is handled, by opening and closing the port once. Any other
                 // error is swallowed without changing ComPortHandle.
                 if (Information.Err().Number == 8012)
@@ -545,7 +542,7 @@ namespace MISAFEN
             szBin = DecToBin(Value);
             if ((n + 1) < szBin.Length)
             {
-                szBin = API.Mid(szBin, n + 1) + new string('0', (int)n);
+                szBin = API.Mid(szBin, n + 1) + new string('0', n);
                 lDec = BinToDec(szBin);
             }
 
@@ -691,7 +688,7 @@ namespace MISAFEN
                 _threadRead.OnComplete -= new EventHandler(_threadRead_OnComplete);
                 _threadRead.ReadAbort();
                 _threadRead = null;
-                SubDispUpdateReq = true; ;              //サブ更新
+                SubDispUpdateReq = true;              //サブ更新
                 MainDispEnable = true;                     //メイン更新
                 SubDispEnable = true;           //サブ更新
                 // The key-operation gate is reopened whenever a read ends, so KeyOperationCheck
@@ -712,7 +709,7 @@ namespace MISAFEN
             _bReadAbort = _threadRead.Abort;
             _threadRead.OnComplete -= new EventHandler(_threadRead_OnComplete);
             _threadRead = null;
-            SubDispUpdateReq = true; ;              //サブ更新
+            SubDispUpdateReq = true;              //サブ更新
             MainDispEnable = true;                     //メイン更新
             SubDispEnable = true;           //サブ更新
             if (_nKeyOpeClearEqNo >= 0)
@@ -795,7 +792,7 @@ namespace MISAFEN
                         printDialog.PrinterSettings.MinimumPage = 1;    // 印刷最小ページ数               
                         // The document is a single page, so only the "all pages" choice applies.
                         // The other ranges set page numbers that have no content.
-                        printDialog.PrinterSettings.MaximumPage = 1;    // 印刷最大ページ数
+                        printDialog.PrinterSettings.MaximumPage = MAX_PAGE_COUNT;    // 印刷最大ページ数
                         printDialog.PrinterSettings.FromPage = 1;       // 印刷対象開始ページ
                         printDialog.PrinterSettings.ToPage = 1;         // 印刷対象最終ページ
                         printDialog.UseEXDialog = true;
@@ -848,8 +845,7 @@ namespace MISAFEN
             }
             catch (Exception ex)
             {
-                string szError = ex.Message;
-                MessageBox.Show(szError, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -1096,8 +1092,6 @@ namespace MISAFEN
         /// <param name="owner">呼び出し元オブジェクト</param>
         public void PTNLableProc(int nEqNo, Control owner)
         {
-            string szVal = string.Empty;
-            string szMax = string.Empty;
             string dmykmk = string.Empty;
             // The limits are looked up but not passed to the dialog.
             RANGE WorkRange = default(RANGE);
@@ -1137,8 +1131,6 @@ namespace MISAFEN
         /// <param name="owner">呼び出し元オブジェクト</param>
         public void ManualMVProc(int nEqNo, Control owner)
         {
-            string szVal = string.Empty;
-            string szMax = string.Empty;
             string dmykmk = string.Empty;
             RANGE WorkRange = default(RANGE);
             UpdateStateFlag(nEqNo);
@@ -1281,8 +1273,7 @@ namespace MISAFEN
             }
             catch (System.Exception ex)
             {
-                string HeaderText = ex.Message;
-                MessageBox.Show(HeaderText, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -2190,9 +2181,8 @@ namespace MISAFEN
                     {
                         szPostData = Sendcomm.ReadDT(szDstAddr, szDataAddr, szSize, 1);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string strMsg = ex.Message;
                         Sendcomm.CommErrorShow(); //通信中止
                     }
     
@@ -2253,11 +2243,11 @@ namespace MISAFEN
             // A zero link value selects msg126. Any other value selects msg127.
             if (PTNLinkValue == 0)
             {
-                szString = string.Format("{0}", Properties.Resources.msg126);
+                szString = Properties.Resources.msg126;
             }
             else
             {
-                szString = string.Format("{0}", Properties.Resources.msg127);
+                szString = Properties.Resources.msg127;
             }
             return szString;
         }
@@ -2655,8 +2645,6 @@ namespace MISAFEN
             string rErr = null;
             string Stch = null;
 
-            istep = Ecst._OK; // 正常時
-
             switch (PCA1Com.SelectProtocol)
             {
                 case 0: //RELAY COMMANDプロトコル
@@ -2785,7 +2773,7 @@ namespace MISAFEN
                         string szBin = "";
                         foreach (int Value in szRecv.ToList())
                         {
-                            szBin += string.Format("{0:X2}", Convert.ToInt32(Value));
+                            szBin += string.Format("{0:X2}", Value);
                         }
                         rErr = szBin.Substring(2, 2);
                         switch (rErr)
@@ -3121,7 +3109,6 @@ namespace MISAFEN
         public List<ComRWInf> GetItemList(EListType type, ushort sznCom = 0)
         {
             List<ComRWInf> iLst = new List<ComRWInf>();
-            iLst.Clear();												//iLst内一旦クリア
 
             ComRWInf MakeItem;
             //プロトコルがRELAY COMMAND以外の場合まとめて読込み。
@@ -3987,7 +3974,6 @@ namespace MISAFEN
         public void GetDataOffline(EListType type, ushort sznCom = 0)
         {
             List<ComRWInf> iLst = new List<ComRWInf>();
-            iLst.Clear();
 
             ComRWInf MakeItem;
 
@@ -3999,7 +3985,6 @@ namespace MISAFEN
                         // Offline, the input-related settings are recomputed from the sensor
                         // table, with no device read. The list built below is not sent anywhere.
                         DataScreenSetting[Common.GetDicKey(0x2c, 0, 0)] = (short)(OCK.UDS.UpRate);
-                        DataScreenSetting[Common.GetDicKey(0x2d, 0, 0)] = (short)(OCK.UDS.DnRate);
                         DataScreenSetting[Common.GetDicKey(0x2d, 0, 0)] = (short)(OCK.UDS.DnRate);
                         if (OCK.UDS.IsDCInput)            //DC入力
                         {
@@ -4019,7 +4004,7 @@ namespace MISAFEN
                         {
                             DataScreenSetting[Common.GetDicKey(0x49, 0, 0)] = (short)(40 * Math.Pow(10, (GetDigit(OCK.ConnectNo, 0x49))));
                         }
-                        DataScreenSetting[Common.GetDicKey(0x57, 0, 0)] = (short)(50);
+                        DataScreenSetting[Common.GetDicKey(0x57, 0, 0)] = 50;
                         DataScreenSetting[Common.GetDicKey(0x1a, 0, 0)] = Com_Skc[0x1a];
                         DataScreenSetting[Common.GetDicKey(0x27, 0, 0)] = (short)OCK.UDS.UpRate; //スケール上限値
                         DataScreenSetting[Common.GetDicKey(0x28, 0, 0)] = (short)OCK.UDS.DnRate; //スケール下限値
