@@ -620,9 +620,9 @@ namespace MISAFEN
         public bool ComHandleChk(string szSetPort)
         {
             // ComPortHandle is cleared only when the port is missing. A match leaves it as it was.
-            string[] ary = SerialPort.GetPortNames();
+            string[] lstPortNames = SerialPort.GetPortNames();
 
-            foreach (string stritem in ary.ToList())
+            foreach (string stritem in lstPortNames.ToList())
             {
                 if (szSetPort == stritem)
                 {
@@ -865,12 +865,12 @@ namespace MISAFEN
         private void doc_PrintPage(object sender, PrintPageEventArgs e)
         {
             // 印刷範囲指定
-            Rectangle szSrc = new Rectangle(0, 0, _printScreen.Width, _printScreen.Height);
+            Rectangle rectSrc = new Rectangle(0, 0, _printScreen.Width, _printScreen.Height);
             // The capture is stretched into a fixed 1024 × 768 area at (80, 30), whatever the size
             // of the captured form.
-            Rectangle szDst = new Rectangle(80, 30, 1024, 768);     // マージンを調整して1ページに収まるようにする
+            Rectangle rectDst = new Rectangle(80, 30, 1024, 768);     // マージンを調整して1ページに収まるようにする
             e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;  // 補間モードを設定する
-            e.Graphics.DrawImage(_printScreen, szDst, szSrc, GraphicsUnit.Pixel);
+            e.Graphics.DrawImage(_printScreen, rectDst, rectSrc, GraphicsUnit.Pixel);
 
             // 複数ページ用処理
             // 第1ページから順番に印刷する（ページごとが書き出し→コピー部数）
@@ -1165,26 +1165,26 @@ namespace MISAFEN
             // becomes "12" and then 0x12 = 18. A negative value, or a decimal digit string that
             // overflows ushort, throws.
             ushort Range_No = ushort.Parse(Convert.ToString(DataRD[Common.GetDicKey(0x8c, StPt, EndPt)]), System.Globalization.NumberStyles.HexNumber);      // レンジ番号
-            float diff;
-            float Memory;
+            float fMvUpper;
+            float fMvLower;
             // A1Flag bit 256 chooses item 0x99 over 0x98 as the source of the lower limit.
             if (A1Flag.BitONCheck(256))
             {
-                diff = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
-                Memory = -DataRD[Common.GetDicKey(0x99, Range_No, 0)];
+                fMvUpper = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
+                fMvLower = -DataRD[Common.GetDicKey(0x99, Range_No, 0)];
             }
             else
             {
-                diff = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
-                Memory = -DataRD[Common.GetDicKey(0x98, Range_No, 0)];
+                fMvUpper = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
+                fMvLower = -DataRD[Common.GetDicKey(0x98, Range_No, 0)];
             }
 
             dmykmk = Common.GetDicKey(0x0c, 0, 0);
 
             // The MV limits are the negated lower item and the upper item, each multiplied by 10
             // to match one decimal place. For example, 5 becomes 50 and is shown as 5.0.
-            WorkRange.Lower = Memory * 10;              // 下限値(mv表示用)
-            WorkRange.Upper = diff * 10;              // 上限値(mv表示用)
+            WorkRange.Lower = fMvLower * 10;              // 下限値(mv表示用)
+            WorkRange.Upper = fMvUpper * 10;              // 上限値(mv表示用)
 
             formSettingDisp f = new formSettingDisp(this);
             f.DispMode = formSettingDisp.EDispMode.VALUE;
@@ -1281,12 +1281,12 @@ namespace MISAFEN
         /// <summary>
         /// ラベルの設定文字列作成
         /// </summary>
-        public string MakeText(int nEqNo, ushort nCom, int szhundredsDigit, int sztensDigit)
+        public string MakeText(int nEqNo, ushort nCom, int hundredsDigit, int tensDigit)
         {
             string szString = null;     //戻り値格納用
             short Digit = 0;           //小数点位置格納用
-            string Dickey = Common.GetDicKey(nCom, szhundredsDigit, sztensDigit);    //ディクショナリのキー値格納用
-            short dBuf = DataRD[Dickey];                          //データ情報格納用
+            string Dickey = Common.GetDicKey(nCom, hundredsDigit, tensDigit);    //ディクショナリのキー値格納用
+            short sBuf = DataRD[Dickey];                          //データ情報格納用
 
             // Items flagged as empty are shown as a single space, not an empty string, so a label
             // keeps its height.
@@ -1305,13 +1305,13 @@ namespace MISAFEN
                     // "----" and is never split into hours and minutes.
                     if ((Com_Sbt[nCom] & 8192) == 8192)//時分区分
                     {
-                        if (dBuf < 0)
+                        if (sBuf < 0)
                         {
                             szString = "----";
                         }
                         else
                         {
-                            szString = string.Format("{0:00}:{1:00}", dBuf / 60, dBuf % 60);
+                            szString = string.Format("{0:00}:{1:00}", sBuf / 60, sBuf % 60);
                         }
                         return szString;
                     }
@@ -1320,7 +1320,7 @@ namespace MISAFEN
                     break;
             }
             Digit = GetDigit(nEqNo, nCom);
-            szString = MakeDigit(dBuf, Digit);
+            szString = MakeDigit(sBuf, Digit);
 
 
             return szString;
@@ -1719,20 +1719,20 @@ namespace MISAFEN
                             EndPt = 0;
                         }
                         ushort Range_No = ushort.Parse(Convert.ToString(DataRD[Common.GetDicKey(0x8c, StPt, EndPt)]), System.Globalization.NumberStyles.HexNumber);      // レンジ番号
-                        float diff;
-                        float Memory;
+                        float fMvUpper;
+                        float fMvLower;
                         if (A1Flag.BitONCheck(256))
                         {
-                            diff = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
-                            Memory = -DataRD[Common.GetDicKey(0x99, Range_No, 0)];
+                            fMvUpper = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
+                            fMvLower = -DataRD[Common.GetDicKey(0x99, Range_No, 0)];
                         }
                         else
                         {
-                            diff = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
-                            Memory = -DataRD[Common.GetDicKey(0x98, Range_No, 0)];
+                            fMvUpper = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
+                            fMvLower = -DataRD[Common.GetDicKey(0x98, Range_No, 0)];
                         }
-                        fUpper = diff * 10;
-                        fLower = Memory * 10;
+                        fUpper = fMvUpper * 10;
+                        fLower = fMvLower * 10;
                     }
                     break;
                 case 21:
@@ -2187,35 +2187,35 @@ namespace MISAFEN
                     }
     
                     //受信判断処理
-                    Ecst istep;
-                    istep = ComErrMk(nEqNo, szPostData);
-                    if (istep == Ecst._OK)   //OKの時
+                    Ecst eResult;
+                    eResult = ComErrMk(nEqNo, szPostData);
+                    if (eResult == Ecst._OK)   //OKの時
                     {
                         DataRD[Common.GetDicKey(0xad, 0, 0)] = (short)API.ConvHexToInt(PCA1Com.GetNData(null ,1));
                         //ブロック読み込みする　
                         short nMode;
-                        string nKey;
+                        string szKey;
                         nMode = DataRD[Common.GetDicKey(0xad, 0, 0)];
                         // The key is the item word as four uppercase hex digits, for example
                         // 0x0048 gives "0048". It must match an entry of Com_Kmk in ItemCommon, or
                         // the lookup throws KeyNotFoundException.
-                        nKey = string.Format("{0:x4}", nMode);
-                        nKey = nKey.ToUpper();//十六進数大文字へ変換
+                        szKey = string.Format("{0:x4}", nMode);
+                        szKey = szKey.ToUpper();//十六進数大文字へ変換
 
                         //該当する項目のチェック
-                        if (int.Parse(nKey.Substring(0, 1)) == 0)
+                        if (int.Parse(szKey.Substring(0, 1)) == 0)
                         {
-                            ushort nCom = ItemCommon[nKey].nCom;
+                            ushort nCom = ItemCommon[szKey].nCom;
                             Sendcomm.OneItemRead(nEqNo, nCom, 0, 0, 0);
-                            EListType _eType = GetEListType(nCom);
-                            if (_eType != EListType._OneKmk)
+                            EListType eType = GetEListType(nCom);
+                            if (eType != EListType._OneKmk)
                             {
-                                ThreadReadStart(nEqNo, GetItemList(_eType, nCom), true);
+                                ThreadReadStart(nEqNo, GetItemList(eType, nCom), true);
                             }
                         }
                         else
                         {
-                            ThreadReadStart(nEqNo, GetBlockInf(nKey), true);
+                            ThreadReadStart(nEqNo, GetBlockInf(szKey), true);
                         }
                         _bKeyOperationFlag = true;
                         _nKeyOpeClearEqNo = nEqNo;
@@ -2260,15 +2260,15 @@ namespace MISAFEN
         public void AlarmCheck(int nEqNo)
         {
             // アラーム状態オブジェクト作成
-            StateMgr AType = new StateMgr();
-            StateMgr AType1 = new StateMgr();
+            StateMgr deviceState = new StateMgr();
+            StateMgr deviceError = new StateMgr();
 
             // --- 装置状態監視
-            AType.IntData = Mon1_StateFlag.IntData;
-            AType1.IntData = Mon2_StateFlag.IntData;
+            deviceState.IntData = Mon1_StateFlag.IntData;
+            deviceError.IntData = Mon2_StateFlag.IntData;
 
             // SUB入力異常
-            if (AType.BitONCheck(4))
+            if (deviceState.BitONCheck(4))
             {
                 if (_alarmState.BitOFFCheck(4))
                 {
@@ -2294,7 +2294,7 @@ namespace MISAFEN
             }
 
             // 停電異常
-            if (AType.BitONCheck(8))
+            if (deviceState.BitONCheck(8))
             {
                 if (_alarmState.BitOFFCheck(8))
                 {
@@ -2320,7 +2320,7 @@ namespace MISAFEN
             }
 
             // CT入力断線異常
-            if (AType.BitONCheck(16))
+            if (deviceState.BitONCheck(16))
             {
                 if (_alarmState.BitOFFCheck(16))
                 {
@@ -2346,7 +2346,7 @@ namespace MISAFEN
             }
 
             // ソフト断線異常
-            if (AType.BitONCheck(32))
+            if (deviceState.BitONCheck(32))
             {
                 if (_alarmState.BitOFFCheck(32))
                 {
@@ -2372,7 +2372,7 @@ namespace MISAFEN
             }
 
             // 通信異常
-            if (AType.BitONCheck(128))
+            if (deviceState.BitONCheck(128))
             {
                 if (_alarmState.BitOFFCheck(128))
                 {
@@ -2398,7 +2398,7 @@ namespace MISAFEN
             }
 
             // 演算結果異常
-            if (AType.BitONCheck(256))
+            if (deviceState.BitONCheck(256))
             {
                 if (_alarmState.BitOFFCheck(256))
                 {
@@ -2425,7 +2425,7 @@ namespace MISAFEN
 
             // --- 機器異常
             // EEPROM障害
-            if (AType1.BitONCheck(1))
+            if (deviceError.BitONCheck(1))
             {
                 if (_alarm1State.BitOFFCheck(1))
                 {
@@ -2451,7 +2451,7 @@ namespace MISAFEN
             }
 
             // RAM(W)書込エラー
-            if (AType1.BitONCheck(2))
+            if (deviceError.BitONCheck(2))
             {
                 if (_alarm1State.BitOFFCheck(2))
                 {
@@ -2477,7 +2477,7 @@ namespace MISAFEN
             }
 
             // RAM(R)読出エラー
-            if (AType1.BitONCheck(4))
+            if (deviceError.BitONCheck(4))
             {
                 if (_alarm1State.BitOFFCheck(4))
                 {
@@ -2503,7 +2503,7 @@ namespace MISAFEN
             }
 
             // 高入力過大
-            if (AType1.BitONCheck(8))
+            if (deviceError.BitONCheck(8))
             {
                 if (_alarm1State.BitOFFCheck(8))
                 {
@@ -2529,7 +2529,7 @@ namespace MISAFEN
             }
 
             // 低入力過大
-            if (AType1.BitONCheck(16))
+            if (deviceError.BitONCheck(16))
             {
                 if (_alarm1State.BitOFFCheck(16))
                 {
@@ -2555,7 +2555,7 @@ namespace MISAFEN
             }
 
             // 熱電対断線
-            if (AType1.BitONCheck(32))
+            if (deviceError.BitONCheck(32))
             {
                 if (_alarm1State.BitOFFCheck(32))
                 {
@@ -2581,7 +2581,7 @@ namespace MISAFEN
             }
 
             // ジャンクション保護入力異常
-            if (AType1.BitONCheck(64))
+            if (deviceError.BitONCheck(64))
             {
                 if (_alarm1State.BitOFFCheck(64))
                 {
@@ -2607,7 +2607,7 @@ namespace MISAFEN
             }
 
             // CT入力機器段選択不能
-            if (AType1.BitONCheck(128))
+            if (deviceError.BitONCheck(128))
             {
                 if (_alarm1State.BitOFFCheck(128))
                 {
@@ -2640,10 +2640,10 @@ namespace MISAFEN
         public Ecst ComErrMk(int nEqNo, string szRecv)
         {
             // The result starts at OK, so an unrecognised protocol leaves it as OK.
-            Ecst istep = Ecst._OK;
+            Ecst eResult = Ecst._OK;
             string szList = "0102031112";
             string rErr = null;
-            string Stch = null;
+            string szErrCode = null;
 
             switch (PCA1Com.SelectProtocol)
             {
@@ -2651,11 +2651,11 @@ namespace MISAFEN
                     rErr = API.Left(szRecv, 1);
                     if (rErr == "" || rErr == API.ConvByteToString(0x1B))
                     {
-                        istep = Ecst._NonRespon; // 応答なし
+                        eResult = Ecst._NonRespon; // 応答なし
                     }
                     else if (rErr == API.ConvByteToString(0x06))
                     {
-                        istep = Ecst._OK; // 正常応答
+                        eResult = Ecst._OK; // 正常応答
                     }
                     else if (rErr == API.ConvByteToString(0x15))
                     {
@@ -2663,42 +2663,42 @@ namespace MISAFEN
                         // decimal digit. Convert.ToInt16 throws on a non-digit character, and a
                         // reply shorter than three characters makes Substring throw. Neither
                         // exception is caught in this method.
-                        Stch = szRecv.Substring(2, 1);
-                        switch (Convert.ToInt16(Stch))
+                        szErrCode = szRecv.Substring(2, 1);
+                        switch (Convert.ToInt16(szErrCode))
                         {
                             case 1: // 未定義のコマンドエラー
-                                istep = Ecst._NonCmd;
+                                eResult = Ecst._NonCmd;
                                 break;
                             case 2: // データなしエラー
-                                istep = Ecst._NonItem;
+                                eResult = Ecst._NonItem;
                                 break;
                             case 3: // 値域エラー: 設定値の範囲外
-                                istep = Ecst._OutRange;
+                                eResult = Ecst._OutRange;
                                 break;
                             case 4: // 書込禁止エラー
-                                istep = Ecst._ATStat;
+                                eResult = Ecst._ATStat;
                                 break;
                             case 5: // キー操作中エラー
-                                istep = Ecst._KeyStat;
+                                eResult = Ecst._KeyStat;
                                 break;
                             default: // 上記以外はその他(NG)
-                                istep = Ecst._NG;
+                                eResult = Ecst._NG;
                                 break;
                         }
                     }
                     else
                     {
-                        istep = Ecst._NG;
+                        eResult = Ecst._NG;
                     }
                     break;
                 case 2: //MODBUSプロトコル
                     if (szRecv == null || szRecv == "")
                     {
-                        istep = Ecst._NonRespon;//応答なし
+                        eResult = Ecst._NonRespon;//応答なし
                     }
                     else if (szRecv.Length < 5)
                     {
-                        istep = Ecst._NG;
+                        eResult = Ecst._NG;
                     }
                     else
                     {
@@ -2712,46 +2712,46 @@ namespace MISAFEN
                         {
                             case "":
                             case " ":
-                                istep = Ecst._NonRespon;//応答なし
+                                eResult = Ecst._NonRespon;//応答なし
                                 break;
                             case "03":
                             case "06":
                             case "10":
-                                istep = Ecst._OK;       //データ確定
+                                eResult = Ecst._OK;       //データ確定
                                 break;
                             case "83":
                             case "86":
-                                Stch = szRecv.Substring(5, 2);          //エラーコード
+                                szErrCode = szRecv.Substring(5, 2);          //エラーコード
                                 // The two-character error code is found by its offset in szList,
                                 // and each entry is two characters wide. The offset maps to a case
                                 // number as (offset + 2) / 2: "01" is at 0 and gives 1, "02" gives
                                 // 2, "03" gives 3, "11" is at 6 and gives 4, "12" is at 8 and
                                 // gives 5. A code that is not found gives (-1 + 2) / 2 = 0, which
                                 // falls to the NG default.
-                                switch ((szList.IndexOf(Stch) + 2) / 2)
+                                switch ((szList.IndexOf(szErrCode) + 2) / 2)
                                 {
                                     case 1:
-                                        istep = Ecst._NonCmd;
+                                        eResult = Ecst._NonCmd;
                                         break;
                                     case 2:
-                                        istep = Ecst._NonItem;
+                                        eResult = Ecst._NonItem;
                                         break;
                                     case 3:
-                                        istep = Ecst._OutRange;
+                                        eResult = Ecst._OutRange;
                                         break;
                                     case 4:
-                                        istep = Ecst._ATStat;
+                                        eResult = Ecst._ATStat;
                                         break;
                                     case 5:
-                                        istep = Ecst._KeyStat;
+                                        eResult = Ecst._KeyStat;
                                         break;
                                     default:
-                                        istep = Ecst._NG;           //機器異常
+                                        eResult = Ecst._NG;           //機器異常
                                         break;
                                 }
                                 break;
                             default:
-                                istep = Ecst._NG;               //機器異常
+                                eResult = Ecst._NG;               //機器異常
                                 break;
                         }
                     }
@@ -2759,11 +2759,11 @@ namespace MISAFEN
                 case 3: //I-NETプロトコル
                     if (szRecv == null || szRecv == "")
                     {
-                        istep = Ecst._NonRespon;//応答なし
+                        eResult = Ecst._NonRespon;//応答なし
                     }
                     else if (szRecv.Length < 5)
                     {
-                        istep = Ecst._NG;
+                        eResult = Ecst._NG;
                     }
                     else
                     {
@@ -2780,45 +2780,45 @@ namespace MISAFEN
                         {
                             case "":
                             case " ":
-                                istep = Ecst._NonRespon;//応答なし
+                                eResult = Ecst._NonRespon;//応答なし
                                 break;
                             case "03":
-                                istep = Ecst._OK;       //データ確定
+                                eResult = Ecst._OK;       //データ確定
                                 break;
                             case "06":
                             case "10":
-                                istep = Ecst._OK;       //書きこみ確定
+                                eResult = Ecst._OK;       //書きこみ確定
                                 break;
                             case "83":
                             case "86":
                             case "90":
                                 // This is the third reply character, taken from the hex expansion
                                 // in the same way as rErr.
-                                Stch = szBin.Substring(4, 2);            //エラーコード
-                                switch ((szList.IndexOf(Stch) + 2) / 2)
+                                szErrCode = szBin.Substring(4, 2);            //エラーコード
+                                switch ((szList.IndexOf(szErrCode) + 2) / 2)
                                 {
                                     case 1:
-                                        istep = Ecst._NonCmd;
+                                        eResult = Ecst._NonCmd;
                                         break;
                                     case 2:
-                                        istep = Ecst._NonItem;
+                                        eResult = Ecst._NonItem;
                                         break;
                                     case 3:
-                                        istep = Ecst._OutRange;
+                                        eResult = Ecst._OutRange;
                                         break;
                                     case 4:
-                                        istep = Ecst._ATStat;
+                                        eResult = Ecst._ATStat;
                                         break;
                                     case 5:
-                                        istep = Ecst._KeyStat;
+                                        eResult = Ecst._KeyStat;
                                         break;
                                     default:
-                                        istep = Ecst._NG;           //機器異常
+                                        eResult = Ecst._NG;           //機器異常
                                         break;
                                 }
                                 break;
                             default:
-                                istep = Ecst._NG;               //機器異常
+                                eResult = Ecst._NG;               //機器異常
                                 break;
                         }
 
@@ -2828,7 +2828,7 @@ namespace MISAFEN
                     break;
             }
             //応答なしのカウントと、クリア
-            if (istep == Ecst._NonRespon)
+            if (eResult == Ecst._NonRespon)
             {
                 _nNonResCounter++;
                 if (_nNonResCounter > 5)
@@ -2860,13 +2860,13 @@ namespace MISAFEN
 
             // A key-operation error beeps and shows a modal message every time it occurs.
             // setChange is also cleared so the radio-button state is thrown away.
-            if (istep == Ecst._KeyStat)//キー操作中エラーの場合,ラジオボタンを強制リセット
+            if (eResult == Ecst._KeyStat)//キー操作中エラーの場合,ラジオボタンを強制リセット
             {
                 setChange = 0;
                 System.Media.SystemSounds.Beep.Play();
                 MessageBox.Show(Properties.Resources.msg039, Properties.Resources.msg000, MessageBoxButtons.OK);
             }
-            return istep;
+            return eResult;
         }
 
         /// <remarks>
@@ -2879,15 +2879,15 @@ namespace MISAFEN
             // szitem is read as hex characters: the first is the block kind (parsed as decimal),
             // the second the block number and the third the parameter number. For example, "1230"
             // gives kind 1, block 2, parameter 3.
-            int hkdtno = int.Parse(szitem.Substring(0, 1));
-            ushort hnod = ushort.Parse(szitem.Substring(1, 1), System.Globalization.NumberStyles.HexNumber);
-            ushort hnodp = ushort.Parse(szitem.Substring(2, 1), System.Globalization.NumberStyles.HexNumber);
+            int nBlockKind = int.Parse(szitem.Substring(0, 1));
+            ushort nBlockNo = ushort.Parse(szitem.Substring(1, 1), System.Globalization.NumberStyles.HexNumber);
+            ushort nParamNo = ushort.Parse(szitem.Substring(2, 1), System.Globalization.NumberStyles.HexNumber);
             List<ComRWInf> rwLst = new List<ComRWInf>();
             ComRWInf ComRW;
             ComRW = default(ComRWInf);
             if (OCK.Com.Protocol == 0)                  //プロトコルがRELAY COMMANDの場合
             {
-                switch (hkdtno)
+                switch (nBlockKind)
                 {
                     //パラ相当（１～７ブロック）
                     case 1:                  //コード127～140まで繰り返し
@@ -2896,8 +2896,8 @@ namespace MISAFEN
                         for (ushort i1 = 0x7f; i1 <= 0x8c; i1++)
                         {
                             ComRW.nCom = i1;                   //コード
-                            ComRW.hundredsDigit = hnod;               //ブロック
-                            ComRW.tensDigit = hnodp;                    //パラ
+                            ComRW.hundredsDigit = nBlockNo;               //ブロック
+                            ComRW.tensDigit = nParamNo;                    //パラ
                             ComRW.DataNo = 0;                        //データ数（0は１）
                             ComRW.TimeOut = 700;           //読出し時間より設定
                             rwLst.Add(ComRW);
@@ -2908,8 +2908,8 @@ namespace MISAFEN
                         for (ushort i2 = 0x8d; i2 <= 0x91; i2++)
                         {
                             ComRW.nCom = i2;                   //コード
-                            ComRW.hundredsDigit = hnod;               //ブロック
-                            ComRW.tensDigit = hnodp;                    //パラ
+                            ComRW.hundredsDigit = nBlockNo;               //ブロック
+                            ComRW.tensDigit = nParamNo;                    //パラ
                             ComRW.DataNo = 0;                        //データ数（0は１）
                             ComRW.TimeOut = 400;                    //読出し時間より設定
                             rwLst.Add(ComRW);
@@ -2918,8 +2918,8 @@ namespace MISAFEN
                     //PID相当（３ブロック）
                     case 3:                  //コード146～146まで繰り返し
                         ComRW.nCom = 0x92;                   //コード
-                        ComRW.hundredsDigit = hnod;               //ブロック
-                        ComRW.tensDigit = hnodp;                    //パラ
+                        ComRW.hundredsDigit = nBlockNo;               //ブロック
+                        ComRW.tensDigit = nParamNo;                    //パラ
                         ComRW.DataNo = 0;                        //データ数（0は１）
                         ComRW.TimeOut = 250;                 //読出し時間より設定 
                         rwLst.Add(ComRW);
@@ -2929,8 +2929,8 @@ namespace MISAFEN
                         for (ushort i4 = 0x93; i4 <= 0x96; i4++)
                         {
                             ComRW.nCom = i4;                   //コード
-                            ComRW.hundredsDigit = hnod;               //ブロック
-                            ComRW.tensDigit = hnodp;                    //パラ
+                            ComRW.hundredsDigit = nBlockNo;               //ブロック
+                            ComRW.tensDigit = nParamNo;                    //パラ
                             ComRW.DataNo = 0;                        //データ数（0は１）
                             ComRW.TimeOut = 400;                    //読出し時間より設定
                             rwLst.Add(ComRW);
@@ -2941,8 +2941,8 @@ namespace MISAFEN
                         for (ushort i5 = 0x97; i5 <= 0x9b; i5++)
                         {
                             ComRW.nCom = i5;                   //コード
-                            ComRW.hundredsDigit = hnod;               //ブロック
-                            ComRW.tensDigit = hnodp;                    //パラ
+                            ComRW.hundredsDigit = nBlockNo;               //ブロック
+                            ComRW.tensDigit = nParamNo;                    //パラ
                             ComRW.DataNo = 0;                        //データ数（0は１）
                             ComRW.TimeOut = 400;                    //読出し時間より設定
                             rwLst.Add(ComRW);
@@ -2953,8 +2953,8 @@ namespace MISAFEN
                         for (ushort i6 = 0x9c; i6 <= 0x9d; i6++)
                         {
                             ComRW.nCom = i6;                   //コード
-                            ComRW.hundredsDigit = hnod;               //ブロック
-                            ComRW.tensDigit = hnodp;                    //パラ
+                            ComRW.hundredsDigit = nBlockNo;               //ブロック
+                            ComRW.tensDigit = nParamNo;                    //パラ
                             ComRW.DataNo = 0;                        //データ数（0は１）
                             ComRW.TimeOut = 300;                    //読出し時間より設定
                             rwLst.Add(ComRW);
@@ -2966,8 +2966,8 @@ namespace MISAFEN
                         for (ushort i7 = 0x9e; i7 <= 0x9f; i7++)
                         {
                             ComRW.nCom = i7;          //コード
-                            ComRW.hundredsDigit = hnod;      //ブロック
-                            ComRW.tensDigit = hnodp;           //パラ
+                            ComRW.hundredsDigit = nBlockNo;      //ブロック
+                            ComRW.tensDigit = nParamNo;           //パラ
                             ComRW.DataNo = 0;               //データ数（0）
                             ComRW.TimeOut = 300;            //読出し時間より設定
                             rwLst.Add(ComRW);
@@ -2980,61 +2980,61 @@ namespace MISAFEN
             }
             else             //プロトコル別がRELAY COMMAND以外の場合（まとめて読み出し）
             {
-                switch (hkdtno)
+                switch (nBlockKind)
                 {
                     //パラ相当（１～７ブロック）
                     case 1:                         //コード127～140まで繰り返し
                         ComRW.nCom = 0x7f;          //コード
-                        ComRW.hundredsDigit = hnod;      //ブロック
-                        ComRW.tensDigit = hnodp;           //パラ
+                        ComRW.hundredsDigit = nBlockNo;      //ブロック
+                        ComRW.tensDigit = nParamNo;           //パラ
                         ComRW.DataNo = 13;              //データ数（0は１）13=一ブロックの項目数ー１
                         ComRW.TimeOut = 700;            //読出し時間より設定
                         break;
                     //変化点相当（２～７ブロック）
                     case 2:                         //コード141～145まで繰り返し
                         ComRW.nCom = 0x8d;          //コード
-                        ComRW.hundredsDigit = hnod;      //ブロック
-                        ComRW.tensDigit = hnodp;           //パラ
+                        ComRW.hundredsDigit = nBlockNo;      //ブロック
+                        ComRW.tensDigit = nParamNo;           //パラ
                         ComRW.DataNo = 4;               //データ数（0は１）
                         ComRW.TimeOut = 400;                    //読出し時間より設定
                         break;
                     //PID相当（３ブロック）
                     case 3:                         //コード146～146まで繰り返し
                         ComRW.nCom = 0x92;          //コード
-                        ComRW.hundredsDigit = hnod;      //ブロック
-                        ComRW.tensDigit = hnodp;           //パラ
+                        ComRW.hundredsDigit = nBlockNo;      //ブロック
+                        ComRW.tensDigit = nParamNo;           //パラ
                         ComRW.DataNo = 0;               //データ数（0は１）
                         ComRW.TimeOut = 250;                    //読出し時間より設定
                         break;
                     //OUT1～4（３ブロック）
                     case 4:                         //コード147～150まで繰り返し
                         ComRW.nCom = 0x93;          //コード
-                        ComRW.hundredsDigit = hnod;      //ブロック
-                        ComRW.tensDigit = hnodp;           //パラ
+                        ComRW.hundredsDigit = nBlockNo;      //ブロック
+                        ComRW.tensDigit = nParamNo;           //パラ
                         ComRW.DataNo = 3;               //データ数（0は１）
                         ComRW.TimeOut = 400;                    //読出し時間より設定
                         break;
                     //DI相当（３ブロック）
                     case 5:                         //コード151～155まで繰り返し
                         ComRW.nCom = 0x97;          //コード
-                        ComRW.hundredsDigit = hnod;      //ブロック
-                        ComRW.tensDigit = hnodp;           //パラ
+                        ComRW.hundredsDigit = nBlockNo;      //ブロック
+                        ComRW.tensDigit = nParamNo;           //パラ
                         ComRW.DataNo = 4;               //データ数（0は１）
                         ComRW.TimeOut = 400;                    //読出し時間より設定
                         break;
                     //DO1-2（６ブロック）
                     case 6:                  //コード156～157まで繰り返し
                         ComRW.nCom = 0x9c;                   //コード
-                        ComRW.hundredsDigit = hnod;               //ブロック
-                        ComRW.tensDigit = hnodp;                    //パラ
+                        ComRW.hundredsDigit = nBlockNo;               //ブロック
+                        ComRW.tensDigit = nParamNo;                    //パラ
                         ComRW.DataNo = 1;                        //データ数（0は１）
                         ComRW.TimeOut = 300;                    //読出し時間より設定
                         break;
                     //DO3-4（７ブロック）
                     case 7:                         //コード158～159まで繰り返し
                         ComRW.nCom = 0x9e;          //コード
-                        ComRW.hundredsDigit = hnod;      //ブロック
-                        ComRW.tensDigit = hnodp;           //パラ
+                        ComRW.hundredsDigit = nBlockNo;      //ブロック
+                        ComRW.tensDigit = nParamNo;           //パラ
                         ComRW.DataNo = 1;               //データ数（0は１）
                         ComRW.TimeOut = 300;            //読出し時間より設定
                         break;
@@ -3051,53 +3051,53 @@ namespace MISAFEN
         /// <summary>
         /// コード番号から再読込用のリストタイプを取得する
         /// </summary>
-        /// <param name="sznCom">コード番号</param>
+        /// <param name="nCom">コード番号</param>
         /// <returns>リストタイプ</returns>
-        public EListType GetEListType(ushort sznCom)
+        public EListType GetEListType(ushort nCom)
         {
             // Codes that other items depend on map to a list that also rereads those dependents.
             // Every other code rereads only itself.
-            EListType szType = EListType._AllRD;
-            switch (sznCom)
+            EListType eType = EListType._AllRD;
+            switch (nCom)
             {
                 case 0x0b:
-                    szType = EListType._AutoMan;
+                    eType = EListType._AutoMan;
                     break;
                 case 0x0F:
-                    szType = EListType._Alm3RD;
+                    eType = EListType._Alm3RD;
                     break;
                 case 0x10:
-                    szType = EListType._Alm4RD;
+                    eType = EListType._Alm4RD;
                     break;
                 case 0x48:
-                    szType = EListType._InputRD;
+                    eType = EListType._InputRD;
                     break;
                 case 0x2c:
-                    szType = EListType._UpSclRD;
+                    eType = EListType._UpSclRD;
                     break;
                 case 0x2d:
-                    szType = EListType._DnSclRD;
+                    eType = EListType._DnSclRD;
                     break;
                 case 0x4b:
-                    szType = EListType._Alm1RD;
+                    eType = EListType._Alm1RD;
                     break;
                 case 0x4c:
-                    szType = EListType._Alm2RD;
+                    eType = EListType._Alm2RD;
                     break;
                 case 0x29:
-                    szType = EListType._TransRD;
+                    eType = EListType._TransRD;
                     break;
                 case 0x27:
-                    szType = EListType._SVLimitUp;
+                    eType = EListType._SVLimitUp;
                     break;
                 case 0x28:
-                    szType = EListType._SVLimitDown;
+                    eType = EListType._SVLimitDown;
                     break;
                 default:
-                    szType = EListType._OneKmk;
+                    eType = EListType._OneKmk;
                     break;
             }
-            return szType;
+            return eType;
         }
 
         /// <summary>
@@ -3106,7 +3106,7 @@ namespace MISAFEN
         /// </summary>
         /// <param name="type">リストタイプ(メイン・サブ・不揮発など)</param>
         /// <returns>通信リスト</returns>
-        public List<ComRWInf> GetItemList(EListType type, ushort sznCom = 0)
+        public List<ComRWInf> GetItemList(EListType type, ushort nCom = 0)
         {
             List<ComRWInf> iLst = new List<ComRWInf>();
 
@@ -3957,7 +3957,7 @@ namespace MISAFEN
                     MakeItem.tensDigit = 0;
                     MakeItem.DataNo = 0;
                     MakeItem.TimeOut = 250;
-                    MakeItem.nCom = sznCom;
+                    MakeItem.nCom = nCom;
                     iLst.Add(MakeItem);
                     break;
                 default:
@@ -3971,7 +3971,7 @@ namespace MISAFEN
         /// 実際に機器と通信しないでデータ挿入
         /// </remarks> 
         /// <param name="type">リストタイプ(メイン・サブ・不揮発とかあるので)</param>
-        public void GetDataOffline(EListType type, ushort sznCom = 0)
+        public void GetDataOffline(EListType type, ushort nCom = 0)
         {
             List<ComRWInf> iLst = new List<ComRWInf>();
 
@@ -4259,14 +4259,14 @@ namespace MISAFEN
             foreach (ComRWInf item in lstItems.ToList())
             {
                 ushort nCom = item.nCom;
-                ushort szhundredsDigit = item.hundredsDigit;
-                ushort sztensDigit = item.tensDigit;
+                ushort hundredsDigit = item.hundredsDigit;
+                ushort tensDigit = item.tensDigit;
                 int nDataNo = item.DataNo;
                 // DataNo is inclusive, so DataNo 13 copies 14 consecutive codes. A key missing
                 // from the source throws KeyNotFoundException.
                 for (ushort ii = 0; ii <= nDataNo; ii++) 
                 {
-                    Key = Common.GetDicKey((ushort)(nCom + ii), szhundredsDigit, sztensDigit);    //該当する通信項目のコード番号（Dictionaryキー値で使う）
+                    Key = Common.GetDicKey((ushort)(nCom + ii), hundredsDigit, tensDigit);    //該当する通信項目のコード番号（Dictionaryキー値で使う）
                     DictionaryTarget[Key] = DictionarySource[Key];
                 }
             }
