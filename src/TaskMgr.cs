@@ -93,9 +93,9 @@ namespace MISAFEN
         short _sNextPTN;                        // 切り替え後のPTNNo
         bool _bRUNFlag = false;                 // "RUN"の状態
         bool _bATFlag = false;                  // "AT"の状態
-        public bool _bATFlag1 = false;
+        public bool _bATBlink = false;
         public bool _bHOLDFlag = false;         // "HOLD"の状態
-        public int _bEndPT = 0;                 // 変化点の個数
+        public int _nEndPT = 0;                 // 変化点の個数
         //変化キー操作した場合のエラーログのメッセージ出ないようにする。
         bool _bKeyOperationFlag = false;
         /// <summary>
@@ -1152,7 +1152,7 @@ namespace MISAFEN
                 StPt = PTN_No & 0x0F;
                 EndPt = PTN_No & 0xF0;
                 EndPt = (int)RollRight(EndPt, 4);
-                _bEndPT = StPt;                              // 変化点の個数
+                _nEndPT = StPt;                              // 変化点の個数
             }
             else
             {
@@ -1698,7 +1698,7 @@ namespace MISAFEN
                 case 20:                            // MV(mv表示用)
                     {
                         // This repeats the MV range calculation of ManualMVProc, and it also
-                        // overwrites _bEndPT when bit 8 is set. Change both places together.
+                        // overwrites _nEndPT when bit 8 is set. Change both places together.
                         int StPt, EndPt;
                         short PTN_No;
                         string kmk_ptn;
@@ -1709,7 +1709,7 @@ namespace MISAFEN
                             StPt = PTN_No & 0x0F;
                             EndPt = PTN_No & 0xF0;
                             EndPt = (int)RollRight(EndPt, 4);
-                            _bEndPT = StPt;                              // 変化点の個数
+                            _nEndPT = StPt;                              // 変化点の個数
                         }
                         else
                         {

@@ -762,7 +762,7 @@ namespace MISAFEN {
                 pattern = nOUT & 0x0F;
                 step = nOUT & 0xF0;
                 step = (int) _task.RollRight( step, 4 );  //STEP
-                _task._bEndPT = pattern;
+                _task._nEndPT = pattern;
             }
             else {
                 sKey = Common.GetDicKey( 165, 0, 0 );
@@ -1001,9 +1001,9 @@ namespace MISAFEN {
 
                 // ATボタン
                 if ( ATFLAG == true ) {
-                    // _bATFlag1 records that blinking has started. Blink(true) is thus called once
+                    // _bATBlink records that blinking has started. Blink(true) is thus called once
                     // when AT begins, not on every refresh, which would restart the blink.
-                    if ( _task._bATFlag1 == false ) {
+                    if ( _task._bATBlink == false ) {
                         this.btnAT.Blink( true );
 
                         // Restarting HOLD's blink when AT starts puts both buttons in the same
@@ -1014,12 +1014,12 @@ namespace MISAFEN {
                             this.btnHOLD.Blink( true );
                         }
 
-                        _task._bATFlag1 = true;
+                        _task._bATBlink = true;
                     }
                 }
                 else {
                     this.btnAT.Blink( false );
-                    _task._bATFlag1 = false;
+                    _task._bATBlink = false;
                 }
 
                 // HOLDボタン
@@ -1054,7 +1054,7 @@ namespace MISAFEN {
                     step = (int) _task.RollRight( step, 4 );  //STEP
                     lblPTN.Text = pattern.ToString();
                     lblSTEP.Text = step.ToString();
-                    _task._bEndPT = pattern;
+                    _task._nEndPT = pattern;
                 }
                 else {
                     //PC運転モードでパターン切替ユーザ側運転はON以外の場合
@@ -1966,7 +1966,7 @@ namespace MISAFEN {
             }
             //スタート号機番号設定(各アサイン号機共通)
             //ONLINE設定の開始号機番号設定
-            _task._bATFlag1 = false;
+            _task._bATBlink = false;
             _task._bHOLDFlag = false;
 
 
@@ -2171,7 +2171,7 @@ namespace MISAFEN {
                     pattern = nOUT & 0x0F;
                     step = nOUT & 0xF0;
                     step = (int) _task.RollRight( step, 4 );  //STEP
-                    _task._bEndPT = pattern;
+                    _task._nEndPT = pattern;
                 }
                 else {
                     sKey = Common.GetDicKey( 165, 0, 0 );
