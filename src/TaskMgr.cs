@@ -2642,22 +2642,22 @@ namespace MISAFEN
             // The result starts at OK, so an unrecognised protocol leaves it as OK.
             Ecst eResult = Ecst._OK;
             string szList = "0102031112";
-            string rErr = null;
+            string szReplyCode = null;
             string szErrCode = null;
 
             switch (PCA1Com.SelectProtocol)
             {
                 case 0: //RELAY COMMANDプロトコル
-                    rErr = API.Left(szRecv, 1);
-                    if (rErr == "" || rErr == API.ConvByteToString(0x1B))
+                    szReplyCode = API.Left(szRecv, 1);
+                    if (szReplyCode == "" || szReplyCode == API.ConvByteToString(0x1B))
                     {
                         eResult = Ecst._NonRespon; // 応答なし
                     }
-                    else if (rErr == API.ConvByteToString(0x06))
+                    else if (szReplyCode == API.ConvByteToString(0x06))
                     {
                         eResult = Ecst._OK; // 正常応答
                     }
-                    else if (rErr == API.ConvByteToString(0x15))
+                    else if (szReplyCode == API.ConvByteToString(0x15))
                     {
                         // For RELAY COMMAND, the third character of a NAK reply is read as one
                         // decimal digit. Convert.ToInt16 throws on a non-digit character, and a
@@ -2707,8 +2707,8 @@ namespace MISAFEN
                         // the error code. The length check above keeps the Substring(3, 2) call in
                         // range, but a reply of 5 or 6 characters with code 83/86 still overruns
                         // Substring(5, 2).
-                        rErr = szRecv.Substring(3, 2);
-                        switch (rErr)
+                        szReplyCode = szRecv.Substring(3, 2);
+                        switch (szReplyCode)
                         {
                             case "":
                             case " ":
@@ -2769,14 +2769,14 @@ namespace MISAFEN
                     {
                         // For I-NET, every character is turned into two uppercase hex digits, so
                         // character k of the reply becomes szBin[2k..2k+1]. For example, a reply
-                        // starting 0x01 0x03 gives szBin "0103…", and rErr = "03".
+                        // starting 0x01 0x03 gives szBin "0103…", and szReplyCode = "03".
                         string szBin = "";
                         foreach (int Value in szRecv.ToList())
                         {
                             szBin += string.Format("{0:X2}", Value);
                         }
-                        rErr = szBin.Substring(2, 2);
-                        switch (rErr)
+                        szReplyCode = szBin.Substring(2, 2);
+                        switch (szReplyCode)
                         {
                             case "":
                             case " ":
@@ -2793,7 +2793,7 @@ namespace MISAFEN
                             case "86":
                             case "90":
                                 // This is the third reply character, taken from the hex expansion
-                                // in the same way as rErr.
+                                // in the same way as szReplyCode.
                                 szErrCode = szBin.Substring(4, 2);            //エラーコード
                                 switch ((szList.IndexOf(szErrCode) + 2) / 2)
                                 {
