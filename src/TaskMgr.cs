@@ -93,9 +93,9 @@ namespace MISAFEN
         short _sNextPTN;                        // 切り替え後のPTNNo
         bool _bRUNFlag = false;                 // "RUN"の状態
         bool _bATFlag = false;                  // "AT"の状態
-        public bool _bATFlag1 = false;
+        public bool _bATBlink = false;
         public bool _bHOLDFlag = false;         // "HOLD"の状態
-        public int _bEndPT = 0;                 // 変化点の個数
+        public int _nEndPT = 0;                 // 変化点の個数
         //変化キー操作した場合のエラーログのメッセージ出ないようにする。
         bool _bKeyOperationFlag = false;
         /// <summary>
@@ -332,8 +332,7 @@ namespace MISAFEN
             }
             catch (System.Exception ex)
             {
-                string szError = ex.Message;
-                MessageBox.Show(szError, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
         /// <description>
@@ -375,7 +374,6 @@ namespace MISAFEN
             }
 
             ItemCommon = new Dictionary<string, ItemCommonInfo>();
-            ItemCommon.Clear();
 
             ushort j = 0;
             // Exactly 174 rows are required. Fewer rows leave a null Com_Kmk entry, and
@@ -444,9 +442,8 @@ namespace MISAFEN
                 PCA1Com.PortClose();
                 ComPortHandle = true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string HeaderText = ex.Message;
                 // Only VB error 8012 is handled, by opening and closing the port once. Any other
                 // error is swallowed without changing ComPortHandle.
                 if (Information.Err().Number == 8012)
@@ -545,7 +542,7 @@ namespace MISAFEN
             szBin = DecToBin(Value);
             if ((n + 1) < szBin.Length)
             {
-                szBin = API.Mid(szBin, n + 1) + new string('0', (int)n);
+                szBin = API.Mid(szBin, n + 1) + new string('0', n);
                 lDec = BinToDec(szBin);
             }
 
@@ -623,9 +620,9 @@ namespace MISAFEN
         public bool ComHandleChk(string szSetPort)
         {
             // ComPortHandle is cleared only when the port is missing. A match leaves it as it was.
-            string[] ary = SerialPort.GetPortNames();
+            string[] lstPortNames = SerialPort.GetPortNames();
 
-            foreach (string stritem in ary.ToList())
+            foreach (string stritem in lstPortNames.ToList())
             {
                 if (szSetPort == stritem)
                 {
@@ -691,7 +688,7 @@ namespace MISAFEN
                 _threadRead.OnComplete -= new EventHandler(_threadRead_OnComplete);
                 _threadRead.ReadAbort();
                 _threadRead = null;
-                SubDispUpdateReq = true; ;              //サブ更新
+                SubDispUpdateReq = true;              //サブ更新
                 MainDispEnable = true;                     //メイン更新
                 SubDispEnable = true;           //サブ更新
                 // The key-operation gate is reopened whenever a read ends, so KeyOperationCheck
@@ -712,7 +709,7 @@ namespace MISAFEN
             _bReadAbort = _threadRead.Abort;
             _threadRead.OnComplete -= new EventHandler(_threadRead_OnComplete);
             _threadRead = null;
-            SubDispUpdateReq = true; ;              //サブ更新
+            SubDispUpdateReq = true;              //サブ更新
             MainDispEnable = true;                     //メイン更新
             SubDispEnable = true;           //サブ更新
             if (_nKeyOpeClearEqNo >= 0)
@@ -795,7 +792,7 @@ namespace MISAFEN
                         printDialog.PrinterSettings.MinimumPage = 1;    // 印刷最小ページ数               
                         // The document is a single page, so only the "all pages" choice applies.
                         // The other ranges set page numbers that have no content.
-                        printDialog.PrinterSettings.MaximumPage = 1;    // 印刷最大ページ数
+                        printDialog.PrinterSettings.MaximumPage = MAX_PAGE_COUNT;    // 印刷最大ページ数
                         printDialog.PrinterSettings.FromPage = 1;       // 印刷対象開始ページ
                         printDialog.PrinterSettings.ToPage = 1;         // 印刷対象最終ページ
                         printDialog.UseEXDialog = true;
@@ -848,8 +845,7 @@ namespace MISAFEN
             }
             catch (Exception ex)
             {
-                string szError = ex.Message;
-                MessageBox.Show(szError, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -869,12 +865,12 @@ namespace MISAFEN
         private void doc_PrintPage(object sender, PrintPageEventArgs e)
         {
             // 印刷範囲指定
-            Rectangle szSrc = new Rectangle(0, 0, _printScreen.Width, _printScreen.Height);
+            Rectangle rectSrc = new Rectangle(0, 0, _printScreen.Width, _printScreen.Height);
             // The capture is stretched into a fixed 1024 × 768 area at (80, 30), whatever the size
             // of the captured form.
-            Rectangle szDst = new Rectangle(80, 30, 1024, 768);     // マージンを調整して1ページに収まるようにする
+            Rectangle rectDst = new Rectangle(80, 30, 1024, 768);     // マージンを調整して1ページに収まるようにする
             e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;  // 補間モードを設定する
-            e.Graphics.DrawImage(_printScreen, szDst, szSrc, GraphicsUnit.Pixel);
+            e.Graphics.DrawImage(_printScreen, rectDst, rectSrc, GraphicsUnit.Pixel);
 
             // 複数ページ用処理
             // 第1ページから順番に印刷する（ページごとが書き出し→コピー部数）
@@ -1096,8 +1092,6 @@ namespace MISAFEN
         /// <param name="owner">呼び出し元オブジェクト</param>
         public void PTNLableProc(int nEqNo, Control owner)
         {
-            string szVal = string.Empty;
-            string szMax = string.Empty;
             string dmykmk = string.Empty;
             // The limits are looked up but not passed to the dialog.
             RANGE WorkRange = default(RANGE);
@@ -1137,8 +1131,6 @@ namespace MISAFEN
         /// <param name="owner">呼び出し元オブジェクト</param>
         public void ManualMVProc(int nEqNo, Control owner)
         {
-            string szVal = string.Empty;
-            string szMax = string.Empty;
             string dmykmk = string.Empty;
             RANGE WorkRange = default(RANGE);
             UpdateStateFlag(nEqNo);
@@ -1160,7 +1152,7 @@ namespace MISAFEN
                 StPt = PTN_No & 0x0F;
                 EndPt = PTN_No & 0xF0;
                 EndPt = (int)RollRight(EndPt, 4);
-                _bEndPT = StPt;                              // 変化点の個数
+                _nEndPT = StPt;                              // 変化点の個数
             }
             else
             {
@@ -1173,26 +1165,26 @@ namespace MISAFEN
             // becomes "12" and then 0x12 = 18. A negative value, or a decimal digit string that
             // overflows ushort, throws.
             ushort Range_No = ushort.Parse(Convert.ToString(DataRD[Common.GetDicKey(0x8c, StPt, EndPt)]), System.Globalization.NumberStyles.HexNumber);      // レンジ番号
-            float diff;
-            float Memory;
+            float fMvUpper;
+            float fMvLower;
             // A1Flag bit 256 chooses item 0x99 over 0x98 as the source of the lower limit.
             if (A1Flag.BitONCheck(256))
             {
-                diff = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
-                Memory = -DataRD[Common.GetDicKey(0x99, Range_No, 0)];
+                fMvUpper = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
+                fMvLower = -DataRD[Common.GetDicKey(0x99, Range_No, 0)];
             }
             else
             {
-                diff = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
-                Memory = -DataRD[Common.GetDicKey(0x98, Range_No, 0)];
+                fMvUpper = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
+                fMvLower = -DataRD[Common.GetDicKey(0x98, Range_No, 0)];
             }
 
             dmykmk = Common.GetDicKey(0x0c, 0, 0);
 
             // The MV limits are the negated lower item and the upper item, each multiplied by 10
             // to match one decimal place. For example, 5 becomes 50 and is shown as 5.0.
-            WorkRange.Lower = Memory * 10;              // 下限値(mv表示用)
-            WorkRange.Upper = diff * 10;              // 上限値(mv表示用)
+            WorkRange.Lower = fMvLower * 10;              // 下限値(mv表示用)
+            WorkRange.Upper = fMvUpper * 10;              // 上限値(mv表示用)
 
             formSettingDisp f = new formSettingDisp(this);
             f.DispMode = formSettingDisp.EDispMode.VALUE;
@@ -1281,8 +1273,7 @@ namespace MISAFEN
             }
             catch (System.Exception ex)
             {
-                string HeaderText = ex.Message;
-                MessageBox.Show(HeaderText, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -1290,12 +1281,12 @@ namespace MISAFEN
         /// <summary>
         /// ラベルの設定文字列作成
         /// </summary>
-        public string MakeText(int nEqNo, ushort nCom, int szhundredsDigit, int sztensDigit)
+        public string MakeText(int nEqNo, ushort nCom, int hundredsDigit, int tensDigit)
         {
             string szString = null;     //戻り値格納用
             short Digit = 0;           //小数点位置格納用
-            string Dickey = Common.GetDicKey(nCom, szhundredsDigit, sztensDigit);    //ディクショナリのキー値格納用
-            short dBuf = DataRD[Dickey];                          //データ情報格納用
+            string Dickey = Common.GetDicKey(nCom, hundredsDigit, tensDigit);    //ディクショナリのキー値格納用
+            short sBuf = DataRD[Dickey];                          //データ情報格納用
 
             // Items flagged as empty are shown as a single space, not an empty string, so a label
             // keeps its height.
@@ -1314,13 +1305,13 @@ namespace MISAFEN
                     // "----" and is never split into hours and minutes.
                     if ((Com_Sbt[nCom] & 8192) == 8192)//時分区分
                     {
-                        if (dBuf < 0)
+                        if (sBuf < 0)
                         {
                             szString = "----";
                         }
                         else
                         {
-                            szString = string.Format("{0:00}:{1:00}", dBuf / 60, dBuf % 60);
+                            szString = string.Format("{0:00}:{1:00}", sBuf / 60, sBuf % 60);
                         }
                         return szString;
                     }
@@ -1329,7 +1320,7 @@ namespace MISAFEN
                     break;
             }
             Digit = GetDigit(nEqNo, nCom);
-            szString = MakeDigit(dBuf, Digit);
+            szString = MakeDigit(sBuf, Digit);
 
 
             return szString;
@@ -1707,7 +1698,7 @@ namespace MISAFEN
                 case 20:                            // MV(mv表示用)
                     {
                         // This repeats the MV range calculation of ManualMVProc, and it also
-                        // overwrites _bEndPT when bit 8 is set. Change both places together.
+                        // overwrites _nEndPT when bit 8 is set. Change both places together.
                         int StPt, EndPt;
                         short PTN_No;
                         string kmk_ptn;
@@ -1718,7 +1709,7 @@ namespace MISAFEN
                             StPt = PTN_No & 0x0F;
                             EndPt = PTN_No & 0xF0;
                             EndPt = (int)RollRight(EndPt, 4);
-                            _bEndPT = StPt;                              // 変化点の個数
+                            _nEndPT = StPt;                              // 変化点の個数
                         }
                         else
                         {
@@ -1728,20 +1719,20 @@ namespace MISAFEN
                             EndPt = 0;
                         }
                         ushort Range_No = ushort.Parse(Convert.ToString(DataRD[Common.GetDicKey(0x8c, StPt, EndPt)]), System.Globalization.NumberStyles.HexNumber);      // レンジ番号
-                        float diff;
-                        float Memory;
+                        float fMvUpper;
+                        float fMvLower;
                         if (A1Flag.BitONCheck(256))
                         {
-                            diff = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
-                            Memory = -DataRD[Common.GetDicKey(0x99, Range_No, 0)];
+                            fMvUpper = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
+                            fMvLower = -DataRD[Common.GetDicKey(0x99, Range_No, 0)];
                         }
                         else
                         {
-                            diff = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
-                            Memory = -DataRD[Common.GetDicKey(0x98, Range_No, 0)];
+                            fMvUpper = DataRD[Common.GetDicKey(0x97, Range_No, 0)];
+                            fMvLower = -DataRD[Common.GetDicKey(0x98, Range_No, 0)];
                         }
-                        fUpper = diff * 10;
-                        fLower = Memory * 10;
+                        fUpper = fMvUpper * 10;
+                        fLower = fMvLower * 10;
                     }
                     break;
                 case 21:
@@ -2190,42 +2181,41 @@ namespace MISAFEN
                     {
                         szPostData = Sendcomm.ReadDT(szDstAddr, szDataAddr, szSize, 1);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string strMsg = ex.Message;
                         Sendcomm.CommErrorShow(); //通信中止
                     }
     
                     //受信判断処理
-                    Ecst istep;
-                    istep = ComErrMk(nEqNo, szPostData);
-                    if (istep == Ecst._OK)   //OKの時
+                    Ecst eResult;
+                    eResult = ComErrMk(nEqNo, szPostData);
+                    if (eResult == Ecst._OK)   //OKの時
                     {
                         DataRD[Common.GetDicKey(0xad, 0, 0)] = (short)API.ConvHexToInt(PCA1Com.GetNData(null ,1));
                         //ブロック読み込みする　
                         short nMode;
-                        string nKey;
+                        string szKey;
                         nMode = DataRD[Common.GetDicKey(0xad, 0, 0)];
                         // The key is the item word as four uppercase hex digits, for example
                         // 0x0048 gives "0048". It must match an entry of Com_Kmk in ItemCommon, or
                         // the lookup throws KeyNotFoundException.
-                        nKey = string.Format("{0:x4}", nMode);
-                        nKey = nKey.ToUpper();//十六進数大文字へ変換
+                        szKey = string.Format("{0:x4}", nMode);
+                        szKey = szKey.ToUpper();//十六進数大文字へ変換
 
                         //該当する項目のチェック
-                        if (int.Parse(nKey.Substring(0, 1)) == 0)
+                        if (int.Parse(szKey.Substring(0, 1)) == 0)
                         {
-                            ushort nCom = ItemCommon[nKey].nCom;
+                            ushort nCom = ItemCommon[szKey].nCom;
                             Sendcomm.OneItemRead(nEqNo, nCom, 0, 0, 0);
-                            EListType _eType = GetEListType(nCom);
-                            if (_eType != EListType._OneKmk)
+                            EListType eType = GetEListType(nCom);
+                            if (eType != EListType._OneKmk)
                             {
-                                ThreadReadStart(nEqNo, GetItemList(_eType, nCom), true);
+                                ThreadReadStart(nEqNo, GetItemList(eType, nCom), true);
                             }
                         }
                         else
                         {
-                            ThreadReadStart(nEqNo, GetBlockInf(nKey), true);
+                            ThreadReadStart(nEqNo, GetBlockInf(szKey), true);
                         }
                         _bKeyOperationFlag = true;
                         _nKeyOpeClearEqNo = nEqNo;
@@ -2253,11 +2243,11 @@ namespace MISAFEN
             // A zero link value selects msg126. Any other value selects msg127.
             if (PTNLinkValue == 0)
             {
-                szString = string.Format("{0}", Properties.Resources.msg126);
+                szString = Properties.Resources.msg126;
             }
             else
             {
-                szString = string.Format("{0}", Properties.Resources.msg127);
+                szString = Properties.Resources.msg127;
             }
             return szString;
         }
@@ -2270,15 +2260,15 @@ namespace MISAFEN
         public void AlarmCheck(int nEqNo)
         {
             // アラーム状態オブジェクト作成
-            StateMgr AType = new StateMgr();
-            StateMgr AType1 = new StateMgr();
+            StateMgr deviceState = new StateMgr();
+            StateMgr deviceError = new StateMgr();
 
             // --- 装置状態監視
-            AType.IntData = Mon1_StateFlag.IntData;
-            AType1.IntData = Mon2_StateFlag.IntData;
+            deviceState.IntData = Mon1_StateFlag.IntData;
+            deviceError.IntData = Mon2_StateFlag.IntData;
 
             // SUB入力異常
-            if (AType.BitONCheck(4))
+            if (deviceState.BitONCheck(4))
             {
                 if (_alarmState.BitOFFCheck(4))
                 {
@@ -2304,7 +2294,7 @@ namespace MISAFEN
             }
 
             // 停電異常
-            if (AType.BitONCheck(8))
+            if (deviceState.BitONCheck(8))
             {
                 if (_alarmState.BitOFFCheck(8))
                 {
@@ -2330,7 +2320,7 @@ namespace MISAFEN
             }
 
             // CT入力断線異常
-            if (AType.BitONCheck(16))
+            if (deviceState.BitONCheck(16))
             {
                 if (_alarmState.BitOFFCheck(16))
                 {
@@ -2356,7 +2346,7 @@ namespace MISAFEN
             }
 
             // ソフト断線異常
-            if (AType.BitONCheck(32))
+            if (deviceState.BitONCheck(32))
             {
                 if (_alarmState.BitOFFCheck(32))
                 {
@@ -2382,7 +2372,7 @@ namespace MISAFEN
             }
 
             // 通信異常
-            if (AType.BitONCheck(128))
+            if (deviceState.BitONCheck(128))
             {
                 if (_alarmState.BitOFFCheck(128))
                 {
@@ -2408,7 +2398,7 @@ namespace MISAFEN
             }
 
             // 演算結果異常
-            if (AType.BitONCheck(256))
+            if (deviceState.BitONCheck(256))
             {
                 if (_alarmState.BitOFFCheck(256))
                 {
@@ -2435,7 +2425,7 @@ namespace MISAFEN
 
             // --- 機器異常
             // EEPROM障害
-            if (AType1.BitONCheck(1))
+            if (deviceError.BitONCheck(1))
             {
                 if (_alarm1State.BitOFFCheck(1))
                 {
@@ -2461,7 +2451,7 @@ namespace MISAFEN
             }
 
             // RAM(W)書込エラー
-            if (AType1.BitONCheck(2))
+            if (deviceError.BitONCheck(2))
             {
                 if (_alarm1State.BitOFFCheck(2))
                 {
@@ -2487,7 +2477,7 @@ namespace MISAFEN
             }
 
             // RAM(R)読出エラー
-            if (AType1.BitONCheck(4))
+            if (deviceError.BitONCheck(4))
             {
                 if (_alarm1State.BitOFFCheck(4))
                 {
@@ -2513,7 +2503,7 @@ namespace MISAFEN
             }
 
             // 高入力過大
-            if (AType1.BitONCheck(8))
+            if (deviceError.BitONCheck(8))
             {
                 if (_alarm1State.BitOFFCheck(8))
                 {
@@ -2539,7 +2529,7 @@ namespace MISAFEN
             }
 
             // 低入力過大
-            if (AType1.BitONCheck(16))
+            if (deviceError.BitONCheck(16))
             {
                 if (_alarm1State.BitOFFCheck(16))
                 {
@@ -2565,7 +2555,7 @@ namespace MISAFEN
             }
 
             // 熱電対断線
-            if (AType1.BitONCheck(32))
+            if (deviceError.BitONCheck(32))
             {
                 if (_alarm1State.BitOFFCheck(32))
                 {
@@ -2591,7 +2581,7 @@ namespace MISAFEN
             }
 
             // ジャンクション保護入力異常
-            if (AType1.BitONCheck(64))
+            if (deviceError.BitONCheck(64))
             {
                 if (_alarm1State.BitOFFCheck(64))
                 {
@@ -2617,7 +2607,7 @@ namespace MISAFEN
             }
 
             // CT入力機器段選択不能
-            if (AType1.BitONCheck(128))
+            if (deviceError.BitONCheck(128))
             {
                 if (_alarm1State.BitOFFCheck(128))
                 {
@@ -2650,67 +2640,65 @@ namespace MISAFEN
         public Ecst ComErrMk(int nEqNo, string szRecv)
         {
             // The result starts at OK, so an unrecognised protocol leaves it as OK.
-            Ecst istep = Ecst._OK;
+            Ecst eResult = Ecst._OK;
             string szList = "0102031112";
-            string rErr = null;
-            string Stch = null;
-
-            istep = Ecst._OK; // 正常時
+            string szReplyCode = null;
+            string szErrCode = null;
 
             switch (PCA1Com.SelectProtocol)
             {
                 case 0: //RELAY COMMANDプロトコル
-                    rErr = API.Left(szRecv, 1);
-                    if (rErr == "" || rErr == API.ConvByteToString(0x1B))
+                    szReplyCode = API.Left(szRecv, 1);
+                    if (szReplyCode == "" || szReplyCode == API.ConvByteToString(0x1B))
                     {
-                        istep = Ecst._NonRespon; // 応答なし
+                        eResult = Ecst._NonRespon; // 応答なし
                     }
-                    else if (rErr == API.ConvByteToString(0x06))
+                    else if (szReplyCode == API.ConvByteToString(0x06))
                     {
-                        istep = Ecst._OK; // 正常応答
+                        eResult = Ecst._OK; // 正常応答
                     }
-                    else if (rErr == API.ConvByteToString(0x15))
+                    else if (szReplyCode == API.ConvByteToString(0x15))
                     {
                         // For RELAY COMMAND, the third character of a NAK reply is read as one
                         // decimal digit. Convert.ToInt16 throws on a non-digit character, and a
                         // reply shorter than three characters makes Substring throw. Neither
                         // exception is caught in this method.
-                        Stch = szRecv.Substring(2, 1);
-                        switch (Convert.ToInt16(Stch))
+                        szErrCode = szRecv.Substring(2, 1);
+                        switch (Convert.ToInt16(szErrCode))
                         {
                             case 1: // 未定義のコマンドエラー
-                                istep = Ecst._NonCmd;
+                                eResult = Ecst._NonCmd;
                                 break;
                             case 2: // データなしエラー
-                                istep = Ecst._NonItem;
+                                eResult = Ecst._NonItem;
                                 break;
                             case 3: // 値域エラー: 設定値の範囲外
-                                istep = Ecst._OutRange;
+                                eResult = Ecst._OutRange;
                                 break;
                             case 4: // 書込禁止エラー
-                                istep = Ecst._ATStat;
+                                eResult = Ecst._ATStat;
                                 break;
                             case 5: // キー操作中エラー
-                                istep = Ecst._KeyStat;
+                                eResult = Ecst._KeyStat;
                                 break;
                             default: // 上記以外はその他(NG)
-                                istep = Ecst._NG;
+                                eResult = Ecst._NG;
                                 break;
                         }
                     }
                     else
                     {
-                        istep = Ecst._NG;
+                        eResult = Ecst._NG;
                     }
                     break;
                 case 2: //MODBUSプロトコル
                     if (szRecv == null || szRecv == "")
                     {
-                        istep = Ecst._NonRespon;//応答なし
+                        eResult = Ecst._NonRespon;//応答なし
                     }
                     else if (szRecv.Length < 5)
                     {
-                        istep = Ecst._NG;
+                        eResult = Ecst._NG;
                     }
                     else
                     {
@@ -2719,51 +2707,51 @@ namespace MISAFEN
                         // the error code. The length check above keeps the Substring(3, 2) call in
                         // range, but a reply of 5 or 6 characters with code 83/86 still overruns
                         // Substring(5, 2).
-                        rErr = szRecv.Substring(3, 2);
-                        switch (rErr)
+                        szReplyCode = szRecv.Substring(3, 2);
+                        switch (szReplyCode)
                         {
                             case "":
                             case " ":
-                                istep = Ecst._NonRespon;//応答なし
+                                eResult = Ecst._NonRespon;//応答なし
                                 break;
                             case "03":
                             case "06":
                             case "10":
-                                istep = Ecst._OK;       //データ確定
+                                eResult = Ecst._OK;       //データ確定
                                 break;
                             case "83":
                             case "86":
-                                Stch = szRecv.Substring(5, 2);          //エラーコード
+                                szErrCode = szRecv.Substring(5, 2);          //エラーコード
                                 // The two-character error code is found by its offset in szList,
                                 // and each entry is two characters wide. The offset maps to a case
                                 // number as (offset + 2) / 2: "01" is at 0 and gives 1, "02" gives
                                 // 2, "03" gives 3, "11" is at 6 and gives 4, "12" is at 8 and
                                 // gives 5. A code that is not found gives (-1 + 2) / 2 = 0, which
                                 // falls to the NG default.
-                                switch ((szList.IndexOf(Stch) + 2) / 2)
+                                switch ((szList.IndexOf(szErrCode) + 2) / 2)
                                 {
                                     case 1:
-                                        istep = Ecst._NonCmd;
+                                        eResult = Ecst._NonCmd;
                                         break;
                                     case 2:
-                                        istep = Ecst._NonItem;
+                                        eResult = Ecst._NonItem;
                                         break;
                                     case 3:
-                                        istep = Ecst._OutRange;
+                                        eResult = Ecst._OutRange;
                                         break;
                                     case 4:
-                                        istep = Ecst._ATStat;
+                                        eResult = Ecst._ATStat;
                                         break;
                                     case 5:
-                                        istep = Ecst._KeyStat;
+                                        eResult = Ecst._KeyStat;
                                         break;
                                     default:
-                                        istep = Ecst._NG;           //機器異常
+                                        eResult = Ecst._NG;           //機器異常
                                         break;
                                 }
                                 break;
                             default:
-                                istep = Ecst._NG;               //機器異常
+                                eResult = Ecst._NG;               //機器異常
                                 break;
                         }
                     }
@@ -2771,66 +2759,66 @@ namespace MISAFEN
                 case 3: //I-NETプロトコル
                     if (szRecv == null || szRecv == "")
                     {
-                        istep = Ecst._NonRespon;//応答なし
+                        eResult = Ecst._NonRespon;//応答なし
                     }
                     else if (szRecv.Length < 5)
                     {
-                        istep = Ecst._NG;
+                        eResult = Ecst._NG;
                     }
                     else
                     {
                         // For I-NET, every character is turned into two uppercase hex digits, so
                         // character k of the reply becomes szBin[2k..2k+1]. For example, a reply
-                        // starting 0x01 0x03 gives szBin "0103…", and rErr = "03".
+                        // starting 0x01 0x03 gives szBin "0103…", and szReplyCode = "03".
                         string szBin = "";
                         foreach (int Value in szRecv.ToList())
                         {
-                            szBin += string.Format("{0:X2}", Convert.ToInt32(Value));
+                            szBin += string.Format("{0:X2}", Value);
                         }
-                        rErr = szBin.Substring(2, 2);
-                        switch (rErr)
+                        szReplyCode = szBin.Substring(2, 2);
+                        switch (szReplyCode)
                         {
                             case "":
                             case " ":
-                                istep = Ecst._NonRespon;//応答なし
+                                eResult = Ecst._NonRespon;//応答なし
                                 break;
                             case "03":
-                                istep = Ecst._OK;       //データ確定
+                                eResult = Ecst._OK;       //データ確定
                                 break;
                             case "06":
                             case "10":
-                                istep = Ecst._OK;       //書きこみ確定
+                                eResult = Ecst._OK;       //書きこみ確定
                                 break;
                             case "83":
                             case "86":
                             case "90":
                                 // This is the third reply character, taken from the hex expansion
-                                // in the same way as rErr.
-                                Stch = szBin.Substring(4, 2);            //エラーコード
-                                switch ((szList.IndexOf(Stch) + 2) / 2)
+                                // in the same way as szReplyCode.
+                                szErrCode = szBin.Substring(4, 2);            //エラーコード
+                                switch ((szList.IndexOf(szErrCode) + 2) / 2)
                                 {
                                     case 1:
-                                        istep = Ecst._NonCmd;
+                                        eResult = Ecst._NonCmd;
                                         break;
                                     case 2:
-                                        istep = Ecst._NonItem;
+                                        eResult = Ecst._NonItem;
                                         break;
                                     case 3:
-                                        istep = Ecst._OutRange;
+                                        eResult = Ecst._OutRange;
                                         break;
                                     case 4:
-                                        istep = Ecst._ATStat;
+                                        eResult = Ecst._ATStat;
                                         break;
                                     case 5:
-                                        istep = Ecst._KeyStat;
+                                        eResult = Ecst._KeyStat;
                                         break;
                                     default:
-                                        istep = Ecst._NG;           //機器異常
+                                        eResult = Ecst._NG;           //機器異常
                                         break;
                                 }
                                 break;
                             default:
-                                istep = Ecst._NG;               //機器異常
+                                eResult = Ecst._NG;               //機器異常
                                 break;
                         }
 
@@ -2840,7 +2828,7 @@ namespace MISAFEN
                     break;
             }
             //応答なしのカウントと、クリア
-            if (istep == Ecst._NonRespon)
+            if (eResult == Ecst._NonRespon)
             {
                 _nNonResCounter++;
                 if (_nNonResCounter > 5)
@@ -2872,13 +2860,13 @@ namespace MISAFEN
 
             // A key-operation error beeps and shows a modal message every time it occurs.
             // setChange is also cleared so the radio-button state is thrown away.
-            if (istep == Ecst._KeyStat)//キー操作中エラーの場合,ラジオボタンを強制リセット
+            if (eResult == Ecst._KeyStat)//キー操作中エラーの場合,ラジオボタンを強制リセット
             {
                 setChange = 0;
                 System.Media.SystemSounds.Beep.Play();
                 MessageBox.Show(Properties.Resources.msg039, Properties.Resources.msg000, MessageBoxButtons.OK);
             }
-            return istep;
+            return eResult;
         }
 
         /// <remarks>
@@ -2891,15 +2879,15 @@ namespace MISAFEN
             // szitem is read as hex characters: the first is the block kind (parsed as decimal),
             // the second the block number and the third the parameter number. For example, "1230"
             // gives kind 1, block 2, parameter 3.
-            int hkdtno = int.Parse(szitem.Substring(0, 1));
-            ushort hnod = ushort.Parse(szitem.Substring(1, 1), System.Globalization.NumberStyles.HexNumber);
-            ushort hnodp = ushort.Parse(szitem.Substring(2, 1), System.Globalization.NumberStyles.HexNumber);
+            int nBlockKind = int.Parse(szitem.Substring(0, 1));
+            ushort nBlockNo = ushort.Parse(szitem.Substring(1, 1), System.Globalization.NumberStyles.HexNumber);
+            ushort nParamNo = ushort.Parse(szitem.Substring(2, 1), System.Globalization.NumberStyles.HexNumber);
             List<ComRWInf> rwLst = new List<ComRWInf>();
             ComRWInf ComRW;
             ComRW = default(ComRWInf);
             if (OCK.Com.Protocol == 0)                  //プロトコルがRELAY COMMANDの場合
             {
-                switch (hkdtno)
+                switch (nBlockKind)
                 {
                     //パラ相当（１～７ブロック）
                     case 1:                  //コード127～140まで繰り返し
@@ -2908,8 +2896,8 @@ namespace MISAFEN
                         for (ushort i1 = 0x7f; i1 <= 0x8c; i1++)
                         {
                             ComRW.nCom = i1;                   //コード
-                            ComRW.hundredsDigit = hnod;               //ブロック
-                            ComRW.tensDigit = hnodp;                    //パラ
+                            ComRW.hundredsDigit = nBlockNo;               //ブロック
+                            ComRW.tensDigit = nParamNo;                    //パラ
                             ComRW.DataNo = 0;                        //データ数（0は１）
                             ComRW.TimeOut = 700;           //読出し時間より設定
                             rwLst.Add(ComRW);
@@ -2920,8 +2908,8 @@ namespace MISAFEN
                         for (ushort i2 = 0x8d; i2 <= 0x91; i2++)
                         {
                             ComRW.nCom = i2;                   //コード
-                            ComRW.hundredsDigit = hnod;               //ブロック
-                            ComRW.tensDigit = hnodp;                    //パラ
+                            ComRW.hundredsDigit = nBlockNo;               //ブロック
+                            ComRW.tensDigit = nParamNo;                    //パラ
                             ComRW.DataNo = 0;                        //データ数（0は１）
                             ComRW.TimeOut = 400;                    //読出し時間より設定
                             rwLst.Add(ComRW);
@@ -2930,8 +2918,8 @@ namespace MISAFEN
                     //PID相当（３ブロック）
                     case 3:                  //コード146～146まで繰り返し
                         ComRW.nCom = 0x92;                   //コード
-                        ComRW.hundredsDigit = hnod;               //ブロック
-                        ComRW.tensDigit = hnodp;                    //パラ
+                        ComRW.hundredsDigit = nBlockNo;               //ブロック
+                        ComRW.tensDigit = nParamNo;                    //パラ
                         ComRW.DataNo = 0;                        //データ数（0は１）
                         ComRW.TimeOut = 250;                 //読出し時間より設定 
                         rwLst.Add(ComRW);
@@ -2941,8 +2929,8 @@ namespace MISAFEN
                         for (ushort i4 = 0x93; i4 <= 0x96; i4++)
                         {
                             ComRW.nCom = i4;                   //コード
-                            ComRW.hundredsDigit = hnod;               //ブロック
-                            ComRW.tensDigit = hnodp;                    //パラ
+                            ComRW.hundredsDigit = nBlockNo;               //ブロック
+                            ComRW.tensDigit = nParamNo;                    //パラ
                             ComRW.DataNo = 0;                        //データ数（0は１）
                             ComRW.TimeOut = 400;                    //読出し時間より設定
                             rwLst.Add(ComRW);
@@ -2953,8 +2941,8 @@ namespace MISAFEN
                         for (ushort i5 = 0x97; i5 <= 0x9b; i5++)
                         {
                             ComRW.nCom = i5;                   //コード
-                            ComRW.hundredsDigit = hnod;               //ブロック
-                            ComRW.tensDigit = hnodp;                    //パラ
+                            ComRW.hundredsDigit = nBlockNo;               //ブロック
+                            ComRW.tensDigit = nParamNo;                    //パラ
                             ComRW.DataNo = 0;                        //データ数（0は１）
                             ComRW.TimeOut = 400;                    //読出し時間より設定
                             rwLst.Add(ComRW);
@@ -2965,8 +2953,8 @@ namespace MISAFEN
                         for (ushort i6 = 0x9c; i6 <= 0x9d; i6++)
                         {
                             ComRW.nCom = i6;                   //コード
-                            ComRW.hundredsDigit = hnod;               //ブロック
-                            ComRW.tensDigit = hnodp;                    //パラ
+                            ComRW.hundredsDigit = nBlockNo;               //ブロック
+                            ComRW.tensDigit = nParamNo;                    //パラ
                             ComRW.DataNo = 0;                        //データ数（0は１）
                             ComRW.TimeOut = 300;                    //読出し時間より設定
                             rwLst.Add(ComRW);
@@ -2978,8 +2966,8 @@ namespace MISAFEN
                         for (ushort i7 = 0x9e; i7 <= 0x9f; i7++)
                         {
                             ComRW.nCom = i7;          //コード
-                            ComRW.hundredsDigit = hnod;      //ブロック
-                            ComRW.tensDigit = hnodp;           //パラ
+                            ComRW.hundredsDigit = nBlockNo;      //ブロック
+                            ComRW.tensDigit = nParamNo;           //パラ
                             ComRW.DataNo = 0;               //データ数（0）
                             ComRW.TimeOut = 300;            //読出し時間より設定
                             rwLst.Add(ComRW);
@@ -2992,61 +2980,61 @@ namespace MISAFEN
             }
             else             //プロトコル別がRELAY COMMAND以外の場合（まとめて読み出し）
             {
-                switch (hkdtno)
+                switch (nBlockKind)
                 {
                     //パラ相当（１～７ブロック）
                     case 1:                         //コード127～140まで繰り返し
                         ComRW.nCom = 0x7f;          //コード
-                        ComRW.hundredsDigit = hnod;      //ブロック
-                        ComRW.tensDigit = hnodp;           //パラ
+                        ComRW.hundredsDigit = nBlockNo;      //ブロック
+                        ComRW.tensDigit = nParamNo;           //パラ
                         ComRW.DataNo = 13;              //データ数（0は１）13=一ブロックの項目数ー１
                         ComRW.TimeOut = 700;            //読出し時間より設定
                         break;
                     //変化点相当（２～７ブロック）
                     case 2:                         //コード141～145まで繰り返し
                         ComRW.nCom = 0x8d;          //コード
-                        ComRW.hundredsDigit = hnod;      //ブロック
-                        ComRW.tensDigit = hnodp;           //パラ
+                        ComRW.hundredsDigit = nBlockNo;      //ブロック
+                        ComRW.tensDigit = nParamNo;           //パラ
                         ComRW.DataNo = 4;               //データ数（0は１）
                         ComRW.TimeOut = 400;                    //読出し時間より設定
                         break;
                     //PID相当（３ブロック）
                     case 3:                         //コード146～146まで繰り返し
                         ComRW.nCom = 0x92;          //コード
-                        ComRW.hundredsDigit = hnod;      //ブロック
-                        ComRW.tensDigit = hnodp;           //パラ
+                        ComRW.hundredsDigit = nBlockNo;      //ブロック
+                        ComRW.tensDigit = nParamNo;           //パラ
                         ComRW.DataNo = 0;               //データ数（0は１）
                         ComRW.TimeOut = 250;                    //読出し時間より設定
                         break;
                     //OUT1～4（３ブロック）
                     case 4:                         //コード147～150まで繰り返し
                         ComRW.nCom = 0x93;          //コード
-                        ComRW.hundredsDigit = hnod;      //ブロック
-                        ComRW.tensDigit = hnodp;           //パラ
+                        ComRW.hundredsDigit = nBlockNo;      //ブロック
+                        ComRW.tensDigit = nParamNo;           //パラ
                         ComRW.DataNo = 3;               //データ数（0は１）
                         ComRW.TimeOut = 400;                    //読出し時間より設定
                         break;
                     //DI相当（３ブロック）
                     case 5:                         //コード151～155まで繰り返し
                         ComRW.nCom = 0x97;          //コード
-                        ComRW.hundredsDigit = hnod;      //ブロック
-                        ComRW.tensDigit = hnodp;           //パラ
+                        ComRW.hundredsDigit = nBlockNo;      //ブロック
+                        ComRW.tensDigit = nParamNo;           //パラ
                         ComRW.DataNo = 4;               //データ数（0は１）
                         ComRW.TimeOut = 400;                    //読出し時間より設定
                         break;
                     //DO1-2（６ブロック）
                     case 6:                  //コード156～157まで繰り返し
                         ComRW.nCom = 0x9c;                   //コード
-                        ComRW.hundredsDigit = hnod;               //ブロック
-                        ComRW.tensDigit = hnodp;                    //パラ
+                        ComRW.hundredsDigit = nBlockNo;               //ブロック
+                        ComRW.tensDigit = nParamNo;                    //パラ
                         ComRW.DataNo = 1;                        //データ数（0は１）
                         ComRW.TimeOut = 300;                    //読出し時間より設定
                         break;
                     //DO3-4（７ブロック）
                     case 7:                         //コード158～159まで繰り返し
                         ComRW.nCom = 0x9e;          //コード
-                        ComRW.hundredsDigit = hnod;      //ブロック
-                        ComRW.tensDigit = hnodp;           //パラ
+                        ComRW.hundredsDigit = nBlockNo;      //ブロック
+                        ComRW.tensDigit = nParamNo;           //パラ
                         ComRW.DataNo = 1;               //データ数（0は１）
                         ComRW.TimeOut = 300;            //読出し時間より設定
                         break;
@@ -3063,53 +3051,53 @@ namespace MISAFEN
         /// <summary>
         /// コード番号から再読込用のリストタイプを取得する
         /// </summary>
-        /// <param name="sznCom">コード番号</param>
+        /// <param name="nCom">コード番号</param>
         /// <returns>リストタイプ</returns>
-        public EListType GetEListType(ushort sznCom)
+        public EListType GetEListType(ushort nCom)
         {
             // Codes that other items depend on map to a list that also rereads those dependents.
             // Every other code rereads only itself.
-            EListType szType = EListType._AllRD;
-            switch (sznCom)
+            EListType eType = EListType._AllRD;
+            switch (nCom)
             {
                 case 0x0b:
-                    szType = EListType._AutoMan;
+                    eType = EListType._AutoMan;
                     break;
                 case 0x0F:
-                    szType = EListType._Alm3RD;
+                    eType = EListType._Alm3RD;
                     break;
                 case 0x10:
-                    szType = EListType._Alm4RD;
+                    eType = EListType._Alm4RD;
                     break;
                 case 0x48:
-                    szType = EListType._InputRD;
+                    eType = EListType._InputRD;
                     break;
                 case 0x2c:
-                    szType = EListType._UpSclRD;
+                    eType = EListType._UpSclRD;
                     break;
                 case 0x2d:
-                    szType = EListType._DnSclRD;
+                    eType = EListType._DnSclRD;
                     break;
                 case 0x4b:
-                    szType = EListType._Alm1RD;
+                    eType = EListType._Alm1RD;
                     break;
                 case 0x4c:
-                    szType = EListType._Alm2RD;
+                    eType = EListType._Alm2RD;
                     break;
                 case 0x29:
-                    szType = EListType._TransRD;
+                    eType = EListType._TransRD;
                     break;
                 case 0x27:
-                    szType = EListType._SVLimitUp;
+                    eType = EListType._SVLimitUp;
                     break;
                 case 0x28:
-                    szType = EListType._SVLimitDown;
+                    eType = EListType._SVLimitDown;
                     break;
                 default:
-                    szType = EListType._OneKmk;
+                    eType = EListType._OneKmk;
                     break;
             }
-            return szType;
+            return eType;
         }
 
         /// <summary>
@@ -3118,10 +3106,9 @@ namespace MISAFEN
         /// </summary>
         /// <param name="type">リストタイプ(メイン・サブ・不揮発など)</param>
         /// <returns>通信リスト</returns>
-        public List<ComRWInf> GetItemList(EListType type, ushort sznCom = 0)
+        public List<ComRWInf> GetItemList(EListType type, ushort nCom = 0)
         {
             List<ComRWInf> iLst = new List<ComRWInf>();
-            iLst.Clear();												//iLst内一旦クリア
 
             ComRWInf MakeItem;
             //プロトコルがRELAY COMMAND以外の場合まとめて読込み。
@@ -3970,7 +3957,7 @@ namespace MISAFEN
                     MakeItem.tensDigit = 0;
                     MakeItem.DataNo = 0;
                     MakeItem.TimeOut = 250;
-                    MakeItem.nCom = sznCom;
+                    MakeItem.nCom = nCom;
                     iLst.Add(MakeItem);
                     break;
                 default:
@@ -3984,10 +3971,9 @@ namespace MISAFEN
         /// 実際に機器と通信しないでデータ挿入
         /// </remarks> 
         /// <param name="type">リストタイプ(メイン・サブ・不揮発とかあるので)</param>
-        public void GetDataOffline(EListType type, ushort sznCom = 0)
+        public void GetDataOffline(EListType type, ushort nCom = 0)
         {
             List<ComRWInf> iLst = new List<ComRWInf>();
-            iLst.Clear();
 
             ComRWInf MakeItem;
 
@@ -3999,7 +3985,6 @@ namespace MISAFEN
                         // Offline, the input-related settings are recomputed from the sensor
                         // table, with no device read. The list built below is not sent anywhere.
                         DataScreenSetting[Common.GetDicKey(0x2c, 0, 0)] = (short)(OCK.UDS.UpRate);
-                        DataScreenSetting[Common.GetDicKey(0x2d, 0, 0)] = (short)(OCK.UDS.DnRate);
                         DataScreenSetting[Common.GetDicKey(0x2d, 0, 0)] = (short)(OCK.UDS.DnRate);
                         if (OCK.UDS.IsDCInput)            //DC入力
                         {
@@ -4019,7 +4004,7 @@ namespace MISAFEN
                         {
                             DataScreenSetting[Common.GetDicKey(0x49, 0, 0)] = (short)(40 * Math.Pow(10, (GetDigit(OCK.ConnectNo, 0x49))));
                         }
-                        DataScreenSetting[Common.GetDicKey(0x57, 0, 0)] = (short)(50);
+                        DataScreenSetting[Common.GetDicKey(0x57, 0, 0)] = 50;
                         DataScreenSetting[Common.GetDicKey(0x1a, 0, 0)] = Com_Skc[0x1a];
                         DataScreenSetting[Common.GetDicKey(0x27, 0, 0)] = (short)OCK.UDS.UpRate; //スケール上限値
                         DataScreenSetting[Common.GetDicKey(0x28, 0, 0)] = (short)OCK.UDS.DnRate; //スケール下限値
@@ -4274,14 +4259,14 @@ namespace MISAFEN
             foreach (ComRWInf item in lstItems.ToList())
             {
                 ushort nCom = item.nCom;
-                ushort szhundredsDigit = item.hundredsDigit;
-                ushort sztensDigit = item.tensDigit;
+                ushort hundredsDigit = item.hundredsDigit;
+                ushort tensDigit = item.tensDigit;
                 int nDataNo = item.DataNo;
                 // DataNo is inclusive, so DataNo 13 copies 14 consecutive codes. A key missing
                 // from the source throws KeyNotFoundException.
                 for (ushort ii = 0; ii <= nDataNo; ii++) 
                 {
-                    Key = Common.GetDicKey((ushort)(nCom + ii), szhundredsDigit, sztensDigit);    //該当する通信項目のコード番号（Dictionaryキー値で使う）
+                    Key = Common.GetDicKey((ushort)(nCom + ii), hundredsDigit, tensDigit);    //該当する通信項目のコード番号（Dictionaryキー値で使う）
                     DictionaryTarget[Key] = DictionarySource[Key];
                 }
             }
