@@ -26,7 +26,7 @@ namespace MISAFEN
             GraphParameterSet(conNo);
 
             // Grid rows follow item numbers that are not in order (PT1 rows 3 to 5 are 138 to
-            // 140), and the double-click handler uses the same row-to-item table, so both must be
+            // 140), and the click handler uses the same row-to-item table, so both must be
             // changed together.
             for (Int16 i = 0; i < 16; i++)
             {
@@ -65,7 +65,7 @@ namespace MISAFEN
 
             for (Int16 i = 0; i < 10; i++)
             {
-                // Row 2 is item 155 and rows 3 and 4 are 153 and 154; the double-click handler
+                // Row 2 is item 155 and rows 3 and 4 are 153 and 154; the click handler
                 // uses the same order.
                 gridViewOUTBlock[i, 0].Value = _task.MakeText(conNo, 151, i, 0);
                 gridViewOUTBlock[i, 1].Value = _task.MakeText(conNo, 152, i, 0);
@@ -108,8 +108,8 @@ namespace MISAFEN
         }
 
         // DataGridView
-        #region gridViewPT1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        private void gridViewPT1_CellDoubleClick(
+        #region lstDataGridViews_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void lstDataGridViews_CellClick(
             object sender, DataGridViewCellEventArgs e)
         {
             UInt16 comNumber = 0;
@@ -117,7 +117,7 @@ namespace MISAFEN
             int conNo = _task.OCK.ConnectNo;
 
             DataGridView tempDgv = sender as DataGridView;
-            // Cells drawn in the Control color are taken as not editable, so double-clicking them
+            // Cells drawn in the Control color are taken as not editable, so clicking them
             // opens nothing.
             if (tempDgv[e.ColumnIndex, e.RowIndex].Style.ForeColor ==
                 SystemColors.Control)
@@ -347,7 +347,7 @@ namespace MISAFEN
         private void lstDataGridViews_KeyDown(object sender,
             KeyEventArgs e)
         {
-            // Key input on the grids is swallowed, so values change only through the double-click
+            // Key input on the grids is swallowed, so values change only through the click
             // dialog.
             e.Handled = true;
         }

@@ -241,11 +241,11 @@ namespace MISAFEN
             lstDataGridViews.Add(gridViewTSBlock);
 
             // All seven grids share one set of handlers, so each handler gets the grid from
-            // sender. The handler named gridViewPT1_CellDoubleClick is attached to CellClick, so
+            // sender. lstDataGridViews_CellClick is attached to CellClick, so
             // it runs on single clicks in every grid.
             foreach (var item in lstDataGridViews.ToList())
             {
-                item.CellClick += new DataGridViewCellEventHandler(gridViewPT1_CellDoubleClick);
+                item.CellClick += new DataGridViewCellEventHandler(lstDataGridViews_CellClick);
                 item.CellMouseMove += new DataGridViewCellMouseEventHandler(lstDataGridViews_MouseMove);
                 item.CellMouseLeave += new DataGridViewCellEventHandler(lstDataGridViews_MouseLeave);
 
