@@ -499,7 +499,7 @@ namespace MISAFEN
             ResizeControls();
 
             // The live values in DataRD are parked in DataTemporary first, because the switch
-            // below overwrites DataRD with whichever source RDFStat names. The copy at 522 puts
+            // below overwrites DataRD with whichever source RDFStat names. The copy at the end puts
             // them back once the graph has been drawn.
             _task.DictionaryCopy(_task.DataRD, _task.DataTemporary,  _task.GetItemList(EListType._AllRD));
             // Only the four listed states replace DataRD. For any other RDFStat value, DataRD
@@ -520,14 +520,14 @@ namespace MISAFEN
                     break;
             }
             // ParaCheck runs after every swap of DataRD, so dependent values match the set that is
-            // loaded at that moment. It runs again at 523 after the restore.
+            // loaded at that moment. It runs again after the restore.
             _task.ParaCheck(true);
 
             // Math.Max keeps the equipment number at 1 or higher, so a SubSelectEqNo of 0 or a
             // negative value still draws the first graph.
             GraphParameterSet(Math.Max(1, _task.OCK.SubSelectEqNo));
 
-            // This restores the values saved at 502. Without it, a resize would leave the source
+            // This restores the values saved above. Without it, a resize would leave the source
             // data (copy, file, screen setting or default) in DataRD.
             _task.DictionaryCopy(_task.DataTemporary,  _task.DataRD, _task.GetItemList(EListType._AllRD));
             _task.ParaCheck(true);
@@ -838,7 +838,7 @@ namespace MISAFEN
 
                 // This uses the same save, swap, check and restore pattern as the resize handler,
                 // but it parks DataRD in DataTemporary1. That keeps the export from overwriting
-                // anything held in DataTemporary. The restore happens at 933.
+                // anything held in DataTemporary. The restore comes after the last row is built.
                 _task.DictionaryCopy(_task.DataRD, _task.DataTemporary1, _task.GetItemList(EListType._AllRD));
                 switch (_task.RDFStat)
                 {
