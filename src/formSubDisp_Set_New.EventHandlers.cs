@@ -672,7 +672,7 @@ namespace MISAFEN
                     // Online, only the unit is written here; DataRD is updated later from the
                     // unit.
                     _task.Sendcomm.OneItemWrite(conNo,
-                                         (UInt16)key,
+                                         key,
                                          hundredsDigit,
                                          tensDigit, 0, sendData, true);
                 }

@@ -546,8 +546,8 @@ namespace MISAFEN
             // is missing from the list returns -1, and the array access then throws.
             int _Index = lstDataGridViews.IndexOf(_dgv);
 
-            float _ratioWidth = (float)_Width / (float)lstDataGridViewsOldWidth[_Index];  //幅の比率を設定
-            float _ratioHeight = (float)_Height / (float)lstDataGridViewsOldHeight[_Index]; //高さの比率を設定
+            float _ratioWidth = _Width / lstDataGridViewsOldWidth[_Index];  //幅の比率を設定
+            float _ratioHeight = _Height / lstDataGridViewsOldHeight[_Index]; //高さの比率を設定
             float _ratio = Math.Min(_ratioWidth, _ratioHeight);
 
             // The grid font follows the smaller size ratio and is truncated to a whole size, with
