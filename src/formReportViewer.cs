@@ -44,8 +44,7 @@ namespace MISAFEN
             //2.位置再調整・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・・
             int aTop	= 0;
             int aLeft	= 0;
-            CultureInfo cultureJapanese = CultureInfo.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = cultureJapanese;
+            System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CurrentCulture;
             if ((aTop) < 0)
             {
                 aTop = 0;
@@ -175,7 +174,6 @@ namespace MISAFEN
             newRow1.Koumoku = Properties.Resources.msg1531;
             newRow1.SetData = Properties.Resources.msg154;
             newRow1.TaniT = Properties.Resources.msg155;
-            CultureInfo aCI = CultureInfo.CurrentCulture;
             // ToLongDateString formats with the current thread culture, which is set on this
             // thread at Load.
             newRow1.Day = DateTime.Today.ToLongDateString();
@@ -575,8 +573,7 @@ namespace MISAFEN
             }
             catch (Exception ex)
             {
-                string strM = ex.Message;
-                MessageBox.Show(strM, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -607,7 +604,6 @@ namespace MISAFEN
                newRow1.Koumoku = Properties.Resources.msg1531;
                newRow1.SetData = Properties.Resources.msg154;
                newRow1.TaniT =  Properties.Resources.msg155;
-               CultureInfo aCI = CultureInfo.CurrentCulture;
                newRow1.Day = DateTime.Today.ToLongDateString();
 
                // The report shows the first header row, so the old one is cleared first.
@@ -630,8 +626,7 @@ namespace MISAFEN
            }
            catch (Exception ex)
            {
-               string strM = ex.Message;
-               MessageBox.Show(strM, System.Reflection.MethodBase.GetCurrentMethod().Name);
+               MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
            }
            //RDLCのレポートを再レンダリングする
            reportViewer1.RefreshReport();

@@ -756,8 +756,7 @@ namespace MISAFEN
             {
                 // Any failure in this handler is shown in a message box named after the method
                 // rather than thrown into the UI loop.
-                string st = ex.Message;
-                MessageBox.Show(st, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
         #endregion

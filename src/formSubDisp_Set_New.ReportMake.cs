@@ -65,9 +65,8 @@ namespace MISAFEN
                   CpaygRow.Koumoku = Resources.msg1531;
                 CpaygRow.SetData = Resources.msg154;
                 CpaygRow.TaniT = Resources.msg155;
-                System.Globalization.CultureInfo culinfo = System.Globalization.CultureInfo.CurrentCulture;
 
-                CpaygRow.Day = CpaygRow.Day = DateTime.Today.ToLongDateString();
+                CpaygRow.Day = DateTime.Today.ToLongDateString();
 
                 // The report shows only the viewer's own DataSet1, filled through this Add call.
                 // The local dataSet1 only supplies typed rows with matching columns.
