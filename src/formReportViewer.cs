@@ -196,12 +196,12 @@ namespace MISAFEN
 
             ushort aCom;
             short aDataNo;
-            List<ComRWInf> aWRFlag = _task.GetItemList(EListType._AllRD, 0);
+            List<ComRWInf> aItemList = _task.GetItemList(EListType._AllRD, 0);
 
-            for (int i = 0; i < aWRFlag.Count; i++)
+            for (int i = 0; i < aItemList.Count; i++)
             {
-                aCom = aWRFlag[i].nCom;
-                aDataNo = aWRFlag[i].DataNo;
+                aCom = aItemList[i].nCom;
+                aDataNo = aItemList[i].DataNo;
                 // The bound is inclusive, so each entry covers DataNo + 1 numbers. For example,
                 // nCom 20 with DataNo 2 tests 20, 21 and 22. A negative DataNo yields no rows.
                 for (ushort k = 0; k <= aDataNo; k++)

@@ -42,8 +42,8 @@ namespace MISAFEN
                   // read into the report.
                   _task.ParaCheck(true);
                 DataSet1 dataSet1 = new DataSet1();
-                DataSet1.DataTable1Row customersRow;
-                DataSet1.DataTable2Row CpaygRow;
+                DataSet1.DataTable1Row paraRow;
+                DataSet1.DataTable2Row headerRow;
                 DataSet1.DataTable3Row IPRow; 
                 DataSet1.DataTable4Row PBRow;
                 DataSet1.DataTable5Row IBRow;
@@ -54,35 +54,35 @@ namespace MISAFEN
 
                 // Header row for the report. Msg_txt must hold at least four entries, indices 0 to
                 // 3.
-                CpaygRow = (DataSet1.DataTable2Row)dataSet1.DataTable2.NewRow();
-                CpaygRow.BeginEdit();
-                CpaygRow.Address = _task.Msg_txt[0];
-                CpaygRow.Tel = _task.Msg_txt[1];
-                CpaygRow.Header = _task.Msg_txt[2];
-                CpaygRow.SoName = _task.Msg_txt[3];
+                headerRow = (DataSet1.DataTable2Row)dataSet1.DataTable2.NewRow();
+                headerRow.BeginEdit();
+                headerRow.Address = _task.Msg_txt[0];
+                headerRow.Tel = _task.Msg_txt[1];
+                headerRow.Header = _task.Msg_txt[2];
+                headerRow.SoName = _task.Msg_txt[3];
 
-                CpaygRow.Title = Resources.msg160;
-                  CpaygRow.Koumoku = Resources.msg1531;
-                CpaygRow.SetData = Resources.msg154;
-                CpaygRow.TaniT = Resources.msg155;
+                headerRow.Title = Resources.msg160;
+                  headerRow.Koumoku = Resources.msg1531;
+                headerRow.SetData = Resources.msg154;
+                headerRow.TaniT = Resources.msg155;
 
-                CpaygRow.Day = DateTime.Today.ToLongDateString();
+                headerRow.Day = DateTime.Today.ToLongDateString();
 
                 // The report shows only the viewer's own DataSet1, filled through this Add call.
                 // The local dataSet1 only supplies typed rows with matching columns.
-                formview.DataSet1.DataTable2.AddDataTable2Row(CpaygRow.Address, CpaygRow.Tel, CpaygRow.Header, CpaygRow.Title, CpaygRow.Koumoku,
-                            CpaygRow.SetData, CpaygRow.TaniT, CpaygRow.Day, CpaygRow.SoName);
+                formview.DataSet1.DataTable2.AddDataTable2Row(headerRow.Address, headerRow.Tel, headerRow.Header, headerRow.Title, headerRow.Koumoku,
+                            headerRow.SetData, headerRow.TaniT, headerRow.Day, headerRow.SoName);
 
-                CpaygRow.EndEdit();
-                dataSet1.DataTable2.Rows.Add(CpaygRow);
+                headerRow.EndEdit();
+                dataSet1.DataTable2.Rows.Add(headerRow);
    
-                List<ComRWInf> tmp = _task.GetItemList(EListType._AllRD, 0);
-                for (int i = 0; i < tmp.Count; i++)
+                List<ComRWInf> lstValueItem = _task.GetItemList(EListType._AllRD, 0);
+                for (int i = 0; i < lstValueItem.Count; i++)
                 {
                     ushort nCom;
                     short DataCount;
-                    nCom = tmp[i].nCom;
-                    DataCount = tmp[i].DataNo;
+                    nCom = lstValueItem[i].nCom;
+                    DataCount = lstValueItem[i].DataNo;
                     // The bound is inclusive: DataNo counts the entries after nCom. For example,
                     // nCom 20 with DataNo 2 covers items 20, 21 and 22.
                     for (ushort j = 0; j <= DataCount; j++)
@@ -94,15 +94,15 @@ namespace MISAFEN
                         if (_task.Com_Visible[nCom + j]&  nCom < 127 && nCom + j != 11 && nCom + j != 12 && nCom + j != 14 && nCom + j != 28 && nCom + j != 29 && nCom + j != 31 && 
                            (nCom + j != 34 && nCom + j != 35 && nCom + j != 38) && (nCom + j != 63 && nCom + j != 64 && nCom + j != 65) && (nCom + j != 70 && nCom + j != 71))
                         {
-                            customersRow = (DataSet1.DataTable1Row)dataSet1.DataTable1.NewRow();
-                            customersRow.BeginEdit();
+                            paraRow = (DataSet1.DataTable1Row)dataSet1.DataTable1.NewRow();
+                            paraRow.BeginEdit();
                             // lstLablesName, lstComboBoxs and lstLables are all indexed by the
                             // same item number.
-                            customersRow.ParaName = lstLablesName[nCom + j].Text;
-                            customersRow.ParaSet = lstComboBoxs[nCom + j].Text + lstLables[nCom + j].Text;
-                            formview.DataSet1.DataTable1.AddDataTable1Row(customersRow.ParaName, customersRow.ParaSet);
-                            customersRow.EndEdit();
-                            dataSet1.DataTable1.Rows.Add(customersRow);
+                            paraRow.ParaName = lstLablesName[nCom + j].Text;
+                            paraRow.ParaSet = lstComboBoxs[nCom + j].Text + lstLables[nCom + j].Text;
+                            formview.DataSet1.DataTable1.AddDataTable1Row(paraRow.ParaName, paraRow.ParaSet);
+                            paraRow.EndEdit();
+                            dataSet1.DataTable1.Rows.Add(paraRow);
                         }
 
                     }
