@@ -419,7 +419,7 @@ namespace MISAFEN
 
             _task.ParaCheck(true);
 
-            int dat = _task.DataRD[Common.GetDicKey(64, 0, 0)];
+            int pageIdx = _task.DataRD[Common.GetDicKey(64, 0, 0)];
 
             formSettingDisp MemoryAddressSettings = new formSettingDisp(_task);
             // Only label item 128 is edited as a time.
@@ -440,8 +440,8 @@ namespace MISAFEN
             // use digits 0,0.
             if (key == 158)
             {
-                Key = Common.GetDicKey(key, dat, 0);
-                MemoryAddressSettings.hundredsDigit = (UInt16)dat;
+                Key = Common.GetDicKey(key, pageIdx, 0);
+                MemoryAddressSettings.hundredsDigit = (UInt16)pageIdx;
             }
             else
             {
