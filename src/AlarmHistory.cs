@@ -139,8 +139,7 @@ namespace MISAFEN
             }
             catch (Exception err)
             {
-                string sMSG = err.Message;
-                MessageBox.Show(sMSG, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(err.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
         /// <summary>

@@ -452,8 +452,7 @@ namespace MISAFEN {
                     _task.ComunicationError = false;
                 }
             }catch(Exception ex) {
-                String szMessage = ex.Message;
-                MessageBox.Show(szMessage, MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
             return eAvailable;
         }
@@ -477,8 +476,7 @@ namespace MISAFEN {
                     _task.ComunicationError = false;
                 }
             } catch(Exception ex) {
-                String szMessage = ex.Message;
-                MessageBox.Show(szMessage, MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
             return sDevTimeout;
         }
@@ -567,8 +565,7 @@ namespace MISAFEN {
                     }
                 }
             } catch(Exception ex) {
-                String szMessage = ex.Message;
-                MessageBox.Show(szMessage, MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
             return eAvailable;
         }

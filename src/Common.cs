@@ -371,9 +371,8 @@ namespace MISAFEN {
                 }
             }
             catch(Exception ex) {
-                string szMessage = ex.Message;
                 // Errors are shown to the user and swallowed, so callers see only a null return.
-                MessageBox.Show(szMessage, MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
 
             return obj;
@@ -401,9 +400,8 @@ namespace MISAFEN {
 
             }
             catch(Exception ex) {
-                string szMessage = ex.Message;
                 // A failure shows a message box and returns false; callers get no exception.
-                MessageBox.Show(szMessage, MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
             return false;
         }

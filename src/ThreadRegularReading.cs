@@ -109,8 +109,7 @@ namespace MISAFEN
             }
             catch (Exception err)
             {
-                string sMSG = err.Message;
-                MessageBox.Show(sMSG, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(err.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -203,8 +202,7 @@ namespace MISAFEN
             }
             catch (Exception err)
             {
-                string sMSG = err.Message;
-                MessageBox.Show(sMSG, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(err.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
