@@ -197,8 +197,7 @@ namespace MISAFEN
             }
             catch (Exception ex)
             {
-                string sErrMsg = ex.Message;
-                MessageBox.Show(sErrMsg, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -1026,8 +1025,7 @@ namespace MISAFEN
             }
             catch (Exception ex)
             {
-                string sErrMsg = ex.Message;
-                MessageBox.Show(sErrMsg, System.Reflection.MethodBase.GetCurrentMethod().Name + " [formSubDisp_Set]");
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name + " [formSubDisp_Set]");
             }
         }
 
