@@ -304,7 +304,7 @@ namespace MISAFEN
                 switch (_nReadIndex)
                 {
                     case 0:
-                        ret.nCom = (ushort)160;
+                        ret.nCom = 160;
                         ret.hundredsDigit = 0;
                         ret.tensDigit = 0;
                         ret.DataNo = 9;
@@ -312,7 +312,7 @@ namespace MISAFEN
                         break;
 
                     case 1:
-                        ret.nCom = (ushort)12;
+                        ret.nCom = 12;
                         ret.hundredsDigit = 0;
                         ret.tensDigit = 0;
                         ret.DataNo = 0;
@@ -339,7 +339,7 @@ namespace MISAFEN
             switch (nIndex)
             {
                 case 25:
-                    sznCom = (ushort)12; //故障状態信号
+                    sznCom = 12; //故障状態信号
 
                     break;
 
@@ -349,16 +349,16 @@ namespace MISAFEN
                         nMod = nIndex / 2;
                         if (nMod % 2 == 0)
                         {
-                            sznCom = (ushort)160;
+                            sznCom = 160;
                         }
                         else
                         {
-                            sznCom = (ushort)168;
+                            sznCom = 168;
                         }
                     }
                     else
                     {
-                        sznCom = (ushort)166;
+                        sznCom = 166;
                         // With bit 8 on, odd index 3 gives 161 and index 1 gives 166, because no
                         // case matches nMod 0. With bit 8 off, index 1 gives 166 and index 3 gives
                         // 167.
@@ -369,22 +369,22 @@ namespace MISAFEN
                             switch (nMod)
                             {
                                 case 1:
-                                    sznCom = (ushort)161;
+                                    sznCom = 161;
                                     break;
                                 case 3:
-                                    sznCom = (ushort)163;
+                                    sznCom = 163;
                                     break;
                                 case 5:
-                                    sznCom = (ushort)164;
+                                    sznCom = 164;
                                     break;
                                 case 7:
-                                    sznCom = (ushort)165;
+                                    sznCom = 165;
                                     break;
                                 case 9:
-                                    sznCom = (ushort)162;
+                                    sznCom = 162;
                                     break;
                                 case 11:
-                                    sznCom = (ushort)167;
+                                    sznCom = 167;
                                     break;
                             }
                         }
@@ -394,7 +394,7 @@ namespace MISAFEN
                             nMod = nMod % 2;
                             if (nMod != 0)
                             {
-                                sznCom = (ushort)167;
+                                sznCom = 167;
                             }
                         }
                     }
