@@ -146,17 +146,17 @@ namespace MISAFEN {
         /// １項目（COM:127～159除く）読み込む頭したデータを含める場合
         /// </summary>
         /// <param name="nEqNo">機器番号</param>
-        /// <param name="sznCom">Item</param>
-        /// <param name="szhundredsDigit">百</param>
-        /// <param name="sztensDigit">十</param>
-        /// <param name="szDataNo">データ数-1</param>
+        /// <param name="nCom">Item</param>
+        /// <param name="hundredsDigit">百</param>
+        /// <param name="tensDigit">十</param>
+        /// <param name="nDataNo">データ数-1</param>
         /// <returns>
         /// 返信を10進数化したエラーコード
         /// </returns>
         /// <remarks>
         /// KMKの255始まり
         /// </remarks>
-        public Ecst OneItemRead(int nEqNo, UInt16 sznCom, int szhundredsDigit, int sztensDigit, int szDataNo) {
+        public Ecst OneItemRead(int nEqNo, UInt16 nCom, int hundredsDigit, int tensDigit, int nDataNo) {
             string szAddr = _task.GetEqAddr(nEqNo);
             string recv = String.Empty;
             string szService, szLast, szFirst;
@@ -164,19 +164,19 @@ namespace MISAFEN {
             // Items 127 to 159 build their service code from table characters 0 and 3 around one
             // hex digit each for hundreds and tens, e.g. digits 2 and 10 give "?2A?" with the
             // table's characters; these entries need at least four characters.
-            if(sznCom >= 127 && sznCom < 160) {
-                szLast = _task.Com_Kmk[sznCom].Substring(3, 1);
-                szFirst = _task.Com_Kmk[sznCom].Substring(0, 1);
-                szService = szFirst + string.Format("{0:x1}", szhundredsDigit) + string.Format("{0:x1}", sztensDigit) + szLast;
+            if(nCom >= 127 && nCom < 160) {
+                szLast = _task.Com_Kmk[nCom].Substring(3, 1);
+                szFirst = _task.Com_Kmk[nCom].Substring(0, 1);
+                szService = szFirst + string.Format("{0:x1}", hundredsDigit) + string.Format("{0:x1}", tensDigit) + szLast;
                 szService = szService.ToUpper();
             } else {
-                szService = _task.Com_Kmk[sznCom];
+                szService = _task.Com_Kmk[nCom];
 
             }
             string szKey, szNum;
-            // Item count is sent as four hex digits, e.g. szDataNo 0 gives "0001", which selects
+            // Item count is sent as four hex digits, e.g. nDataNo 0 gives "0001", which selects
             // the single-item read.
-            szNum = string.Format("{0:x4}", szDataNo + 1);
+            szNum = string.Format("{0:x4}", nDataNo + 1);
             try {
                 recv = _task.Sendcomm.ReadDT(szAddr, szService, szNum, 3);
             } catch(Exception) {
@@ -185,12 +185,12 @@ namespace MISAFEN {
 
             Ecst eResult = _task.ComErrMk(nEqNo, recv);
             if(eResult == Ecst._OK) {
-                // Reply data N goes into DataRD under item sznCom+N-1, so a block read fills
+                // Reply data N goes into DataRD under item nCom+N-1, so a block read fills
                 // consecutive item keys.
-                for(ushort i = 0; i <= szDataNo; i++) {
+                for(ushort i = 0; i <= nDataNo; i++) {
                     short nData = (short)API.ConvHexToInt(_task.PCA1Com.GetNData(null, (ushort)(i + 1)));
-                    UInt16 uKmk = (ushort)(sznCom + i);
-                    szKey = Common.GetDicKey(uKmk, szhundredsDigit, sztensDigit);
+                    UInt16 uKmk = (ushort)(nCom + i);
+                    szKey = Common.GetDicKey(uKmk, hundredsDigit, tensDigit);
                     _task.DataRD[szKey] = nData;
                 }
             } else if(eResult >= Ecst._CommError) {
@@ -212,19 +212,19 @@ namespace MISAFEN {
         /// <param name="bReadChk">書き込み後確認の読み込みしますTrue</param>
         /// <returns></returns>
         /// <remarks></remarks>
-        public Ecst OneItemWrite(int nEqNo, UInt16 sznCom, UInt16 szhundredsDigit, UInt16 szTensDigit, int szDataNo,
+        public Ecst OneItemWrite(int nEqNo, UInt16 nCom, UInt16 hundredsDigit, UInt16 tensDigit, int nDataNo,
                                           String szData, bool bReadChk = true) {
 
             // A blocked write returns _OK, so callers cannot tell a skipped write from a
             // successful one.
-            if(!CheckWriteEnable(nEqNo, sznCom, szData))
+            if(!CheckWriteEnable(nEqNo, nCom, szData))
                 return Ecst._OK;
 
 
 #region 機能別　Timeout/タイムアウト割り当て
             // タイムアウト/Time out target allocation by function
 
-            if(sznCom == Common.Com_0072) { //初期化のみ２秒
+            if(nCom == Common.Com_0072) { //初期化のみ２秒
                 // The base timeout is restored in the finally after the send, so these longer
                 // values apply to this write only.
                 _task.PCA1Com.TimeOut = 2000 + _task.DeviceTimeout;
@@ -234,12 +234,12 @@ namespace MISAFEN {
              *  モード 500 500msec
              */
             if(
-             sznCom == Common.Com_0044 || sznCom == Common.Com_0045 ||
-             sznCom == Common.Com_0039 || sznCom == Common.Com_0040 ||
-             sznCom == Common.Com_0075 || sznCom == Common.Com_0076 ||
-             sznCom == Common.Com_0015 || sznCom == Common.Com_0016 ||
-              sznCom == Common.Com_0011 ||
-             sznCom == Common.Com_0041 || sznCom == Common.Com_0012) {
+             nCom == Common.Com_0044 || nCom == Common.Com_0045 ||
+             nCom == Common.Com_0039 || nCom == Common.Com_0040 ||
+             nCom == Common.Com_0075 || nCom == Common.Com_0076 ||
+             nCom == Common.Com_0015 || nCom == Common.Com_0016 ||
+              nCom == Common.Com_0011 ||
+             nCom == Common.Com_0041 || nCom == Common.Com_0012) {
                 _task.PCA1Com.TimeOut = 500 + _task.DeviceTimeout;
             }
 #endregion
@@ -249,21 +249,21 @@ namespace MISAFEN {
             var szRevData = string.Empty;
             string szItem, szLast, szFirst, szKey;
 
-            szKey = Common.GetDicKey(sznCom, szhundredsDigit, szTensDigit);
+            szKey = Common.GetDicKey(nCom, hundredsDigit, tensDigit);
             //***_Com_Kmk(成分位置) ----------------start---
-            if(sznCom < 127 || sznCom >= 160) {
-                szItem = _task.Com_Kmk[sznCom];
+            if(nCom < 127 || nCom >= 160) {
+                szItem = _task.Com_Kmk[nCom];
             } else {
-                szLast = _task.Com_Kmk[sznCom].Substring(3, 1);
-                szFirst = _task.Com_Kmk[sznCom].Substring(0, 1);
-                szItem = szFirst + string.Format("{0:x1}", szhundredsDigit) + string.Format("{0:x1}", szTensDigit) + szLast;
+                szLast = _task.Com_Kmk[nCom].Substring(3, 1);
+                szFirst = _task.Com_Kmk[nCom].Substring(0, 1);
+                szItem = szFirst + string.Format("{0:x1}", hundredsDigit) + string.Format("{0:x1}", tensDigit) + szLast;
 
             }
             //***_Com_Kmk(成分位置) ----------------end-----
 
-            string szNum = string.Format("{0:x4}", szDataNo + 1);
-            // Byte count is two bytes per item in two hex digits, e.g. szDataNo 1 gives "04".
-            string szBNum = string.Format("{0:x2}", 2 * (szDataNo + 1));
+            string szNum = string.Format("{0:x4}", nDataNo + 1);
+            // Byte count is two bytes per item in two hex digits, e.g. nDataNo 1 gives "04".
+            string szBNum = string.Format("{0:x2}", 2 * (nDataNo + 1));
             try {
                 //***データ送信----------start------------------
                 szData = szData.ToUpper();
@@ -279,7 +279,7 @@ namespace MISAFEN {
                 if(bReadChk) {//読み込み
                     // This 2000 ms is not added to DeviceTimeout; the base timeout is restored
                     // after the read-back.
-                    if(sznCom == 89)
+                    if(nCom == 89)
                         _task.PCA1Com.TimeOut = 2000; //フィードバック量　2000 2000msec
                     try {
                         szRevData = _task.Sendcomm.ReadDT(szAddr, szItem, szNum);
@@ -290,17 +290,17 @@ namespace MISAFEN {
                     }
                     Ecst eReadResult = _task.ComErrMk(nEqNo, szRevData);
                     if(eReadResult == Ecst._OK) {
-                        for(ushort i = 0; i <= szDataNo; i++) {
+                        for(ushort i = 0; i <= nDataNo; i++) {
                             short nData = (short)API.ConvHexToInt(_task.PCA1Com.GetNData(null, (ushort)(i + 1)));
-                            UInt16 uKmk = (ushort)(sznCom + i);
-                            szKey = Common.GetDicKey(uKmk, szhundredsDigit, szTensDigit);
+                            UInt16 uKmk = (ushort)(nCom + i);
+                            szKey = Common.GetDicKey(uKmk, hundredsDigit, tensDigit);
                             _task.DataRD[szKey] = nData;
                         }
 
                         // Items that belong to a list start a read of the whole list so dependent
                         // values are refreshed after the write.
-                        if(_task.GetEListType(sznCom) != EListType._OneKmk) {
-                            _task.ThreadReadStart(nEqNo, _task.GetItemList(_task.GetEListType(sznCom), 0), true);
+                        if(_task.GetEListType(nCom) != EListType._OneKmk) {
+                            _task.ThreadReadStart(nEqNo, _task.GetItemList(_task.GetEListType(nCom), 0), true);
                         }
                     } else if(eReadResult >= Ecst._CommError) {
                         _task.ReadError = true;
@@ -310,18 +310,18 @@ namespace MISAFEN {
 
             // Items 68, 69 and 11 re-enable both displays whatever the write result, so the later
             // 11 branch is never reached.
-            if(sznCom == 68 || sznCom == 69 || sznCom == 11) {
+            if(nCom == 68 || nCom == 69 || nCom == 11) {
                 _task.MainDispEnable = true;
                 _task.SubDispEnable = true;
             } else if(eResult >= Ecst._CommError && eResult != Ecst._KeyStat) {
 
                 _task.ComunicationError = true;
                 _task.WriteError = true;
-                if(sznCom == 11) {/*RunStop*/
+                if(nCom == 11) {/*RunStop*/
                     _task.MainDispEnable = true;
                     _task.SubDispEnable = true;
                 }
-                if(sznCom == 12) {/*SetChange*/
+                if(nCom == 12) {/*SetChange*/
                     _task.setChange = 0;
                 }
             }
@@ -334,11 +334,11 @@ namespace MISAFEN {
         /// 他に影響させずらいのでここで実施
         /// </summary>
         /// <param name="nEqNo"></param>
-        /// <param name="sznCom"></param>
+        /// <param name="nCom"></param>
         /// <param name="szData"></param>
         /// <returns></returns>
-        private bool CheckWriteEnable(int nEqNo, UInt16 sznCom, String szData) {
-            switch(sznCom) {
+        private bool CheckWriteEnable(int nEqNo, UInt16 nCom, String szData) {
+            switch(nCom) {
                 // 制御開始状態/ Start/Stop
                 case 14: {
 					if(_task.Mon3_StateFlag.BitONCheck((int)CStateFlag.E_StateFlag3.Monitor_start)) {

@@ -430,10 +430,10 @@ namespace MISAFEN {
 		/// <summary>
 		/// Com辞書リスト Keyをつくる
 		/// </summary>
-		public static String GetDicKey(UInt16 sznCom, int hundredDigit, int tensDigit) {
+		public static String GetDicKey(UInt16 nCom, int hundredDigit, int tensDigit) {
 			// Key format is four-digit item, then the hundreds and tens digits, e.g. item 171 with
 			// 0 and 0 gives "0171:0:0".
-			return string.Format("{0:0000}:{1:0}:{2:0}", sznCom, hundredDigit, tensDigit);
+			return string.Format("{0:0000}:{1:0}:{2:0}", nCom, hundredDigit, tensDigit);
 		}
 
         #endregion

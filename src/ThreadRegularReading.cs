@@ -207,7 +207,7 @@ namespace MISAFEN
         }
 
         //監視用データ更新
-        private void MonitorUpdate(int nEqNo, ushort sznCom)
+        private void MonitorUpdate(int nEqNo, ushort nCom)
         {
             string key;                         //ディレクトリキー
 
@@ -216,7 +216,7 @@ namespace MISAFEN
             if (_task.OCK.Com.Protocol == 0)
             {
                 //C4N-T
-                switch (sznCom)
+                switch (nCom)
                 {
                     case 166:
                         //SP No.データ個別読出し状態信号
@@ -256,7 +256,7 @@ namespace MISAFEN
             else
             {
                 //C5C
-                switch (sznCom)
+                switch (nCom)
                 {
                     // The C5C read of 160 returns 10 words, covering addresses 160 to 169, so 166
                     // to 168 come from that same reply. All checks run on every read, even when
@@ -333,13 +333,13 @@ namespace MISAFEN
         private ushort GetReadItem(int nEqNo,short nIndex)
         {
             int nMod;
-            ushort sznCom;
+            ushort nCom;
             // Even indexes alternate: 0 gives 160, 2 gives 168, 4 gives 160, and so on. Index 25
             // gives 12.
             switch (nIndex)
             {
                 case 25:
-                    sznCom = 12; //故障状態信号
+                    nCom = 12; //故障状態信号
 
                     break;
 
@@ -349,16 +349,16 @@ namespace MISAFEN
                         nMod = nIndex / 2;
                         if (nMod % 2 == 0)
                         {
-                            sznCom = 160;
+                            nCom = 160;
                         }
                         else
                         {
-                            sznCom = 168;
+                            nCom = 168;
                         }
                     }
                     else
                     {
-                        sznCom = 166;
+                        nCom = 166;
                         // With bit 8 on, odd index 3 gives 161 and index 1 gives 166, because no
                         // case matches nMod 0. With bit 8 off, index 1 gives 166 and index 3 gives
                         // 167.
@@ -369,22 +369,22 @@ namespace MISAFEN
                             switch (nMod)
                             {
                                 case 1:
-                                    sznCom = 161;
+                                    nCom = 161;
                                     break;
                                 case 3:
-                                    sznCom = 163;
+                                    nCom = 163;
                                     break;
                                 case 5:
-                                    sznCom = 164;
+                                    nCom = 164;
                                     break;
                                 case 7:
-                                    sznCom = 165;
+                                    nCom = 165;
                                     break;
                                 case 9:
-                                    sznCom = 162;
+                                    nCom = 162;
                                     break;
                                 case 11:
-                                    sznCom = 167;
+                                    nCom = 167;
                                     break;
                             }
                         }
@@ -394,7 +394,7 @@ namespace MISAFEN
                             nMod = nMod % 2;
                             if (nMod != 0)
                             {
-                                sznCom = 167;
+                                nCom = 167;
                             }
                         }
                     }
@@ -402,7 +402,7 @@ namespace MISAFEN
                     break;
             }
 
-            return sznCom;
+            return nCom;
         }
 
         /// <summary>
