@@ -1215,7 +1215,7 @@ namespace MISAFEN
                 // With ConnectCnt 0 OCK.UDS stays as it was.
                 for (int i = 0; i < OCK.ConnectCnt; i++)//機器数分繰り返す
                 {
-                    Indmykmk = Common.GetDicKey(72, 0, 0);  //入力仕様コード取得
+                    Indmykmk = Common.GetDicKey(EItem.ControlType, 0, 0);  //入力仕様コード取得
                     code = DataRD[Indmykmk];
                     OCK.UDS.Sensor = code;
                     switch (code)
@@ -1980,7 +1980,7 @@ namespace MISAFEN
                     break;
                 case 1://温度単位
                     // Items 42/43 show mV instead of a temperature unit when item 41 (0x29) is 2.
-                    if ((nCom == 42) || (nCom == 43))
+                    if ((nCom == Common.Com_0042) || (nCom == Common.Com_0043))
                     {
                         if (DataRD[Common.GetDicKey(0x29, 0, 0)] == 2)   //PIDのPVの設定でPV0を選択（41）
                         {
