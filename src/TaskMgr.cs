@@ -109,7 +109,7 @@ namespace MISAFEN
         /// <summary>
         /// Device names indexed by device number (97 entries).
         /// </summary>
-        public string[] EqNames = new string[97]; // 機器名
+        public string[] EqNames = new string[Common.MaxEqCount]; // 機器名
         /// <summary>
         /// Counts consecutive missing replies. It is reset by any other result in ComErrMk.
         /// </summary>
@@ -183,15 +183,15 @@ namespace MISAFEN
         /// All item tables have 174 entries, one per row of the item definition file, in file
         /// order.
         /// </summary>
-        public string[] Com_Mno = new string[173 + 1];      // 通信識別記号
-        public string[] Com_Kmk = new string[173 + 1];      // 項目記号
-        public int[] Com_Sbt = new int[173 + 1];    // 読み書き区分
-        public int[] Com_Tbt = new int[173 + 1];    // 単位属性
-        public short[] Com_Min = new short[173 + 1];       // 最小値
-        public short[] Com_Max = new short[173 + 1];       // 最大値
-        public short[] Com_Skc = new short[173 + 1];       // 初期設定値
-        public short[] Com_Wrn = new short[173 + 1];       // 極性
-        public bool[] Com_Visible = new bool[173 + 1];  // 通信項目有効性
+        public string[] Com_Mno = new string[Common.MaxAdrCount];      // 通信識別記号
+        public string[] Com_Kmk = new string[Common.MaxAdrCount];      // 項目記号
+        public int[] Com_Sbt = new int[Common.MaxAdrCount];    // 読み書き区分
+        public int[] Com_Tbt = new int[Common.MaxAdrCount];    // 単位属性
+        public short[] Com_Min = new short[Common.MaxAdrCount];       // 最小値
+        public short[] Com_Max = new short[Common.MaxAdrCount];       // 最大値
+        public short[] Com_Skc = new short[Common.MaxAdrCount];       // 初期設定値
+        public short[] Com_Wrn = new short[Common.MaxAdrCount];       // 極性
+        public bool[] Com_Visible = new bool[Common.MaxAdrCount];  // 通信項目有効性
 
         internal List<short> RunItemArr = new List<short>(); //RUN押下時、全台発信用配列
 
@@ -341,10 +341,10 @@ namespace MISAFEN
         public void CreateDictionary()
         {
             int i;                                  //カウンター
-            if (File.Exists("DadrPCA1.dat"))
+            if (File.Exists(Common.DataFile))
             {
                 i = 0;                              //カウンター初期化
-                using (TextFieldParser tfp = new TextFieldParser("DadrPCA1.dat"))
+                using (TextFieldParser tfp = new TextFieldParser(Common.DataFile))
                 {
                     tfp.Delimiters = new string[] { "," };
                     while (!tfp.EndOfData)
@@ -378,7 +378,7 @@ namespace MISAFEN
             ushort j = 0;
             // Exactly 174 rows are required. Fewer rows leave a null Com_Kmk entry, and
             // Dictionary.Add throws on it. A repeated Com_Kmk value also throws.
-            for (j = 0; j < 174; j++)                     //174個,0開始
+            for (j = 0; j < Common.MaxAdrCount; j++)                     //174個,0開始
             {
                 ItemCommon.Add(Com_Kmk[j], new ItemCommonInfo(j, Com_Sbt[j], Com_Tbt[j], Com_Min[j], Com_Max[j], Com_Skc[j]));
                 Com_Visible[j] = true;              //通信設定項目数有効
