@@ -164,9 +164,7 @@ namespace MISAFEN
             {
                 // Any failure while loading is only reported, titled with this method's name. The
                 // form still opens.
-                String strMessage;
-                strMessage = ex.Message;
-                MessageBox.Show(strMessage, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
