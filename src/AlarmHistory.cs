@@ -149,7 +149,6 @@ namespace MISAFEN
         {
             List<string> rows = new List<string>();
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            sb.Clear();
             sb.Append(Properties.Resources.msg095);
             rows.Add(sb.ToString());	//TELRELOR Alarm History 
 

@@ -498,7 +498,6 @@ namespace MISAFEN {
             string szKey;
 
             try {
-                nKeyIndex = 0;
                 szItem = _task.Com_Kmk[nKeyIndex];
                 // 999 means scan every connected address; any other number checks that one
                 // controller only.
