@@ -279,7 +279,7 @@ namespace MISAFEN {
                 if(bReadChk) {//読み込み
                     // This 2000 ms is not added to DeviceTimeout; the base timeout is restored
                     // after the read-back.
-                    if(nCom == 89)
+                    if(nCom == Common.Com_0089)
                         _task.PCA1Com.TimeOut = 2000; //フィードバック量　2000 2000msec
                     try {
                         szRevData = _task.Sendcomm.ReadDT(szAddr, szItem, szNum);
@@ -310,18 +310,18 @@ namespace MISAFEN {
 
             // Items 68, 69 and 11 re-enable both displays whatever the write result, so the later
             // 11 branch is never reached.
-            if(nCom == 68 || nCom == 69 || nCom == 11) {
+            if(nCom == Common.Com_0068 || nCom == Common.Com_0069 || nCom == Common.Com_0011) {
                 _task.MainDispEnable = true;
                 _task.SubDispEnable = true;
             } else if(eResult >= Ecst._CommError && eResult != Ecst._KeyStat) {
 
                 _task.ComunicationError = true;
                 _task.WriteError = true;
-                if(nCom == 11) {/*RunStop*/
+                if(nCom == Common.Com_0011) {/*RunStop*/
                     _task.MainDispEnable = true;
                     _task.SubDispEnable = true;
                 }
-                if(nCom == 12) {/*SetChange*/
+                if(nCom == Common.Com_0012) {/*SetChange*/
                     _task.setChange = 0;
                 }
             }
