@@ -127,12 +127,8 @@ namespace MISAFEN
         {
             try
             {
-                int PatNo = PT_cmbPTN.SelectedIndex;
-
                 ErrorShow();
                 StatusShow();
-
-                PatNo = PT_cmbPTN.SelectedIndex;
 
                 // The full rebuild runs only once per request, and only while the form is enabled.
                 // The status and error labels still refresh on every tick.
@@ -167,20 +163,14 @@ namespace MISAFEN
                     _task.A2Flag.IntData = _task.DataRD[Common.GetDicKey(EItem.Option2, 0, 0)];
                     _task.ParaCheck(true);
 
-                    PatNo = PT_cmbPTN.SelectedIndex;
-
                     //Block name display
                     BlockShow();
-
-                    PatNo = PT_cmbPTN.SelectedIndex;
 
                     //Characters displayed
                     MoziShow();
 
                     //Unit display
                     UnitShow();
-
-                    PatNo = PT_cmbPTN.SelectedIndex;
 
                     //In case of file, the data is not saved
                     if (_task.RDFStat != ERDFs._PCA1File)
@@ -271,7 +261,6 @@ namespace MISAFEN
         /// </summary>
         private void UnitShow()
         {
-            int OCKNo = _task.OCK.SubSelectEqNo;
             string Name = string.Empty;
             string Unit = string.Empty;
             // Covers item indexes 1 to 173. lstStringName and lstLablesName must hold at least 174
@@ -300,7 +289,6 @@ namespace MISAFEN
         /// </summary>
         private void MoziShow()
         {
-            int OCKNo = _task.OCK.SubSelectEqNo;
             bool bView;
 
             Color NonC = System.Drawing.SystemColors.ControlText;
@@ -980,11 +968,9 @@ namespace MISAFEN
         private void StatusShow()
         {
             int OCKNo = _task.OCK.SubSelectEqNo;
-            string tmpStrName;
 
             try
             {
-                tmpStrName = Common.GetDicKey(EItem.ControlType, 0, 0);
                 // The label text and colour show where the displayed data came from. A copy names
                 // its source unit through SourceEqName, indexed by the 1-based unit number.
                 switch (_task.RDFStat)

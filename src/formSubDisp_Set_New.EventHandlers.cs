@@ -333,7 +333,6 @@ namespace MISAFEN
             DataGridView tempDgv = sender as DataGridView;
             if (tempDgv == null) return;
 
-            int i = lstDataGridViews.IndexOf(tempDgv);
             Font tempFont = new Font(
                 tempDgv.DefaultCellStyle.Font.Name,
                 tempDgv.DefaultCellStyle.Font.Size,
@@ -367,7 +366,6 @@ namespace MISAFEN
         private void Label_Click(object sender, EventArgs e)
         {
             UInt16 key;
-            string bufKey = string.Empty;
             string Key = string.Empty;
             int conNo = _task.OCK.ConnectNo;
 
@@ -478,7 +476,6 @@ namespace MISAFEN
             Label tempLabel = sender as Label;
             if (tempLabel == null) return;
 
-            int i = lstLables.IndexOf(tempLabel);
             Font tempFont = new Font(
                 tempLabel.Font.Name,
                 tempLabel.Font.Size,
@@ -494,7 +491,6 @@ namespace MISAFEN
             Label tempLabel = sender as Label;
             if (tempLabel == null) return;
 
-            int i = lstLables.IndexOf(tempLabel);
             Font tempFont = new Font(
                 tempLabel.Font.Name,
                 tempLabel.Font.Size,
@@ -768,8 +764,6 @@ namespace MISAFEN
             ComboBox tempCmb = sender as ComboBox;
             if (tempCmb == null) return;
 
-            int i = lstComboBoxs.IndexOf(tempCmb);
-
             Font tempFont = new Font(
                 tempCmb.Font.Name,
                 tempCmb.Font.Size,
@@ -785,7 +779,6 @@ namespace MISAFEN
             ComboBox tempCmb = sender as ComboBox;
             if (tempCmb == null) return;
 
-            int i = lstComboBoxs.IndexOf(tempCmb);
             Font tempFont = new Font(
                 tempCmb.Font.Name,
                 tempCmb.Font.Size,

@@ -825,7 +825,6 @@ namespace MISAFEN
         {
             try
             {
-                List<int> lstno = new List<int>();
                 List<string> outLines = new List<string>();
                 StringBuilder OutLine = new StringBuilder();
 
@@ -833,8 +832,6 @@ namespace MISAFEN
                 OutLine.Append(_task.MonitorVer);
                 outLines.Add(OutLine.ToString());
                 OutLine.Clear();
-
-                lstno.Clear();
 
                 // This uses the same save, swap, check and restore pattern as the resize handler,
                 // but it parks DataRD in DataTemporary1. That keeps the export from overwriting
