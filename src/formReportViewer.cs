@@ -124,8 +124,7 @@ namespace MISAFEN
             {
                 return;
             }
-            string aMessage = Properties.Resources.msg0161;
-            MessageBox.Show(aMessage, Properties.Resources.msg000);
+            MessageBox.Show(Properties.Resources.msg0161, Properties.Resources.msg000);
 
         }
 

@@ -289,10 +289,9 @@ namespace MISAFEN
             {
                 // Any exception ends report building here: DataRD gets back the values saved at the
                 // start, the viewer is not shown and the error is.
-                string _msg = ex.Message;
                 _task.DictionaryCopy(_task.DataTemporary1, _task.DataRD, _task.GetItemList(EListType._AllRD, 0));
                 _task.ParaCheck(true);
-                MessageBox.Show(_msg, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
     }
