@@ -898,10 +898,10 @@ namespace MISAFEN
                 }
 
                 //STEP別
-                for (short stepno = 0; stepno <= 16 - 1; stepno++)
+                for (short ptnNo = 0; ptnNo <= 16 - 1; ptnNo++)
                 {
                     string DispLabel = "";
-                    DispLabel = MISAFEN.Properties.Resources.SubDisp_Set_New_330_Label2 + stepno; //"パターン";
+                    DispLabel = MISAFEN.Properties.Resources.SubDisp_Set_New_330_Label2 + ptnNo; //"パターン";
                     for (int i = 0; i <= 16 - 1; i++)
                     {
                         DispLabel += "," + MISAFEN.Properties.Resources.uctPTNGuide_015_lblStep + i; //"ｽﾃｯﾌﾟ"
@@ -922,7 +922,7 @@ namespace MISAFEN
                         {
                             // MakeText is called with the pattern as its third argument and the
                             // step as its fourth.
-                            DispLabel += "," + _task.MakeText(_task.OCK.ConnectNo, command, stepno, step);
+                            DispLabel += "," + _task.MakeText(_task.OCK.ConnectNo, command, ptnNo, step);
                         }
 
                         OutLine.Clear();
