@@ -265,7 +265,7 @@ namespace MISAFEN
             string Unit = string.Empty;
             // Covers item indexes 1 to 173. lstStringName and lstLablesName must hold at least 174
             // entries. A null name means that index has no label.
-            for (ushort k = 1; k < 174; k++)
+            for (ushort k = 1; k < Common.MaxAdrCount; k++)
             {
                 if (lstStringName[k] != null)
                 {

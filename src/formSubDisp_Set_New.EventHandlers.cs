@@ -88,7 +88,7 @@ namespace MISAFEN
             // Label and combo lists are indexed by item number over 0 to 173. Placeholder entries
             // and the per-page controls are skipped, since the placeholders stand for no item and
             // the per-page ones were filled with the page key above.
-            for (UInt16 i = 0; i < 174; i++)
+            for (UInt16 i = 0; i < Common.MaxAdrCount; i++)
             {
                 if (lstLables[i] != LableReserve &&
                     lstLables[i] != PT_lblRepeat)

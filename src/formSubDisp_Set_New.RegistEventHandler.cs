@@ -272,7 +272,7 @@ namespace MISAFEN
 
             // All 174 slots start out pointing at the one shared reserve combo box and reserve
             // label, so an index never assigned below still returns a control rather than null.
-            for (short i = 0; i < 174; i++)
+            for (short i = 0; i < Common.MaxAdrCount; i++)
             {
                 lstComboBoxs.Add(ComboBoxReserve);
                 lstLables.Add(LableReserve);
@@ -382,7 +382,7 @@ namespace MISAFEN
             // Unlike the control lists, unused caption slots hold null, so code reading
             // lstStringName has to handle null. Slots 127 to 140, 158 and 159 have caption labels
             // but no text here.
-            for (short i = 0; i < 174; i++)
+            for (short i = 0; i < Common.MaxAdrCount; i++)
             {
                 lstStringName.Add(null);
             }
@@ -482,7 +482,7 @@ namespace MISAFEN
 
             lstLablesName = new List<Label>();
             lstLablesName.Clear();
-            for (short i = 0; i < 174; i++)
+            for (short i = 0; i < Common.MaxAdrCount; i++)
             {
                 lstLablesName.Add(LableReserve);
             }
