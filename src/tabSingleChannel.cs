@@ -127,16 +127,16 @@ namespace MISAFEN {
 
             //グラフのパラメータを更新
             string sKey;
-            short nOUT;
+            short nData;
             int pattern, step;
             int connectNo = _task.OCK.ConnectNo;
             if ( _task.Mon3_StateFlag.BitONCheck( 8 ) == true ) {   // RUN中（PGユーザ側実行）は、PGユーザ側実行パターン・STEPを参照する
                 sKey = Common.GetDicKey( 165, 0, 0 );
-                nOUT = _task.DataRD[sKey];
+                nData = _task.DataRD[sKey];
                 // Item 165 packs the pattern in the low nibble and the step in the next one. For
                 // 0x52 the pattern is 2, and 0x50 shifted right by 4 gives step 5.
-                pattern = nOUT & 0x0F;
-                step = nOUT & 0xF0;
+                pattern = nData & 0x0F;
+                step = nData & 0xF0;
                 step = (int) _task.RollRight( step, 4 );  //STEP
             }
             else {
@@ -190,14 +190,14 @@ namespace MISAFEN {
 
             //グラフのパラメータを作成
             string sKey;
-            short nOUT;
+            short nData;
             int pattern, step;
             int connectNo = _task.OCK.ConnectNo;
             if ( _task.Mon3_StateFlag.BitONCheck( 8 ) == true ) {   // RUN中（PGユーザ側実行）は、PGユーザ側実行パターン・STEPを参照する
                 sKey = Common.GetDicKey( 165, 0, 0 );
-                nOUT = _task.DataRD[sKey];
-                pattern = nOUT & 0x0F;
-                step = nOUT & 0xF0;
+                nData = _task.DataRD[sKey];
+                pattern = nData & 0x0F;
+                step = nData & 0xF0;
                 step = (int) _task.RollRight( step, 4 );  //STEP
             }
             else {
@@ -653,7 +653,7 @@ namespace MISAFEN {
             int connectNo = _task.OCK.ConnectNo;
             string sKey;
             bool bTmp;
-            short nOUT;
+            short nData;
 
             // イベント３状態表示
             if ( _task.A1Flag.BitOFFCheck( 1 ) == true ) {
@@ -661,8 +661,8 @@ namespace MISAFEN {
             }
             else {
                 sKey = Common.GetDicKey( 75, 0, 0 );    // Event３ON/OFF
-                nOUT = _task.DataRD[sKey];
-                if ( nOUT == 0 ) {
+                nData = _task.DataRD[sKey];
+                if ( nData == 0 ) {
                     bTmp = false;
                 }
                 else {
@@ -677,8 +677,8 @@ namespace MISAFEN {
             }
             else {
                 sKey = Common.GetDicKey( 76, 0, 0 );    // Event４ON/OFF
-                nOUT = _task.DataRD[sKey];
-                if ( nOUT == 0 ) {
+                nData = _task.DataRD[sKey];
+                if ( nData == 0 ) {
                     bTmp = false;
                 }
                 else {
@@ -693,8 +693,8 @@ namespace MISAFEN {
             }
             else {
                 sKey = Common.GetDicKey( 15, 0, 0 );    // Event５ON/OFF
-                nOUT = _task.DataRD[sKey];
-                if ( nOUT == 0 ) {
+                nData = _task.DataRD[sKey];
+                if ( nData == 0 ) {
                     bTmp = false;
                 }
                 else {
@@ -709,8 +709,8 @@ namespace MISAFEN {
             }
             else {
                 sKey = Common.GetDicKey( 16, 0, 0 );    // Event６ON/OFF
-                nOUT = _task.DataRD[sKey];
-                if ( nOUT == 0 ) {
+                nData = _task.DataRD[sKey];
+                if ( nData == 0 ) {
                     bTmp = false;
                 }
                 else {
@@ -758,16 +758,16 @@ namespace MISAFEN {
             int pattern, step;
             if ( _task.Mon3_StateFlag.BitONCheck( 8 ) == true ) {   // RUN中（PGユーザ側実行）は、PGユーザ側実行パターン・STEPを参照する
                 sKey = Common.GetDicKey( 165, 0, 0 );
-                nOUT = _task.DataRD[sKey];
-                pattern = nOUT & 0x0F;
-                step = nOUT & 0xF0;
+                nData = _task.DataRD[sKey];
+                pattern = nData & 0x0F;
+                step = nData & 0xF0;
                 step = (int) _task.RollRight( step, 4 );  //STEP
                 _task._nEndPT = pattern;
             }
             else {
                 sKey = Common.GetDicKey( 165, 0, 0 );
-                nOUT = _task.DataRD[sKey];
-                pattern = nOUT & 0x0F;
+                nData = _task.DataRD[sKey];
+                pattern = nData & 0x0F;
                 step = 0x00;
             }
 
@@ -868,7 +868,7 @@ namespace MISAFEN {
             int connectNo = _task.OCK.ConnectNo;
             string sKey;
             ushort nkey;
-            short nOUT;
+            short nData;
             Color buttoncolor;
             bool RUNFLAG, BUSYFLAG, ATFLAG;
             int pattern, step;
@@ -1048,9 +1048,9 @@ namespace MISAFEN {
                 // lblSTEP.Text back with int.Parse.
                 if ( RUNFLAG == true ) {
                     sKey = Common.GetDicKey( 165, 0, 0 );
-                    nOUT = _task.DataRD[sKey];
-                    pattern = nOUT & 0x0F;
-                    step = nOUT & 0xF0;
+                    nData = _task.DataRD[sKey];
+                    pattern = nData & 0x0F;
+                    step = nData & 0xF0;
                     step = (int) _task.RollRight( step, 4 );  //STEP
                     lblPTN.Text = pattern.ToString();
                     lblSTEP.Text = step.ToString();
@@ -1227,12 +1227,12 @@ namespace MISAFEN {
 
                 nkey = 161;
                 sKey = Common.GetDicKey( nkey, 0, 0 );    // MV1
-                nOUT = _task.DataRD[sKey];
+                nData = _task.DataRD[sKey];
                 //MV１上限下限リミッタ有効/無効が有効であるか
                 if ( _task.A2Flag.BitOFFCheck( 8 ) == true && _task.A2Flag.BitONCheck( 16 ) == true ) {
                     // Adds 50 tenths so that -5.0% sits at bar 0. An MV of 25.0% (250) is drawn at
                     // 300 of 1100.
-                    nOUT = (short) ( nOUT + 50 );       // バー的にMin−５％を0％位置にしているため
+                    nData = (short) ( nData + 50 );       // バー的にMin−５％を0％位置にしているため
                     prgMV1.Minimum = 0;
                     prgMV1.Maximum = 1100;
                 }
@@ -1251,7 +1251,7 @@ namespace MISAFEN {
                     else {
                         // Math.Max keeps a reading under the minimum from giving the bar a
                         // negative value.
-                        prgMV1.Value = Math.Max( prgMV1.Minimum, nOUT );
+                        prgMV1.Value = Math.Max( prgMV1.Minimum, nData );
                     }
                 }
                 else {
@@ -1261,12 +1261,12 @@ namespace MISAFEN {
 
                 nkey = 162;
                 sKey = Common.GetDicKey( nkey, 0, 0 );    // MV2
-                nOUT = _task.DataRD[sKey];
+                nData = _task.DataRD[sKey];
 
                 // MV2上限下限リミッタ有効/無効が有効であるか
                 if ( _task.A2Flag.BitOFFCheck( 32 ) == true && _task.A2Flag.BitONCheck( 64 ) == true ) {
 
-                    nOUT = (short) ( nOUT + 50 );
+                    nData = (short) ( nData + 50 );
                     prgMV2.Minimum = 0;
                     prgMV2.Maximum = 1100;
                 }
@@ -1282,7 +1282,7 @@ namespace MISAFEN {
                         prgMV2.Value = prgMV1.Minimum;
                     }
                     else {
-                        prgMV2.Value = Math.Max( prgMV1.Minimum, nOUT );
+                        prgMV2.Value = Math.Max( prgMV1.Minimum, nData );
                     }
                 }
                 else {
@@ -2164,19 +2164,19 @@ namespace MISAFEN {
             {
                 int pattern, step;
                 string sKey;
-                short nOUT;
+                short nData;
                 if ( _task.Mon3_StateFlag.BitONCheck( 8 ) == true ) {   // RUN中（PGユーザ側実行）は、PGユーザ側実行パターン・STEPを参照する
                     sKey = Common.GetDicKey( 165, 0, 0 );
-                    nOUT = _task.DataRD[sKey];
-                    pattern = nOUT & 0x0F;
-                    step = nOUT & 0xF0;
+                    nData = _task.DataRD[sKey];
+                    pattern = nData & 0x0F;
+                    step = nData & 0xF0;
                     step = (int) _task.RollRight( step, 4 );  //STEP
                     _task._nEndPT = pattern;
                 }
                 else {
                     sKey = Common.GetDicKey( 165, 0, 0 );
-                    nOUT = _task.DataRD[sKey];
-                    pattern = nOUT & 0x0F;
+                    nData = _task.DataRD[sKey];
+                    pattern = nData & 0x0F;
                     step = 0x00;
                 }
                 // 参照するOUT番号
