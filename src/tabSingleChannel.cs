@@ -1465,19 +1465,19 @@ namespace MISAFEN {
 
                             // PID参照ステップ番号を更新
                             this.lblPidNo.Text = _task.MakeText( connectNo, 129, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            int stepNo = int.Parse( this.lblPidNo.Text );
+                            int refNo = int.Parse( this.lblPidNo.Text );
 
                             // PID各設定表示
-                            this.lblPidP.Text = _task.MakeText( connectNo, 141, stepNo, 0x00 );
-                            this.lblPidI.Text = _task.MakeText( connectNo, 142, stepNo, 0x00 );
-                            this.lblPidD.Text = _task.MakeText( connectNo, 143, stepNo, 0x00 );
-                            this.lblPidARW.Text = _task.MakeText( connectNo, 144, stepNo, 0x00 );
+                            this.lblPidP.Text = _task.MakeText( connectNo, 141, refNo, 0x00 );
+                            this.lblPidI.Text = _task.MakeText( connectNo, 142, refNo, 0x00 );
+                            this.lblPidD.Text = _task.MakeText( connectNo, 143, refNo, 0x00 );
+                            this.lblPidARW.Text = _task.MakeText( connectNo, 144, refNo, 0x00 );
 
                             //Pb表示/非表示
                             if ( _task.A1Flag.BitONCheck( 256 ) == true ) {
                                 this.lblPidPb.Visible = true;
                                 this.lblPidPbName.Visible = true;
-                                this.lblPidPb.Text = _task.MakeText( connectNo, 145, stepNo, 0x00 );
+                                this.lblPidPb.Text = _task.MakeText( connectNo, 145, refNo, 0x00 );
                             }
                             else {
                                 this.lblPidPb.Visible = false;
@@ -1526,7 +1526,7 @@ namespace MISAFEN {
 
                             // EVT参照ステップ番号を更新
                             this.lblAlmNo.Text = _task.MakeText( connectNo, 139, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblAlmNo.Text );
+                            refNo = int.Parse( this.lblAlmNo.Text );
 
                             // ここでEVT各設定表示
                             bool bVisible = false;
@@ -1537,7 +1537,7 @@ namespace MISAFEN {
                                 if ( _task.DataRD[Common.GetDicKey( 0x004B, 0, 0 )] != 0 && _task.DataRD[Common.GetDicKey( 0x004B, 0, 0 )] != 13 && _task.DataRD[Common.GetDicKey( 0x004B, 0, 0 )] != 14 && _task.DataRD[Common.GetDicKey( 0x004B, 0, 0 )] != 15 )
                                 {
                                     bVisible = true;
-                                    this.lblAlmA1.Text = _task.MakeText( connectNo, 147, stepNo, 0x00 );
+                                    this.lblAlmA1.Text = _task.MakeText( connectNo, 147, refNo, 0x00 );
                                     this.lblAlmAH1.Text = _task.MakeText( connectNo, 17, 0, 0 );
                                 }
                             }
@@ -1552,7 +1552,7 @@ namespace MISAFEN {
                                 if ( _task.DataRD[Common.GetDicKey( 0x004C, 0, 0 )] != 0 && _task.DataRD[Common.GetDicKey( 0x004C, 0, 0 )] != 13 && _task.DataRD[Common.GetDicKey( 0x004C, 0, 0 )] != 14 && _task.DataRD[Common.GetDicKey( 0x004C, 0, 0 )] != 15 )
                                 {
                                     bVisible = true;
-                                    this.lblAlmA2.Text = _task.MakeText( connectNo, 148, stepNo, 0x00 );
+                                    this.lblAlmA2.Text = _task.MakeText( connectNo, 148, refNo, 0x00 );
                                     this.lblAlmAH2.Text = _task.MakeText( connectNo, 18, 0, 0 );
                                 }
                             }
@@ -1566,7 +1566,7 @@ namespace MISAFEN {
                                 if ( _task.DataRD[Common.GetDicKey( 0x000F, 0, 0 )] != 0 && _task.DataRD[Common.GetDicKey( 0x000F, 0, 0 )] != 13 && _task.DataRD[Common.GetDicKey( 0x000F, 0, 0 )] != 14 && _task.DataRD[Common.GetDicKey( 0x000F, 0, 0 )] != 15 )
                                 {
                                     bVisible = true;
-                                    this.lblAlmA3.Text = _task.MakeText( connectNo, 149, stepNo, 0x00 );
+                                    this.lblAlmA3.Text = _task.MakeText( connectNo, 149, refNo, 0x00 );
                                     this.lblAlmAH3.Text = _task.MakeText( connectNo, 19, 0, 0 );
                                 }
                             }
@@ -1580,7 +1580,7 @@ namespace MISAFEN {
                                 if ( _task.DataRD[Common.GetDicKey( 0x0010, 0, 0 )] != 0 && _task.DataRD[Common.GetDicKey( 0x0010, 0, 0 )] != 13 && _task.DataRD[Common.GetDicKey( 0x0010, 0, 0 )] != 14 && _task.DataRD[Common.GetDicKey( 0x0010, 0, 0 )] != 15 )
                                 {
                                     bVisible = true;
-                                    this.lblAlmA4.Text = _task.MakeText( connectNo, 150, stepNo, 0x00 );
+                                    this.lblAlmA4.Text = _task.MakeText( connectNo, 150, refNo, 0x00 );
                                     this.lblAlmAH4.Text = _task.MakeText( connectNo, 20, 0, 0 );
                                 }
                             }
@@ -1667,16 +1667,16 @@ namespace MISAFEN {
 
                             // OUT参照ステップ番号を更新
                             this.lblOUTNo.Text = _task.MakeText( connectNo, 140, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblOUTNo.Text );
+                            refNo = int.Parse( this.lblOUTNo.Text );
 
                             // OUT各設定表示
-                            this.lblOutOLH.Text = _task.MakeText( connectNo, 151, stepNo, 0x00 );
-                            this.lblOutOLL.Text = _task.MakeText( connectNo, 152, stepNo, 0x00 );
-                            this.lblOutORAT.Text = _task.MakeText( connectNo, 155, stepNo, 0x00 );
+                            this.lblOutOLH.Text = _task.MakeText( connectNo, 151, refNo, 0x00 );
+                            this.lblOutOLL.Text = _task.MakeText( connectNo, 152, refNo, 0x00 );
+                            this.lblOutORAT.Text = _task.MakeText( connectNo, 155, refNo, 0x00 );
                             if ( _task.A1Flag.BitONCheck( 256 ) == true ) {
                                 bVisible = true;
-                                this.lblOutOLHB.Text = _task.MakeText( connectNo, 153, stepNo, 0x00 );
-                                this.lblOutOLLB.Text = _task.MakeText( connectNo, 154, stepNo, 0x00 );
+                                this.lblOutOLHB.Text = _task.MakeText( connectNo, 153, refNo, 0x00 );
+                                this.lblOutOLLB.Text = _task.MakeText( connectNo, 154, refNo, 0x00 );
                             }
                             else {
                                 bVisible = false;
@@ -1724,10 +1724,10 @@ namespace MISAFEN {
 
                             //WAIT参照ステップ番号を更新
                             this.lblWaitNo.Text = _task.MakeText( connectNo, 138, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblWaitNo.Text );
+                            refNo = int.Parse( this.lblWaitNo.Text );
 
                             // WAIT各設定表示
-                            this.lblWaitWAIT.Text = _task.MakeText( connectNo, 146, stepNo, 0x00 );
+                            this.lblWaitWAIT.Text = _task.MakeText( connectNo, 146, refNo, 0x00 );
                             break;
 
                         case 5:
@@ -1777,59 +1777,59 @@ namespace MISAFEN {
 
                             // TS1
                             this.lblTS1No.Text = _task.MakeText( connectNo, 130, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS1No.Text );
+                            refNo = int.Parse( this.lblTS1No.Text );
 
-                            this.lblTS1OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS1ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS1OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS1ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS2
                             this.lblTS2No.Text = _task.MakeText( connectNo, 131, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS2No.Text );
+                            refNo = int.Parse( this.lblTS2No.Text );
 
-                            this.lblTS2OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS2ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS2OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS2ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS3
                             this.lblTS3No.Text = _task.MakeText( connectNo, 132, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS3No.Text );
+                            refNo = int.Parse( this.lblTS3No.Text );
 
-                            this.lblTS3OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS3ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS3OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS3ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS4
                             this.lblTS4No.Text = _task.MakeText( connectNo, 133, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS4No.Text );
+                            refNo = int.Parse( this.lblTS4No.Text );
 
-                            this.lblTS4OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS4ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS4OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS4ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS5
                             this.lblTS5No.Text = _task.MakeText( connectNo, 134, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS5No.Text );
+                            refNo = int.Parse( this.lblTS5No.Text );
 
-                            this.lblTS5OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS5ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS5OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS5ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS6
                             this.lblTS6No.Text = _task.MakeText( connectNo, 135, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS6No.Text );
+                            refNo = int.Parse( this.lblTS6No.Text );
 
-                            this.lblTS6OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS6ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS6OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS6ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS7
                             this.lblTS7No.Text = _task.MakeText( connectNo, 136, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS7No.Text );
+                            refNo = int.Parse( this.lblTS7No.Text );
 
-                            this.lblTS7OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS7ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS7OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS7ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS8
                             this.lblTS8No.Text = _task.MakeText( connectNo, 137, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS8No.Text );
+                            refNo = int.Parse( this.lblTS8No.Text );
 
-                            this.lblTS8OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS8ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS8OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS8ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
                             break;
 
                         case 6:
