@@ -535,7 +535,6 @@ namespace MISAFEN {
         /// 画面の更新処理 
         /// </summary>
         public void RefreshScreen() {
-            int connectNo = _task.OCK.ConnectNo;
             string sKey;
 
             //状態を判定する
@@ -577,15 +576,11 @@ namespace MISAFEN {
                 _task.OnlineStat = OnlineStatus._Offline;
 
                 //モニター09H～0BH
-                sKey = Common.GetDicKey( 166, 0, 0 );
-
                 // The monitor flags are cleared so that lamps, RUN and BUSY read as off while
                 // offline.
                 _task.Mon1_StateFlag.IntData = 0x0000;
-                sKey = Common.GetDicKey( 167, 0, 0 );
 
                 _task.Mon2_StateFlag.IntData = 0x0000;
-                sKey = Common.GetDicKey( 168, 0, 0 );   // モニター03H
 
                 _task.Mon3_StateFlag.IntData = 0x0000;
                 displayFlag = 0;
@@ -650,7 +645,6 @@ namespace MISAFEN {
         /// 文字列部品への出力動作
         /// </summary>
         private void MoziShow(){
-            int connectNo = _task.OCK.ConnectNo;
             string sKey;
             bool bTmp;
             short nData;
@@ -908,7 +902,6 @@ namespace MISAFEN {
                 debugNo = 2;
                 lblPVTani.Text = _task.MakeUnit( 160 );
                 nkey = 160;
-                sKey = Common.GetDicKey( nkey, 0, 0 );    // PV
                 if ( _task.OnlineStat == OnlineStatus._Online ) {
                     // Mon1 bit 256 shows "----D" and bit 128 shows "----U" in place of the PV. Bit
                     // 256 wins when both are set.
@@ -2158,8 +2151,6 @@ namespace MISAFEN {
                 mvBranchNo = 4;
                 return;
             }
-
-            int connectNo = _task.OCK.ConnectNo;
 
             {
                 int pattern, step;
