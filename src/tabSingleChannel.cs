@@ -1935,10 +1935,9 @@ namespace MISAFEN {
 
              }
                 catch (Exception ex) {
-                string msg = ex.Message;
                 // debugNo is appended to show which block failed; for example, a failure in the MV
                 // bars ends the message with "14". All later steps of this refresh are skipped.
-                MessageBox.Show( msg + debugNo, MethodBase.GetCurrentMethod().Name + " [tabSingleChannel]" );
+                MessageBox.Show( ex.Message + debugNo, MethodBase.GetCurrentMethod().Name + " [tabSingleChannel]" );
             }
         }
 
