@@ -1331,7 +1331,6 @@ namespace MISAFEN {
                             if ( this.btnTIME.Visible == false ) {
                                 this.btnTIME.Visible = true;
                                 this.btnPID.Visible = true;
-                                this.btnPID.Visible = true;
                                 this.btnEVT.Visible = true;
                                 this.btnOUT.Visible = true;
                                 this.btnTS.Visible = true;
@@ -1398,7 +1397,6 @@ namespace MISAFEN {
 
                             if ( this.btnTIME.Visible == false ) {
                                 this.btnTIME.Visible = true;
-                                this.btnPID.Visible = true;
                                 this.btnPID.Visible = true;
                                 this.btnEVT.Visible = true;
                                 this.btnOUT.Visible = true;
@@ -1495,7 +1493,6 @@ namespace MISAFEN {
 
                             if ( this.btnTIME.Visible == false ) {
                                 this.btnTIME.Visible = true;
-                                this.btnPID.Visible = true;
                                 this.btnPID.Visible = true;
                                 this.btnEVT.Visible = true;
                                 this.btnOUT.Visible = true;
@@ -1601,7 +1598,6 @@ namespace MISAFEN {
                             if ( this.btnTIME.Visible == false ) {
                                 this.btnTIME.Visible = true;
                                 this.btnPID.Visible = true;
-                                this.btnPID.Visible = true;
                                 this.btnEVT.Visible = true;
                                 this.btnOUT.Visible = true;
                                 this.btnTS.Visible = true;
@@ -1698,7 +1694,6 @@ namespace MISAFEN {
                             if ( this.btnTIME.Visible == false ) {
                                 this.btnTIME.Visible = true;
                                 this.btnPID.Visible = true;
-                                this.btnPID.Visible = true;
                                 this.btnEVT.Visible = true;
                                 this.btnOUT.Visible = true;
                                 this.btnTS.Visible = true;
@@ -1746,7 +1741,6 @@ namespace MISAFEN {
 
                             if ( this.btnTIME.Visible == false ) {
                                 this.btnTIME.Visible = true;
-                                this.btnPID.Visible = true;
                                 this.btnPID.Visible = true;
                                 this.btnEVT.Visible = true;
                                 this.btnOUT.Visible = true;
@@ -1843,7 +1837,6 @@ namespace MISAFEN {
 
                             btnTIME.Visible = false;
                             btnPID.Visible = false;
-                            btnPID.Visible = false;
                             btnEVT.Visible = false;
                             btnOUT.Visible = false;
                             btnTS.Visible = false;
@@ -1868,7 +1861,6 @@ namespace MISAFEN {
                     this.grbTS.Visible = false;
 
                     this.btnTIME.Visible = false;
-                    this.btnPID.Visible = false;
                     this.btnPID.Visible = false;
                     this.btnEVT.Visible = false;
                     this.btnOUT.Visible = false;
@@ -2109,7 +2101,6 @@ namespace MISAFEN {
             }
             int setChangeBefore = _task.setChange;
             if ( _task.setChange == 1 ) {
-                setChangeBefore = _task.setChange;
                 // Moving to 2 before the write lets the code below see whether setChange was
                 // changed during OneItemWrite. Only an untouched 2 advances to 5.
                 _task.setChange = 2;
