@@ -655,8 +655,8 @@ namespace MISAFEN
             if (num < 1) { return; }
             // Clicks are ignored entirely while the value under this key has no data or the port
             // is closed. MoziShow uses the same test to paint its error state.
-            string cmd1 = Common.GetDicKey(160, 0, 0);     // 混在     
-            if (_task.DataEmpty[cmd1] || _task.ComPortOpen == false) { return; }   // 混在      
+            string sKey = Common.GetDicKey(160, 0, 0);     // 混在     
+            if (_task.DataEmpty[sKey] || _task.ComPortOpen == false) { return; }   // 混在      
             
             // Column indices are the positions built in LoadProc: 2 pattern, 15 AT, 16 RUN, 17
             // STOP. Clicks on other columns do nothing.
@@ -923,12 +923,12 @@ namespace MISAFEN
             {
                 int no = i + 1;
                 //異常か？
-                string cmd1 = Common.GetDicKey(160, 0, 0);     // 71 混在      
+                string sKey = Common.GetDicKey(160, 0, 0);     // 71 混在      
 
                 // Communication error state. The name cell turns red, the values in columns 2-8
                 // are blanked, and every indicator and button cell is reset to ButtonFace. The
                 // event, LP and TS columns never carry text in either state.
-                if (_task.DataEmpty[cmd1] || _task.ComPortOpen == false)
+                if (_task.DataEmpty[sKey] || _task.ComPortOpen == false)
                 {
                     dataGridView1[1, i].Style.BackColor = Color.Red;                            // 機器名称
                     dataGridView1[1, i].Style.SelectionBackColor = Color.Red;                   // 機器名称
@@ -972,11 +972,11 @@ namespace MISAFEN
                     //  PTN_STEPの表記
                     if (_task.Mon3_StateFlag.BitONCheck(8))
                     {
-                        cmd1 = Common.GetDicKey(165, 0, 0);
+                        sKey = Common.GetDicKey(165, 0, 0);
                         // DataRD packs two fields into one value: the low nibble is PTN and the
                         // next nibble is STEP. Example: 0x35 gives PTN 5 and STEP 3 (0x30 moved
                         // down by 4). Bits above the second nibble are discarded.
-                        int DataRD = _task.DataRD[cmd1];            //パターン番号、ステップ番号
+                        int DataRD = _task.DataRD[sKey];            //パターン番号、ステップ番号
                         int PTN = DataRD & 0x000f;                  //下位n桁チェック
                         int STEP = DataRD & 0x00f0;                 //上位n桁チェック
                         STEP = (int)_task.RollRight(STEP, 4);
