@@ -802,10 +802,10 @@ namespace MISAFEN
                     fontSize = (int)(_uctF0[tmpIndex].FontSize * System.Math.Min(w_per, h_per));
                     if (_uctF0[tmpIndex].FontSize < 13 && fontSize > 12) fontSize = 12;
                     if (fontSize < 9) fontSize = 9;        //追加2016.07.04
-                    System.Drawing.Font f4 = new Font(_uctF0[tmpIndex].FontName, fontSize, _uctF0[tmpIndex].FontStyle);
+                    System.Drawing.Font font0 = new Font(_uctF0[tmpIndex].FontName, fontSize, _uctF0[tmpIndex].FontStyle);
                     // lblWait keeps its own font, but its position and size are still scaled.
                     if (Ctl0.Name != "lblWait")
-                        Ctl0.Font = f4;
+                        Ctl0.Font = font0;
                     if (Ctl0.HasChildren == true)
                     {
                         foreach (Control Ctl1 in Ctl0.Controls)
@@ -821,8 +821,8 @@ namespace MISAFEN
                                 fontSize = (int)(_uctF1[tmpIndex].FontSize * System.Math.Min(w_per, h_per));
                                 if (_uctF1[tmpIndex].FontSize < 13 && fontSize > 12) fontSize = 12;
                                 if (fontSize < 9) fontSize = 9;        //追加2016.07.04
-                                Font f5 = new Font(_uctF1[tmpIndex].FontName, fontSize, _uctF1[tmpIndex].FontStyle);
-                                Ctl1.Font = f5;
+                                Font font1 = new Font(_uctF1[tmpIndex].FontName, fontSize, _uctF1[tmpIndex].FontStyle);
+                                Ctl1.Font = font1;
                                 if (Ctl1.HasChildren == true)
                                 {
                                     foreach (Control Ctl2 in Ctl1.Controls)
@@ -838,8 +838,8 @@ namespace MISAFEN
                                             fontSize = (int)(_uctF2[tmpIndex].FontSize * System.Math.Min(w_per, h_per));
                                             if (_uctF2[tmpIndex].FontSize < 13 && fontSize > 12) fontSize = 12;
                                             if (fontSize < 9) fontSize = 9;        //追加2016.07.04
-                                            Font f12 = new Font(_uctF2[tmpIndex].FontName, fontSize, _uctF2[tmpIndex].FontStyle);
-                                            Ctl2.Font = f12;
+                                            Font font2 = new Font(_uctF2[tmpIndex].FontName, fontSize, _uctF2[tmpIndex].FontStyle);
+                                            Ctl2.Font = font2;
                                         }
                                     }
                                 }
