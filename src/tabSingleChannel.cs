@@ -127,16 +127,16 @@ namespace MISAFEN {
 
             //グラフのパラメータを更新
             string sKey;
-            short nOUT;
+            short nData;
             int pattern, step;
             int connectNo = _task.OCK.ConnectNo;
             if ( _task.Mon3_StateFlag.BitONCheck( 8 ) == true ) {   // RUN中（PGユーザ側実行）は、PGユーザ側実行パターン・STEPを参照する
                 sKey = Common.GetDicKey( 165, 0, 0 );
-                nOUT = _task.DataRD[sKey];
+                nData = _task.DataRD[sKey];
                 // Item 165 packs the pattern in the low nibble and the step in the next one. For
                 // 0x52 the pattern is 2, and 0x50 shifted right by 4 gives step 5.
-                pattern = nOUT & 0x0F;
-                step = nOUT & 0xF0;
+                pattern = nData & 0x0F;
+                step = nData & 0xF0;
                 step = (int) _task.RollRight( step, 4 );  //STEP
             }
             else {
@@ -190,14 +190,14 @@ namespace MISAFEN {
 
             //グラフのパラメータを作成
             string sKey;
-            short nOUT;
+            short nData;
             int pattern, step;
             int connectNo = _task.OCK.ConnectNo;
             if ( _task.Mon3_StateFlag.BitONCheck( 8 ) == true ) {   // RUN中（PGユーザ側実行）は、PGユーザ側実行パターン・STEPを参照する
                 sKey = Common.GetDicKey( 165, 0, 0 );
-                nOUT = _task.DataRD[sKey];
-                pattern = nOUT & 0x0F;
-                step = nOUT & 0xF0;
+                nData = _task.DataRD[sKey];
+                pattern = nData & 0x0F;
+                step = nData & 0xF0;
                 step = (int) _task.RollRight( step, 4 );  //STEP
             }
             else {
@@ -535,7 +535,6 @@ namespace MISAFEN {
         /// 画面の更新処理 
         /// </summary>
         public void RefreshScreen() {
-            int connectNo = _task.OCK.ConnectNo;
             string sKey;
 
             //状態を判定する
@@ -577,15 +576,11 @@ namespace MISAFEN {
                 _task.OnlineStat = OnlineStatus._Offline;
 
                 //モニター09H～0BH
-                sKey = Common.GetDicKey( 166, 0, 0 );
-
                 // The monitor flags are cleared so that lamps, RUN and BUSY read as off while
                 // offline.
                 _task.Mon1_StateFlag.IntData = 0x0000;
-                sKey = Common.GetDicKey( 167, 0, 0 );
 
                 _task.Mon2_StateFlag.IntData = 0x0000;
-                sKey = Common.GetDicKey( 168, 0, 0 );   // モニター03H
 
                 _task.Mon3_StateFlag.IntData = 0x0000;
                 displayFlag = 0;
@@ -650,10 +645,9 @@ namespace MISAFEN {
         /// 文字列部品への出力動作
         /// </summary>
         private void MoziShow(){
-            int connectNo = _task.OCK.ConnectNo;
             string sKey;
             bool bTmp;
-            short nOUT;
+            short nData;
 
             // イベント３状態表示
             if ( _task.A1Flag.BitOFFCheck( 1 ) == true ) {
@@ -661,8 +655,8 @@ namespace MISAFEN {
             }
             else {
                 sKey = Common.GetDicKey( 75, 0, 0 );    // Event３ON/OFF
-                nOUT = _task.DataRD[sKey];
-                if ( nOUT == 0 ) {
+                nData = _task.DataRD[sKey];
+                if ( nData == 0 ) {
                     bTmp = false;
                 }
                 else {
@@ -677,8 +671,8 @@ namespace MISAFEN {
             }
             else {
                 sKey = Common.GetDicKey( 76, 0, 0 );    // Event４ON/OFF
-                nOUT = _task.DataRD[sKey];
-                if ( nOUT == 0 ) {
+                nData = _task.DataRD[sKey];
+                if ( nData == 0 ) {
                     bTmp = false;
                 }
                 else {
@@ -693,8 +687,8 @@ namespace MISAFEN {
             }
             else {
                 sKey = Common.GetDicKey( 15, 0, 0 );    // Event５ON/OFF
-                nOUT = _task.DataRD[sKey];
-                if ( nOUT == 0 ) {
+                nData = _task.DataRD[sKey];
+                if ( nData == 0 ) {
                     bTmp = false;
                 }
                 else {
@@ -709,8 +703,8 @@ namespace MISAFEN {
             }
             else {
                 sKey = Common.GetDicKey( 16, 0, 0 );    // Event６ON/OFF
-                nOUT = _task.DataRD[sKey];
-                if ( nOUT == 0 ) {
+                nData = _task.DataRD[sKey];
+                if ( nData == 0 ) {
                     bTmp = false;
                 }
                 else {
@@ -758,16 +752,16 @@ namespace MISAFEN {
             int pattern, step;
             if ( _task.Mon3_StateFlag.BitONCheck( 8 ) == true ) {   // RUN中（PGユーザ側実行）は、PGユーザ側実行パターン・STEPを参照する
                 sKey = Common.GetDicKey( 165, 0, 0 );
-                nOUT = _task.DataRD[sKey];
-                pattern = nOUT & 0x0F;
-                step = nOUT & 0xF0;
+                nData = _task.DataRD[sKey];
+                pattern = nData & 0x0F;
+                step = nData & 0xF0;
                 step = (int) _task.RollRight( step, 4 );  //STEP
                 _task._nEndPT = pattern;
             }
             else {
                 sKey = Common.GetDicKey( 165, 0, 0 );
-                nOUT = _task.DataRD[sKey];
-                pattern = nOUT & 0x0F;
+                nData = _task.DataRD[sKey];
+                pattern = nData & 0x0F;
                 step = 0x00;
             }
 
@@ -868,7 +862,7 @@ namespace MISAFEN {
             int connectNo = _task.OCK.ConnectNo;
             string sKey;
             ushort nkey;
-            short nOUT;
+            short nData;
             Color buttoncolor;
             bool RUNFLAG, BUSYFLAG, ATFLAG;
             int pattern, step;
@@ -908,7 +902,6 @@ namespace MISAFEN {
                 debugNo = 2;
                 lblPVTani.Text = _task.MakeUnit( 160 );
                 nkey = 160;
-                sKey = Common.GetDicKey( nkey, 0, 0 );    // PV
                 if ( _task.OnlineStat == OnlineStatus._Online ) {
                     // Mon1 bit 256 shows "----D" and bit 128 shows "----U" in place of the PV. Bit
                     // 256 wins when both are set.
@@ -1048,9 +1041,9 @@ namespace MISAFEN {
                 // lblSTEP.Text back with int.Parse.
                 if ( RUNFLAG == true ) {
                     sKey = Common.GetDicKey( 165, 0, 0 );
-                    nOUT = _task.DataRD[sKey];
-                    pattern = nOUT & 0x0F;
-                    step = nOUT & 0xF0;
+                    nData = _task.DataRD[sKey];
+                    pattern = nData & 0x0F;
+                    step = nData & 0xF0;
                     step = (int) _task.RollRight( step, 4 );  //STEP
                     lblPTN.Text = pattern.ToString();
                     lblSTEP.Text = step.ToString();
@@ -1227,12 +1220,12 @@ namespace MISAFEN {
 
                 nkey = 161;
                 sKey = Common.GetDicKey( nkey, 0, 0 );    // MV1
-                nOUT = _task.DataRD[sKey];
+                nData = _task.DataRD[sKey];
                 //MV１上限下限リミッタ有効/無効が有効であるか
                 if ( _task.A2Flag.BitOFFCheck( 8 ) == true && _task.A2Flag.BitONCheck( 16 ) == true ) {
                     // Adds 50 tenths so that -5.0% sits at bar 0. An MV of 25.0% (250) is drawn at
                     // 300 of 1100.
-                    nOUT = (short) ( nOUT + 50 );       // バー的にMin−５％を0％位置にしているため
+                    nData = (short) ( nData + 50 );       // バー的にMin−５％を0％位置にしているため
                     prgMV1.Minimum = 0;
                     prgMV1.Maximum = 1100;
                 }
@@ -1251,7 +1244,7 @@ namespace MISAFEN {
                     else {
                         // Math.Max keeps a reading under the minimum from giving the bar a
                         // negative value.
-                        prgMV1.Value = Math.Max( prgMV1.Minimum, nOUT );
+                        prgMV1.Value = Math.Max( prgMV1.Minimum, nData );
                     }
                 }
                 else {
@@ -1261,12 +1254,12 @@ namespace MISAFEN {
 
                 nkey = 162;
                 sKey = Common.GetDicKey( nkey, 0, 0 );    // MV2
-                nOUT = _task.DataRD[sKey];
+                nData = _task.DataRD[sKey];
 
                 // MV2上限下限リミッタ有効/無効が有効であるか
                 if ( _task.A2Flag.BitOFFCheck( 32 ) == true && _task.A2Flag.BitONCheck( 64 ) == true ) {
 
-                    nOUT = (short) ( nOUT + 50 );
+                    nData = (short) ( nData + 50 );
                     prgMV2.Minimum = 0;
                     prgMV2.Maximum = 1100;
                 }
@@ -1282,7 +1275,7 @@ namespace MISAFEN {
                         prgMV2.Value = prgMV1.Minimum;
                     }
                     else {
-                        prgMV2.Value = Math.Max( prgMV1.Minimum, nOUT );
+                        prgMV2.Value = Math.Max( prgMV1.Minimum, nData );
                     }
                 }
                 else {
@@ -1337,7 +1330,6 @@ namespace MISAFEN {
                             // them all again.
                             if ( this.btnTIME.Visible == false ) {
                                 this.btnTIME.Visible = true;
-                                this.btnPID.Visible = true;
                                 this.btnPID.Visible = true;
                                 this.btnEVT.Visible = true;
                                 this.btnOUT.Visible = true;
@@ -1406,7 +1398,6 @@ namespace MISAFEN {
                             if ( this.btnTIME.Visible == false ) {
                                 this.btnTIME.Visible = true;
                                 this.btnPID.Visible = true;
-                                this.btnPID.Visible = true;
                                 this.btnEVT.Visible = true;
                                 this.btnOUT.Visible = true;
                                 this.btnTS.Visible = true;
@@ -1465,19 +1456,19 @@ namespace MISAFEN {
 
                             // PID参照ステップ番号を更新
                             this.lblPidNo.Text = _task.MakeText( connectNo, 129, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            int stepNo = int.Parse( this.lblPidNo.Text );
+                            int refNo = int.Parse( this.lblPidNo.Text );
 
                             // PID各設定表示
-                            this.lblPidP.Text = _task.MakeText( connectNo, 141, stepNo, 0x00 );
-                            this.lblPidI.Text = _task.MakeText( connectNo, 142, stepNo, 0x00 );
-                            this.lblPidD.Text = _task.MakeText( connectNo, 143, stepNo, 0x00 );
-                            this.lblPidARW.Text = _task.MakeText( connectNo, 144, stepNo, 0x00 );
+                            this.lblPidP.Text = _task.MakeText( connectNo, 141, refNo, 0x00 );
+                            this.lblPidI.Text = _task.MakeText( connectNo, 142, refNo, 0x00 );
+                            this.lblPidD.Text = _task.MakeText( connectNo, 143, refNo, 0x00 );
+                            this.lblPidARW.Text = _task.MakeText( connectNo, 144, refNo, 0x00 );
 
                             //Pb表示/非表示
                             if ( _task.A1Flag.BitONCheck( 256 ) == true ) {
                                 this.lblPidPb.Visible = true;
                                 this.lblPidPbName.Visible = true;
-                                this.lblPidPb.Text = _task.MakeText( connectNo, 145, stepNo, 0x00 );
+                                this.lblPidPb.Text = _task.MakeText( connectNo, 145, refNo, 0x00 );
                             }
                             else {
                                 this.lblPidPb.Visible = false;
@@ -1503,7 +1494,6 @@ namespace MISAFEN {
                             if ( this.btnTIME.Visible == false ) {
                                 this.btnTIME.Visible = true;
                                 this.btnPID.Visible = true;
-                                this.btnPID.Visible = true;
                                 this.btnEVT.Visible = true;
                                 this.btnOUT.Visible = true;
                                 this.btnTS.Visible = true;
@@ -1526,7 +1516,7 @@ namespace MISAFEN {
 
                             // EVT参照ステップ番号を更新
                             this.lblAlmNo.Text = _task.MakeText( connectNo, 139, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblAlmNo.Text );
+                            refNo = int.Parse( this.lblAlmNo.Text );
 
                             // ここでEVT各設定表示
                             bool bVisible = false;
@@ -1537,7 +1527,7 @@ namespace MISAFEN {
                                 if ( _task.DataRD[Common.GetDicKey( 0x004B, 0, 0 )] != 0 && _task.DataRD[Common.GetDicKey( 0x004B, 0, 0 )] != 13 && _task.DataRD[Common.GetDicKey( 0x004B, 0, 0 )] != 14 && _task.DataRD[Common.GetDicKey( 0x004B, 0, 0 )] != 15 )
                                 {
                                     bVisible = true;
-                                    this.lblAlmA1.Text = _task.MakeText( connectNo, 147, stepNo, 0x00 );
+                                    this.lblAlmA1.Text = _task.MakeText( connectNo, 147, refNo, 0x00 );
                                     this.lblAlmAH1.Text = _task.MakeText( connectNo, 17, 0, 0 );
                                 }
                             }
@@ -1552,7 +1542,7 @@ namespace MISAFEN {
                                 if ( _task.DataRD[Common.GetDicKey( 0x004C, 0, 0 )] != 0 && _task.DataRD[Common.GetDicKey( 0x004C, 0, 0 )] != 13 && _task.DataRD[Common.GetDicKey( 0x004C, 0, 0 )] != 14 && _task.DataRD[Common.GetDicKey( 0x004C, 0, 0 )] != 15 )
                                 {
                                     bVisible = true;
-                                    this.lblAlmA2.Text = _task.MakeText( connectNo, 148, stepNo, 0x00 );
+                                    this.lblAlmA2.Text = _task.MakeText( connectNo, 148, refNo, 0x00 );
                                     this.lblAlmAH2.Text = _task.MakeText( connectNo, 18, 0, 0 );
                                 }
                             }
@@ -1566,7 +1556,7 @@ namespace MISAFEN {
                                 if ( _task.DataRD[Common.GetDicKey( 0x000F, 0, 0 )] != 0 && _task.DataRD[Common.GetDicKey( 0x000F, 0, 0 )] != 13 && _task.DataRD[Common.GetDicKey( 0x000F, 0, 0 )] != 14 && _task.DataRD[Common.GetDicKey( 0x000F, 0, 0 )] != 15 )
                                 {
                                     bVisible = true;
-                                    this.lblAlmA3.Text = _task.MakeText( connectNo, 149, stepNo, 0x00 );
+                                    this.lblAlmA3.Text = _task.MakeText( connectNo, 149, refNo, 0x00 );
                                     this.lblAlmAH3.Text = _task.MakeText( connectNo, 19, 0, 0 );
                                 }
                             }
@@ -1580,7 +1570,7 @@ namespace MISAFEN {
                                 if ( _task.DataRD[Common.GetDicKey( 0x0010, 0, 0 )] != 0 && _task.DataRD[Common.GetDicKey( 0x0010, 0, 0 )] != 13 && _task.DataRD[Common.GetDicKey( 0x0010, 0, 0 )] != 14 && _task.DataRD[Common.GetDicKey( 0x0010, 0, 0 )] != 15 )
                                 {
                                     bVisible = true;
-                                    this.lblAlmA4.Text = _task.MakeText( connectNo, 150, stepNo, 0x00 );
+                                    this.lblAlmA4.Text = _task.MakeText( connectNo, 150, refNo, 0x00 );
                                     this.lblAlmAH4.Text = _task.MakeText( connectNo, 20, 0, 0 );
                                 }
                             }
@@ -1607,7 +1597,6 @@ namespace MISAFEN {
 
                             if ( this.btnTIME.Visible == false ) {
                                 this.btnTIME.Visible = true;
-                                this.btnPID.Visible = true;
                                 this.btnPID.Visible = true;
                                 this.btnEVT.Visible = true;
                                 this.btnOUT.Visible = true;
@@ -1667,16 +1656,16 @@ namespace MISAFEN {
 
                             // OUT参照ステップ番号を更新
                             this.lblOUTNo.Text = _task.MakeText( connectNo, 140, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblOUTNo.Text );
+                            refNo = int.Parse( this.lblOUTNo.Text );
 
                             // OUT各設定表示
-                            this.lblOutOLH.Text = _task.MakeText( connectNo, 151, stepNo, 0x00 );
-                            this.lblOutOLL.Text = _task.MakeText( connectNo, 152, stepNo, 0x00 );
-                            this.lblOutORAT.Text = _task.MakeText( connectNo, 155, stepNo, 0x00 );
+                            this.lblOutOLH.Text = _task.MakeText( connectNo, 151, refNo, 0x00 );
+                            this.lblOutOLL.Text = _task.MakeText( connectNo, 152, refNo, 0x00 );
+                            this.lblOutORAT.Text = _task.MakeText( connectNo, 155, refNo, 0x00 );
                             if ( _task.A1Flag.BitONCheck( 256 ) == true ) {
                                 bVisible = true;
-                                this.lblOutOLHB.Text = _task.MakeText( connectNo, 153, stepNo, 0x00 );
-                                this.lblOutOLLB.Text = _task.MakeText( connectNo, 154, stepNo, 0x00 );
+                                this.lblOutOLHB.Text = _task.MakeText( connectNo, 153, refNo, 0x00 );
+                                this.lblOutOLLB.Text = _task.MakeText( connectNo, 154, refNo, 0x00 );
                             }
                             else {
                                 bVisible = false;
@@ -1705,7 +1694,6 @@ namespace MISAFEN {
                             if ( this.btnTIME.Visible == false ) {
                                 this.btnTIME.Visible = true;
                                 this.btnPID.Visible = true;
-                                this.btnPID.Visible = true;
                                 this.btnEVT.Visible = true;
                                 this.btnOUT.Visible = true;
                                 this.btnTS.Visible = true;
@@ -1724,10 +1712,10 @@ namespace MISAFEN {
 
                             //WAIT参照ステップ番号を更新
                             this.lblWaitNo.Text = _task.MakeText( connectNo, 138, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblWaitNo.Text );
+                            refNo = int.Parse( this.lblWaitNo.Text );
 
                             // WAIT各設定表示
-                            this.lblWaitWAIT.Text = _task.MakeText( connectNo, 146, stepNo, 0x00 );
+                            this.lblWaitWAIT.Text = _task.MakeText( connectNo, 146, refNo, 0x00 );
                             break;
 
                         case 5:
@@ -1754,7 +1742,6 @@ namespace MISAFEN {
                             if ( this.btnTIME.Visible == false ) {
                                 this.btnTIME.Visible = true;
                                 this.btnPID.Visible = true;
-                                this.btnPID.Visible = true;
                                 this.btnEVT.Visible = true;
                                 this.btnOUT.Visible = true;
                                 this.btnTS.Visible = true;
@@ -1777,59 +1764,59 @@ namespace MISAFEN {
 
                             // TS1
                             this.lblTS1No.Text = _task.MakeText( connectNo, 130, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS1No.Text );
+                            refNo = int.Parse( this.lblTS1No.Text );
 
-                            this.lblTS1OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS1ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS1OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS1ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS2
                             this.lblTS2No.Text = _task.MakeText( connectNo, 131, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS2No.Text );
+                            refNo = int.Parse( this.lblTS2No.Text );
 
-                            this.lblTS2OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS2ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS2OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS2ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS3
                             this.lblTS3No.Text = _task.MakeText( connectNo, 132, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS3No.Text );
+                            refNo = int.Parse( this.lblTS3No.Text );
 
-                            this.lblTS3OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS3ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS3OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS3ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS4
                             this.lblTS4No.Text = _task.MakeText( connectNo, 133, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS4No.Text );
+                            refNo = int.Parse( this.lblTS4No.Text );
 
-                            this.lblTS4OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS4ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS4OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS4ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS5
                             this.lblTS5No.Text = _task.MakeText( connectNo, 134, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS5No.Text );
+                            refNo = int.Parse( this.lblTS5No.Text );
 
-                            this.lblTS5OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS5ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS5OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS5ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS6
                             this.lblTS6No.Text = _task.MakeText( connectNo, 135, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS6No.Text );
+                            refNo = int.Parse( this.lblTS6No.Text );
 
-                            this.lblTS6OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS6ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS6OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS6ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS7
                             this.lblTS7No.Text = _task.MakeText( connectNo, 136, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS7No.Text );
+                            refNo = int.Parse( this.lblTS7No.Text );
 
-                            this.lblTS7OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS7ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS7OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS7ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
 
                             // TS8
                             this.lblTS8No.Text = _task.MakeText( connectNo, 137, int.Parse( this.lblPTN.Text ), int.Parse( this.lblSTEP.Text ) );
-                            stepNo = int.Parse( this.lblTS8No.Text );
+                            refNo = int.Parse( this.lblTS8No.Text );
 
-                            this.lblTS8OFF.Text = _task.MakeText( connectNo, 156, stepNo, 0x00 );
-                            this.lblTS8ON.Text = _task.MakeText( connectNo, 157, stepNo, 0x00 );
+                            this.lblTS8OFF.Text = _task.MakeText( connectNo, 156, refNo, 0x00 );
+                            this.lblTS8ON.Text = _task.MakeText( connectNo, 157, refNo, 0x00 );
                             break;
 
                         case 6:
@@ -1849,7 +1836,6 @@ namespace MISAFEN {
                             btnTS.BackColor = Color.Transparent;
 
                             btnTIME.Visible = false;
-                            btnPID.Visible = false;
                             btnPID.Visible = false;
                             btnEVT.Visible = false;
                             btnOUT.Visible = false;
@@ -1875,7 +1861,6 @@ namespace MISAFEN {
                     this.grbTS.Visible = false;
 
                     this.btnTIME.Visible = false;
-                    this.btnPID.Visible = false;
                     this.btnPID.Visible = false;
                     this.btnEVT.Visible = false;
                     this.btnOUT.Visible = false;
@@ -1942,10 +1927,9 @@ namespace MISAFEN {
 
              }
                 catch (Exception ex) {
-                string msg = ex.Message;
                 // debugNo is appended to show which block failed; for example, a failure in the MV
                 // bars ends the message with "14". All later steps of this refresh are skipped.
-                MessageBox.Show( msg + debugNo, MethodBase.GetCurrentMethod().Name + " [tabSingleChannel]" );
+                MessageBox.Show( ex.Message + debugNo, MethodBase.GetCurrentMethod().Name + " [tabSingleChannel]" );
             }
         }
 
@@ -2117,7 +2101,6 @@ namespace MISAFEN {
             }
             int setChangeBefore = _task.setChange;
             if ( _task.setChange == 1 ) {
-                setChangeBefore = _task.setChange;
                 // Moving to 2 before the write lets the code below see whether setChange was
                 // changed during OneItemWrite. Only an untouched 2 advances to 5.
                 _task.setChange = 2;
@@ -2159,24 +2142,22 @@ namespace MISAFEN {
                 return;
             }
 
-            int connectNo = _task.OCK.ConnectNo;
-
             {
                 int pattern, step;
                 string sKey;
-                short nOUT;
+                short nData;
                 if ( _task.Mon3_StateFlag.BitONCheck( 8 ) == true ) {   // RUN中（PGユーザ側実行）は、PGユーザ側実行パターン・STEPを参照する
                     sKey = Common.GetDicKey( 165, 0, 0 );
-                    nOUT = _task.DataRD[sKey];
-                    pattern = nOUT & 0x0F;
-                    step = nOUT & 0xF0;
+                    nData = _task.DataRD[sKey];
+                    pattern = nData & 0x0F;
+                    step = nData & 0xF0;
                     step = (int) _task.RollRight( step, 4 );  //STEP
                     _task._nEndPT = pattern;
                 }
                 else {
                     sKey = Common.GetDicKey( 165, 0, 0 );
-                    nOUT = _task.DataRD[sKey];
-                    pattern = nOUT & 0x0F;
+                    nData = _task.DataRD[sKey];
+                    pattern = nData & 0x0F;
                     step = 0x00;
                 }
                 // 参照するOUT番号
