@@ -96,7 +96,6 @@ namespace MISAFEN {
 
             //表示切替ボタン用のグループを作成し、リストに登録
             lstDisplayButtons = new List<Button>();
-            lstDisplayButtons.Clear();
             // The order added here defines the displayFlag values 0 to 5 in StatusShow.
             lstDisplayButtons.Add(this.btnTIME);
             lstDisplayButtons.Add(this.btnPID);
