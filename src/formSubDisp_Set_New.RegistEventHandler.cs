@@ -231,7 +231,6 @@ namespace MISAFEN
 
             // Regist EVENT.============================================================================================================
             lstDataGridViews = new List<DataGridView>();
-            lstDataGridViews.Clear();
             lstDataGridViews.Add(gridViewPT1);
             lstDataGridViews.Add(gridViewPT2);
             lstDataGridViews.Add(gridViewPIDBlock);
@@ -264,11 +263,9 @@ namespace MISAFEN
 
             lstComboBoxs = new List<ComboBox>();
             ComboBoxReserve = new ComboBox();
-            lstComboBoxs.Clear();
 
             lstLables = new List<Label>();
             LableReserve = new Label();
-            lstLables.Clear();
 
             // All 174 slots start out pointing at the one shared reserve combo box and reserve
             // label, so an index never assigned below still returns a control rather than null.
@@ -378,7 +375,6 @@ namespace MISAFEN
 
 
             lstStringName = new List<string>();
-            lstStringName.Clear();
             // Unlike the control lists, unused caption slots hold null, so code reading
             // lstStringName has to handle null. Slots 127 to 140, 158 and 159 have caption labels
             // but no text here.
@@ -481,7 +477,6 @@ namespace MISAFEN
             lstStringName[157] = BL_TSON.Text;
 
             lstLablesName = new List<Label>();
-            lstLablesName.Clear();
             for (short i = 0; i < Common.MaxAdrCount; i++)
             {
                 lstLablesName.Add(LableReserve);
@@ -600,7 +595,6 @@ namespace MISAFEN
 
 
             lstDisplay1Buttons = new List<Button>();
-            lstDisplay1Buttons.Clear();
             lstDisplay1Buttons.Add(btnAlarmDisplay);
             lstDisplay1Buttons.Add(btnInputDisplay);
             lstDisplay1Buttons.Add(btnOUTDisplay);
@@ -609,7 +603,6 @@ namespace MISAFEN
             lstDisplay1Buttons.Add(btnOtherDisplay);
 
             lstDisplay2Buttons = new List<Button>();
-            lstDisplay2Buttons.Clear();
             lstDisplay2Buttons.Add(btnPIDBlockDisplay);
             lstDisplay2Buttons.Add(btnWAITBlockDisplay);
             lstDisplay2Buttons.Add(btnAlarmBlockDisplay);
